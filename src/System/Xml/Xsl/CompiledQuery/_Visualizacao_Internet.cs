@@ -1,0 +1,483 @@
+namespace System.Xml.Xsl.CompiledQuery {
+    using System.Xml;
+    using System.Xml.XPath;
+    using System.Xml.Xsl;
+    using System.Xml.Xsl.Runtime;
+    
+    
+    public static partial class _Visualizacao_Internet {
+        
+        /// <summary>
+        /// Renders one item's state sales tax block as a table of five rows: origin, tax situation
+        /// and normal base mode; normal base, rate and amount; substitution base, rate and amount;
+        /// base reduction, added-value margin and substitution base mode; then an empty trailing
+        /// row. Every value is found by the same four-step child-element path from navigator (names
+        /// 163, 164, 170, then the field's own name), so a field missing anywhere along that path
+        /// leaves its cell with only the label.
+        /// </summary>
+        private static void ze(XmlQueryRuntime runtime, XPathNavigator navigator) {
+            XmlQueryOutput output = runtime.Output;
+            // WriteStartElementLocalName opens the table with no namespace prefix. The Unchecked
+            // writer calls that follow depend on the output already being in a valid state, so the
+            // order of start, attribute, content and end calls has to stay exactly as written.
+            output.WriteStartElementLocalName("table");
+            output.StartElementContentUnchecked();
+            // No StartElementContentUnchecked is called after this first row's class attribute.
+            // The next WriteStartElementLocalName call is left to close the attribute section,
+            // which is not the same as the later rows, where content is started explicitly.
+            output.WriteStartElementUnchecked("tr");
+            output.WriteStartAttributeUnchecked("class");
+            output.WriteStringUnchecked("col-3");
+            output.WriteEndAttributeUnchecked();
+            output.WriteStartElementLocalName("td");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("label");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked("Origem da Mercadoria");
+            output.WriteEndElementUnchecked("label");
+            XmlQueryRuntime originRuntime = runtime;
+            // The sequence starts as null, so CreateOrReuse makes a fresh one here. Every
+            // delegated cell (origin, tax situation, base mode, the two amounts) follows this
+            // pattern: gather all matches first, then make one call to the helper.
+            XmlQueryNodeSequence originNodes = default(XmlQueryNodeSequence);
+            originNodes = XmlQueryNodeSequence.CreateOrReuse(originNodes);
+            XmlQueryNodeSequence originTarget = originNodes;
+            ElementContentIterator iterator_0 = default(ElementContentIterator);
+            ElementContentIterator iterator_1 = default(ElementContentIterator);
+            ElementContentIterator iterator_2 = default(ElementContentIterator);
+            ElementContentIterator iterator_3 = default(ElementContentIterator);
+            iterator_0.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+            while (iterator_0.MoveNext()) {
+                iterator_1.Create(iterator_0.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
+                while (iterator_1.MoveNext()) {
+                    iterator_2.Create(iterator_1.Current, runtime.GetAtomizedName(170), runtime.GetAtomizedName(1));
+                    while (iterator_2.MoveNext()) {
+                        iterator_3.Create(iterator_2.Current, runtime.GetAtomizedName(166), runtime.GetAtomizedName(1));
+                        while (iterator_3.MoveNext()) {
+                            // The element node itself is collected, not its text, so yx can look
+                            // at the element and its attributes. After the loops, yx runs exactly
+                            // once, and it also runs when nothing matched, receiving an empty
+                            // sequence.
+                            originTarget.AddClone(iterator_3.Current);            originTarget = originNodes;
+                        }
+                    }
+                }
+            }
+            // Origin is shown by yx and tax situation by za, not by number formatting, because
+            // these fields are codes rather than amounts.
+            yx(originRuntime, originNodes);
+            // The untyped WriteEndElement closes the td that was opened by
+            // WriteStartElementLocalName. The named Unchecked end calls are used only for elements
+            // opened with WriteStartElementUnchecked.
+            output.WriteEndElement();
+            output.WriteStartElementLocalName("td");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("label");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked("Tributação do ICMS");
+            output.WriteEndElementUnchecked("label");
+            XmlQueryRuntime taxRuntime = runtime;
+            XmlQueryNodeSequence taxNodes = default(XmlQueryNodeSequence);
+            taxNodes = XmlQueryNodeSequence.CreateOrReuse(taxNodes);
+            XmlQueryNodeSequence taxTarget = taxNodes;
+            ElementContentIterator iterator_5 = default(ElementContentIterator);
+            ElementContentIterator iterator_6 = default(ElementContentIterator);
+            ElementContentIterator iterator_7 = default(ElementContentIterator);
+            ElementContentIterator iterator_8 = default(ElementContentIterator);
+            iterator_5.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+            while (iterator_5.MoveNext()) {
+                iterator_6.Create(iterator_5.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
+                while (iterator_6.MoveNext()) {
+                    iterator_7.Create(iterator_6.Current, runtime.GetAtomizedName(170), runtime.GetAtomizedName(1));
+                    while (iterator_7.MoveNext()) {
+                        iterator_8.Create(iterator_7.Current, runtime.GetAtomizedName(167), runtime.GetAtomizedName(1));
+                        while (iterator_8.MoveNext()) {
+                            taxTarget.AddClone(iterator_8.Current);            taxTarget = taxNodes;
+                        }
+                    }
+                }
+            }
+            // za receives every tax-situation element that the path found, in document order.
+            za(taxRuntime, taxNodes);
+            output.WriteEndElement();
+            output.WriteStartElementLocalName("td");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("label");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked("Modalidade Definição da BC ICMS NORMAL");
+            output.WriteEndElementUnchecked("label");
+            XmlQueryRuntime modeRuntime = runtime;
+            XmlQueryNodeSequence modeNodes = default(XmlQueryNodeSequence);
+            modeNodes = XmlQueryNodeSequence.CreateOrReuse(modeNodes);
+            XmlQueryNodeSequence modeTarget = modeNodes;
+            ElementContentIterator iterator_10 = default(ElementContentIterator);
+            ElementContentIterator iterator_11 = default(ElementContentIterator);
+            ElementContentIterator iterator_12 = default(ElementContentIterator);
+            ElementContentIterator iterator_13 = default(ElementContentIterator);
+            iterator_10.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+            while (iterator_10.MoveNext()) {
+                iterator_11.Create(iterator_10.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
+                while (iterator_11.MoveNext()) {
+                    iterator_12.Create(iterator_11.Current, runtime.GetAtomizedName(170), runtime.GetAtomizedName(1));
+                    while (iterator_12.MoveNext()) {
+                        iterator_13.Create(iterator_12.Current, runtime.GetAtomizedName(168), runtime.GetAtomizedName(1));
+                        while (iterator_13.MoveNext()) {
+                            modeTarget.AddClone(iterator_13.Current);            modeTarget = modeNodes;
+                        }
+                    }
+                }
+            }
+            // yy handles the normal base mode. The substitution base mode is not handled the same
+            // way: it goes through yz per element, further down.
+            yy(modeRuntime, modeNodes);
+            output.WriteEndElement();
+            output.WriteEndElementUnchecked("tr");
+            output.WriteStartElementUnchecked("tr");
+            output.WriteStartAttributeUnchecked("class");
+            output.WriteStringUnchecked("col-3");
+            output.WriteEndAttributeUnchecked();
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("td");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("label");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked("Base de Cálculo do ICMS Normal");
+            output.WriteEndElementUnchecked("label");
+            output.WriteStartElementLocalName("span");
+            output.WriteStartAttributeUnchecked("class");
+            output.WriteStringUnchecked("linha");
+            output.WriteEndAttributeUnchecked();
+            ElementContentIterator iterator_15 = default(ElementContentIterator);
+            ElementContentIterator iterator_16 = default(ElementContentIterator);
+            ElementContentIterator iterator_17 = default(ElementContentIterator);
+            ElementContentIterator iterator_18 = default(ElementContentIterator);
+            NodeKindContentIterator textIterator_0 = default(NodeKindContentIterator);
+            iterator_15.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+            while (iterator_15.MoveNext()) {
+                iterator_16.Create(iterator_15.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
+                while (iterator_16.MoveNext()) {
+                    iterator_17.Create(iterator_16.Current, runtime.GetAtomizedName(170), runtime.GetAtomizedName(1));
+                    while (iterator_17.MoveNext()) {
+                        // Each match writes its own formatted number straight into the same span
+                        // with no separator. If the path matches twice, for example 1.5 and 2, the
+                        // two formatted strings run together in one cell.
+                        iterator_18.Create(iterator_17.Current, runtime.GetAtomizedName(138), runtime.GetAtomizedName(1));
+                        while (iterator_18.MoveNext()) {
+                            textIterator_0.Create(iterator_18.Current, XPathNodeType.Text);
+                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!textIterator_0.MoveNext() ? "" : textIterator_0.Current.Value), agd(runtime)));
+                        }
+                    }
+                }
+            }
+            // This closes the span. The span always ends up with a class attribute even when no
+            // value is written, so an empty cell still keeps the line styling.
+            output.WriteEndElement();
+            output.WriteEndElementUnchecked("td");
+            output.WriteStartElementUnchecked("td");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("label");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked("Alíquota do ICMS Normal");
+            output.WriteEndElementUnchecked("label");
+            output.WriteStartElementLocalName("span");
+            output.WriteStartAttributeUnchecked("class");
+            output.WriteStringUnchecked("linha");
+            output.WriteEndAttributeUnchecked();
+            ElementContentIterator iterator_21 = default(ElementContentIterator);
+            ElementContentIterator iterator_22 = default(ElementContentIterator);
+            ElementContentIterator iterator_23 = default(ElementContentIterator);
+            ElementContentIterator iterator_24 = default(ElementContentIterator);
+            NodeKindContentIterator textIterator_1 = default(NodeKindContentIterator);
+            iterator_21.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+            while (iterator_21.MoveNext()) {
+                iterator_22.Create(iterator_21.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
+                while (iterator_22.MoveNext()) {
+                    iterator_23.Create(iterator_22.Current, runtime.GetAtomizedName(170), runtime.GetAtomizedName(1));
+                    while (iterator_23.MoveNext()) {
+                        iterator_24.Create(iterator_23.Current, runtime.GetAtomizedName(169), runtime.GetAtomizedName(1));
+                        while (iterator_24.MoveNext()) {
+                            textIterator_1.Create(iterator_24.Current, XPathNodeType.Text);
+                            // Rates are formatted with age, a different decimal format from the
+                            // bases, so the two can show different precision.
+                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!textIterator_1.MoveNext() ? "" : textIterator_1.Current.Value), age(runtime)));
+                        }
+                    }
+                }
+            }
+            output.WriteEndElement();
+            output.WriteEndElementUnchecked("td");
+            output.WriteStartElementUnchecked("td");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("label");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked("Valor do ICMS Normal");
+            output.WriteEndElementUnchecked("label");
+            output.WriteStartElementLocalName("span");
+            output.WriteStartAttributeUnchecked("class");
+            output.WriteStringUnchecked("linha");
+            output.WriteEndAttributeUnchecked();
+            XmlQueryRuntime normalValueRuntime = runtime;
+            XmlQueryNodeSequence normalValueNodes = default(XmlQueryNodeSequence);
+            normalValueNodes = XmlQueryNodeSequence.CreateOrReuse(normalValueNodes);
+            XmlQueryNodeSequence normalValueTarget = normalValueNodes;
+            ElementContentIterator iterator_27 = default(ElementContentIterator);
+            ElementContentIterator iterator_28 = default(ElementContentIterator);
+            ElementContentIterator iterator_29 = default(ElementContentIterator);
+            ElementContentIterator iterator_30 = default(ElementContentIterator);
+            iterator_27.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+            while (iterator_27.MoveNext()) {
+                iterator_28.Create(iterator_27.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
+                while (iterator_28.MoveNext()) {
+                    iterator_29.Create(iterator_28.Current, runtime.GetAtomizedName(170), runtime.GetAtomizedName(1));
+                    while (iterator_29.MoveNext()) {
+                        // The normal amount is not formatted inline. It is handed to st, which
+                        // also shows the substitution amount, so both amounts are rendered the
+                        // same way.
+                        iterator_30.Create(iterator_29.Current, runtime.GetAtomizedName(141), runtime.GetAtomizedName(1));
+                        while (iterator_30.MoveNext()) {
+                            normalValueTarget.AddClone(iterator_30.Current);                    normalValueTarget = normalValueNodes;
+                        }
+                    }
+                }
+            }
+            // st gets the whole collected sequence in one call. If several elements matched, how
+            // they are combined is up to st.
+            st(normalValueRuntime, normalValueNodes);
+            output.WriteEndElement();
+            output.WriteEndElementUnchecked("td");
+            output.WriteEndElementUnchecked("tr");
+            output.WriteStartElementUnchecked("tr");
+            output.WriteStartAttributeUnchecked("class");
+            output.WriteStringUnchecked("col-3");
+            output.WriteEndAttributeUnchecked();
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("td");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("label");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked("Base de Cálculo do ICMS ST");
+            output.WriteEndElementUnchecked("label");
+            output.WriteStartElementLocalName("span");
+            output.WriteStartAttributeUnchecked("class");
+            output.WriteStringUnchecked("linha");
+            output.WriteEndAttributeUnchecked();
+            ElementContentIterator iterator_33 = default(ElementContentIterator);
+            ElementContentIterator iterator_34 = default(ElementContentIterator);
+            ElementContentIterator iterator_35 = default(ElementContentIterator);
+            ElementContentIterator iterator_36 = default(ElementContentIterator);
+            NodeKindContentIterator textIterator_2 = default(NodeKindContentIterator);
+            iterator_33.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+            while (iterator_33.MoveNext()) {
+                iterator_34.Create(iterator_33.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
+                while (iterator_34.MoveNext()) {
+                    iterator_35.Create(iterator_34.Current, runtime.GetAtomizedName(170), runtime.GetAtomizedName(1));
+                    while (iterator_35.MoveNext()) {
+                        iterator_36.Create(iterator_35.Current, runtime.GetAtomizedName(142), runtime.GetAtomizedName(1));
+                        while (iterator_36.MoveNext()) {
+                            textIterator_2.Create(iterator_36.Current, XPathNodeType.Text);
+                            // Formatting uses agf, a separate format from agd used for the normal
+                            // base, even though both fields are calculation bases.
+                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!textIterator_2.MoveNext() ? "" : textIterator_2.Current.Value), agf(runtime)));
+                        }
+                    }
+                }
+            }
+            output.WriteEndElement();
+            output.WriteEndElementUnchecked("td");
+            output.WriteStartElementUnchecked("td");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("label");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked("Alíquota do ICMS ST");
+            output.WriteEndElementUnchecked("label");
+            output.WriteStartElementLocalName("span");
+            output.WriteStartAttributeUnchecked("class");
+            output.WriteStringUnchecked("linha");
+            output.WriteEndAttributeUnchecked();
+            ElementContentIterator iterator_39 = default(ElementContentIterator);
+            ElementContentIterator iterator_40 = default(ElementContentIterator);
+            ElementContentIterator iterator_41 = default(ElementContentIterator);
+            ElementContentIterator iterator_42 = default(ElementContentIterator);
+            NodeKindContentIterator textIterator_3 = default(NodeKindContentIterator);
+            iterator_39.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+            while (iterator_39.MoveNext()) {
+                iterator_40.Create(iterator_39.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
+                while (iterator_40.MoveNext()) {
+                    iterator_41.Create(iterator_40.Current, runtime.GetAtomizedName(170), runtime.GetAtomizedName(1));
+                    while (iterator_41.MoveNext()) {
+                        iterator_42.Create(iterator_41.Current, runtime.GetAtomizedName(171), runtime.GetAtomizedName(1));
+                        while (iterator_42.MoveNext()) {
+                            textIterator_3.Create(iterator_42.Current, XPathNodeType.Text);
+                            // Formatted with agg. An empty or non-numeric value becomes NaN before
+                            // formatting, just as for the other inline numbers.
+                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!textIterator_3.MoveNext() ? "" : textIterator_3.Current.Value), agg(runtime)));
+                        }
+                    }
+                }
+            }
+            output.WriteEndElement();
+            output.WriteEndElementUnchecked("td");
+            output.WriteStartElementUnchecked("td");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("label");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked("Valor do ICMS ST");
+            output.WriteEndElementUnchecked("label");
+            output.WriteStartElementLocalName("span");
+            output.WriteStartAttributeUnchecked("class");
+            output.WriteStringUnchecked("linha");
+            output.WriteEndAttributeUnchecked();
+            XmlQueryRuntime stValueRuntime = runtime;
+            XmlQueryNodeSequence stValueNodes = default(XmlQueryNodeSequence);
+            stValueNodes = XmlQueryNodeSequence.CreateOrReuse(stValueNodes);
+            XmlQueryNodeSequence stValueTarget = stValueNodes;
+            ElementContentIterator iterator_45 = default(ElementContentIterator);
+            ElementContentIterator iterator_46 = default(ElementContentIterator);
+            ElementContentIterator iterator_47 = default(ElementContentIterator);
+            ElementContentIterator iterator_48 = default(ElementContentIterator);
+            iterator_45.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+            while (iterator_45.MoveNext()) {
+                iterator_46.Create(iterator_45.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
+                while (iterator_46.MoveNext()) {
+                    iterator_47.Create(iterator_46.Current, runtime.GetAtomizedName(170), runtime.GetAtomizedName(1));
+                    while (iterator_47.MoveNext()) {
+                        iterator_48.Create(iterator_47.Current, runtime.GetAtomizedName(172), runtime.GetAtomizedName(1));
+                        while (iterator_48.MoveNext()) {
+                            stValueTarget.AddClone(iterator_48.Current);                    stValueTarget = stValueNodes;
+                        }
+                    }
+                }
+            }
+            // This is the same helper as the normal amount above, called on name 172 instead of
+            // 141.
+            st(stValueRuntime, stValueNodes);
+            output.WriteEndElement();
+            output.WriteEndElementUnchecked("td");
+            output.WriteEndElementUnchecked("tr");
+            output.WriteStartElementUnchecked("tr");
+            output.WriteStartAttributeUnchecked("class");
+            output.WriteStringUnchecked("col-3");
+            output.WriteEndAttributeUnchecked();
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("td");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("label");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked("Percentual Redução de BC do ICMS ST");
+            output.WriteEndElementUnchecked("label");
+            output.WriteStartElementLocalName("span");
+            output.WriteStartAttributeUnchecked("class");
+            output.WriteStringUnchecked("linha");
+            output.WriteEndAttributeUnchecked();
+            ElementContentIterator iterator_51 = default(ElementContentIterator);
+            ElementContentIterator iterator_52 = default(ElementContentIterator);
+            ElementContentIterator iterator_53 = default(ElementContentIterator);
+            ElementContentIterator iterator_54 = default(ElementContentIterator);
+            NodeKindContentIterator textIterator_4 = default(NodeKindContentIterator);
+            iterator_51.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+            while (iterator_51.MoveNext()) {
+                iterator_52.Create(iterator_51.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
+                while (iterator_52.MoveNext()) {
+                    iterator_53.Create(iterator_52.Current, runtime.GetAtomizedName(170), runtime.GetAtomizedName(1));
+                    while (iterator_53.MoveNext()) {
+                        iterator_54.Create(iterator_53.Current, runtime.GetAtomizedName(173), runtime.GetAtomizedName(1));
+                        while (iterator_54.MoveNext()) {
+                            textIterator_4.Create(iterator_54.Current, XPathNodeType.Text);
+                            // The base reduction percentage is formatted with agh.
+                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!textIterator_4.MoveNext() ? "" : textIterator_4.Current.Value), agh(runtime)));
+                        }
+                    }
+                }
+            }
+            output.WriteEndElement();
+            output.WriteEndElementUnchecked("td");
+            output.WriteStartElementUnchecked("td");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("label");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked("Percentual do MVA do ICMS ST");
+            output.WriteEndElementUnchecked("label");
+            output.WriteStartElementLocalName("span");
+            output.WriteStartAttributeUnchecked("class");
+            output.WriteStringUnchecked("linha");
+            output.WriteEndAttributeUnchecked();
+            ElementContentIterator iterator_57 = default(ElementContentIterator);
+            ElementContentIterator iterator_58 = default(ElementContentIterator);
+            ElementContentIterator iterator_59 = default(ElementContentIterator);
+            ElementContentIterator iterator_60 = default(ElementContentIterator);
+            NodeKindContentIterator textIterator_5 = default(NodeKindContentIterator);
+            iterator_57.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+            while (iterator_57.MoveNext()) {
+                iterator_58.Create(iterator_57.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
+                while (iterator_58.MoveNext()) {
+                    iterator_59.Create(iterator_58.Current, runtime.GetAtomizedName(170), runtime.GetAtomizedName(1));
+                    while (iterator_59.MoveNext()) {
+                        iterator_60.Create(iterator_59.Current, runtime.GetAtomizedName(174), runtime.GetAtomizedName(1));
+                        while (iterator_60.MoveNext()) {
+                            textIterator_5.Create(iterator_60.Current, XPathNodeType.Text);
+                            // The added-value margin percentage is formatted with agi.
+                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!textIterator_5.MoveNext() ? "" : textIterator_5.Current.Value), agi(runtime)));
+                        }
+                    }
+                }
+            }
+            output.WriteEndElement();
+            output.WriteEndElementUnchecked("td");
+            // This td is opened the checked way, so its matching close is the untyped
+            // WriteEndElement after the loops.
+            output.WriteStartElementLocalName("td");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("label");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked("Modalidade Definição da BC ICMS ST");
+            output.WriteEndElementUnchecked("label");
+            ElementContentIterator iterator_63 = default(ElementContentIterator);
+            ElementContentIterator iterator_64 = default(ElementContentIterator);
+            ElementContentIterator iterator_65 = default(ElementContentIterator);
+            ElementContentIterator iterator_66 = default(ElementContentIterator);
+            XmlQueryNodeSequence stModeNodes = default(XmlQueryNodeSequence);
+            iterator_63.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+            while (iterator_63.MoveNext()) {
+                iterator_64.Create(iterator_63.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
+                while (iterator_64.MoveNext()) {
+                    iterator_65.Create(iterator_64.Current, runtime.GetAtomizedName(170), runtime.GetAtomizedName(1));
+                    while (iterator_65.MoveNext()) {
+                        // Unlike the other delegated fields, this one calls yz once per matching
+                        // element and passes only that element's text children, not the element
+                        // itself. CreateOrReuse clears and reuses the same sequence on each pass,
+                        // so yz must finish with the nodes before the next match overwrites them.
+                        iterator_66.Create(iterator_65.Current, runtime.GetAtomizedName(175), runtime.GetAtomizedName(1));
+                        while (iterator_66.MoveNext()) {
+                            XmlQueryRuntime stModeRuntime = runtime;
+                            // The sequence is reset here, inside the innermost loop, so each yz
+                            // call sees only the current element's text. Moving this reset outside
+                            // the loops would pass yz the text gathered from every earlier match
+                            // as well.
+                            stModeNodes = XmlQueryNodeSequence.CreateOrReuse(stModeNodes);
+                            XmlQueryNodeSequence stModeTarget = stModeNodes;
+                            NodeKindContentIterator iterator_69 = default(NodeKindContentIterator);
+                            iterator_69.Create(iterator_66.Current, XPathNodeType.Text);
+                            while (iterator_69.MoveNext()) {
+                                stModeTarget.AddClone(iterator_69.Current);                    stModeTarget = stModeNodes;
+                            }
+                            yz(stModeRuntime, stModeNodes);
+                        }
+                    }
+                }
+            }
+            output.WriteEndElement();
+            output.WriteEndElementUnchecked("tr");
+            // The last row holds only its class attribute and no cells. It produces an empty
+            // styled row at the end of the table.
+            output.WriteStartElementUnchecked("tr");
+            output.WriteStartAttributeUnchecked("class");
+            output.WriteStringUnchecked("col-3");
+            output.WriteEndAttributeUnchecked();
+            output.StartElementContentUnchecked();
+            output.WriteEndElementUnchecked("tr");
+            // This closes the table. Every element opened in this method has to be closed before
+            // returning, because the caller goes on writing into the same output.
+            output.WriteEndElement();
+        }
+    }
+}

@@ -1,0 +1,379 @@
+using System;
+using System.Xml.XPath;
+using System.Xml.Xsl;
+using System.Xml.Xsl.Runtime;
+
+public static partial class _Visualizacao_Internet
+{
+    /// <summary>
+    /// Writes the tax-base table, then the fuel table, each only when its test child holds a
+    /// non-empty string value; either, both or neither may appear.
+    /// </summary>
+    private static void zv(XmlQueryRuntime rt, XPathNavigator p)
+    {
+        var baseTestIterator = new ElementContentIterator();
+        var baseSequence = new XmlQueryNodeSequence();
+        var baseIterator = new ElementContentIterator();
+        var rateSequence = new XmlQueryNodeSequence();
+        var rateIterator = new ElementContentIterator();
+        var valueSequence = new XmlQueryNodeSequence();
+        var valueIterator = new ElementContentIterator();
+        var fuelTestIterator = new ElementContentIterator();
+        var quantitySequence = new XmlQueryNodeSequence();
+        var quantityIterator = new ElementContentIterator();
+        var fuelRateSequence = new XmlQueryNodeSequence();
+        var fuelRateIterator = new ElementContentIterator();
+        XmlQueryOutput output = rt.Output;
+        baseTestIterator.Create(
+            p,
+            rt.GetAtomizedName(138),
+            rt.GetAtomizedName(1)
+        );
+        // This loop emits the table at most once: it skips empty matches and ends with a break
+        // after the first non-empty one, so repeated child elements never duplicate the table.
+        while (baseTestIterator.MoveNext())
+        {
+            // A child that exists but has an empty string value counts as absent, so an empty
+            // element alone produces no table.
+            if (string.Equals(baseTestIterator.Current.Value, ""))
+            {
+                continue;
+            }
+            output.WriteStartElementLocalName("table");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("tr");
+            output.WriteStartAttributeUnchecked("class");
+            output.WriteStringUnchecked("col-3");
+            output.WriteEndAttributeUnchecked();
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("td");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("label");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked("Base de Cálculo");
+            output.WriteEndElementUnchecked("label");
+            output.WriteStartElementLocalName("span");
+            output.WriteStartAttributeUnchecked("class");
+            output.WriteStringUnchecked("linha");
+            output.WriteEndAttributeUnchecked();
+            // The sequence is reused across calls to avoid reallocating; CreateOrReuse hands back
+            // an empty sequence before the clones are added.
+            baseSequence = XmlQueryNodeSequence.CreateOrReuse(baseSequence);
+            XmlQueryNodeSequence baseTarget = baseSequence;
+            // The same child name as the outer test is collected again here, so the first
+            // non-empty match found above is also present in this sequence.
+            baseIterator.Create(
+                p,
+                rt.GetAtomizedName(138),
+                rt.GetAtomizedName(1)
+            );
+            while (baseIterator.MoveNext())
+            {
+                baseTarget.AddClone(baseIterator.Current);
+                baseTarget = baseSequence;
+            }
+            // Searches for the first item with a non-empty value; the index starts at -1 because
+            // it is incremented before each check. If every item is empty, or there are none,
+            // baseFound ends up null.
+            int baseIndex = -1;
+            XPathNavigator baseFound;
+            while (true)
+            {
+                baseIndex = baseIndex + 1;
+                if (baseIndex >= baseSequence.Count)
+                {
+                    baseFound = null;
+                    break;
+                }
+                baseFound = baseSequence[baseIndex];
+                if (!string.Equals(baseFound.Value, ""))
+                {
+                    break;
+                }
+            }
+            // Text goes into the span only when some item is non-empty; otherwise the span is
+            // closed with no content.
+            if (baseFound != null)
+            {
+                output.StartElementContentUnchecked();
+                // The number is always taken from the first item, not from the non-empty one found
+                // above. If the first item is empty while a later one is not, the empty string is
+                // converted to a double and that result is what gets formatted.
+                output.WriteStringUnchecked(
+                    rt.XsltFunctions.FormatNumberStatic(
+                        XsltConvert.ToDouble((
+                            baseSequence.Count > 0 ?
+                                baseSequence[0].Value :
+                                ""
+                        )),
+                        ajc(rt)
+                    )
+                );
+            }
+            // Closes the span, which was opened with WriteStartElementLocalName and so needs the
+            // checked end call.
+            output.WriteEndElement();
+            output.WriteEndElementUnchecked("td");
+            output.WriteStartElementUnchecked("td");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("label");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked("Alíquota (%)");
+            output.WriteEndElementUnchecked("label");
+            output.WriteStartElementLocalName("span");
+            output.WriteStartAttributeUnchecked("class");
+            output.WriteStringUnchecked("linha");
+            output.WriteEndAttributeUnchecked();
+            // The rate column follows the same pattern as the base column, with a different child
+            // name and the format supplied by ajd.
+            rateSequence = XmlQueryNodeSequence.CreateOrReuse(rateSequence);
+            XmlQueryNodeSequence rateTarget = rateSequence;
+            rateIterator.Create(
+                p,
+                rt.GetAtomizedName(206),
+                rt.GetAtomizedName(1)
+            );
+            while (rateIterator.MoveNext())
+            {
+                rateTarget.AddClone(rateIterator.Current);
+                rateTarget = rateSequence;
+            }
+            int rateIndex = -1;
+            XPathNavigator rateFound;
+            while (true)
+            {
+                rateIndex = rateIndex + 1;
+                if (rateIndex >= rateSequence.Count)
+                {
+                    rateFound = null;
+                    break;
+                }
+                rateFound = rateSequence[rateIndex];
+                if (!string.Equals(rateFound.Value, ""))
+                {
+                    break;
+                }
+            }
+            if (rateFound != null)
+            {
+                output.StartElementContentUnchecked();
+                output.WriteStringUnchecked(
+                    rt.XsltFunctions.FormatNumberStatic(
+                        XsltConvert.ToDouble((
+                            rateSequence.Count > 0 ?
+                                rateSequence[0].Value :
+                                ""
+                        )),
+                        ajd(rt)
+                    )
+                );
+            }
+            output.WriteEndElement();
+            output.WriteEndElementUnchecked("td");
+            output.WriteStartElementUnchecked("td");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("label");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked("Valor");
+            output.WriteEndElementUnchecked("label");
+            output.WriteStartElementLocalName("span");
+            output.WriteStartAttributeUnchecked("class");
+            output.WriteStringUnchecked("linha");
+            output.WriteEndAttributeUnchecked();
+            // The value column hands the whole sequence to st instead of formatting it inline, so
+            // any formatting for this column is done by st.
+            valueSequence = XmlQueryNodeSequence.CreateOrReuse(valueSequence);
+            XmlQueryNodeSequence valueTarget = valueSequence;
+            valueIterator.Create(
+                p,
+                rt.GetAtomizedName(151),
+                rt.GetAtomizedName(1)
+            );
+            while (valueIterator.MoveNext())
+            {
+                valueTarget.AddClone(valueIterator.Current);
+                valueTarget = valueSequence;
+            }
+            int valueIndex = -1;
+            XPathNavigator valueFound;
+            while (true)
+            {
+                valueIndex = valueIndex + 1;
+                if (valueIndex >= valueSequence.Count)
+                {
+                    valueFound = null;
+                    break;
+                }
+                valueFound = valueSequence[valueIndex];
+                if (!string.Equals(valueFound.Value, ""))
+                {
+                    break;
+                }
+            }
+            if (valueFound != null)
+            {
+                // Every collected item is passed on, empty ones included; the non-empty search
+                // above only decides whether st is called.
+                st(
+                    rt,
+                    XmlILStorageConverter.NavigatorsToItems(valueSequence)
+                );
+            }
+            output.WriteEndElement();
+            output.WriteEndElementUnchecked("td");
+            output.WriteEndElementUnchecked("tr");
+            // Closes the table opened with WriteStartElementLocalName; the break below stops the
+            // test loop, so one table at most is written.
+            output.WriteEndElement();
+            break;
+        }
+        // The fuel test uses the same child name as the quantity column, so a non-empty quantity
+        // is what opens the fuel table.
+        fuelTestIterator.Create(
+            p,
+            rt.GetAtomizedName(207),
+            rt.GetAtomizedName(1)
+        );
+        while (fuelTestIterator.MoveNext())
+        {
+            if (string.Equals(fuelTestIterator.Current.Value, ""))
+            {
+                continue;
+            }
+            // The fuel table is also tagged col-3 but fills only two cells; a third, empty cell is
+            // written at the end so the row still has three columns.
+            output.WriteStartElementLocalName("table");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("tr");
+            output.WriteStartAttributeUnchecked("class");
+            output.WriteStringUnchecked("col-3");
+            output.WriteEndAttributeUnchecked();
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("td");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("label");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked("Quantidade Vendida");
+            output.WriteEndElementUnchecked("label");
+            output.WriteStartElementLocalName("span");
+            output.WriteStartAttributeUnchecked("class");
+            output.WriteStringUnchecked("linha");
+            output.WriteEndAttributeUnchecked();
+            // Quantity is formatted with aje, and the value comes from the first item even when
+            // the non-empty match is a later one.
+            quantitySequence = XmlQueryNodeSequence.CreateOrReuse(quantitySequence);
+            XmlQueryNodeSequence quantityTarget = quantitySequence;
+            quantityIterator.Create(
+                p,
+                rt.GetAtomizedName(207),
+                rt.GetAtomizedName(1)
+            );
+            while (quantityIterator.MoveNext())
+            {
+                quantityTarget.AddClone(quantityIterator.Current);
+                quantityTarget = quantitySequence;
+            }
+            int quantityIndex = -1;
+            XPathNavigator quantityFound;
+            while (true)
+            {
+                quantityIndex = quantityIndex + 1;
+                if (quantityIndex >= quantitySequence.Count)
+                {
+                    quantityFound = null;
+                    break;
+                }
+                quantityFound = quantitySequence[quantityIndex];
+                if (!string.Equals(quantityFound.Value, ""))
+                {
+                    break;
+                }
+            }
+            if (quantityFound != null)
+            {
+                output.StartElementContentUnchecked();
+                output.WriteStringUnchecked(
+                    rt.XsltFunctions.FormatNumberStatic(
+                        XsltConvert.ToDouble((
+                            quantitySequence.Count > 0 ?
+                                quantitySequence[0].Value :
+                                ""
+                        )),
+                        aje(rt)
+                    )
+                );
+            }
+            output.WriteEndElement();
+            output.WriteEndElementUnchecked("td");
+            output.WriteStartElementUnchecked("td");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("label");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked("Alíquota (R$)");
+            output.WriteEndElementUnchecked("label");
+            output.WriteStartElementLocalName("span");
+            output.WriteStartAttributeUnchecked("class");
+            output.WriteStringUnchecked("linha");
+            output.WriteEndAttributeUnchecked();
+            // The per-unit rate reads a different child from the test, so this table can appear
+            // with an empty rate span when only the quantity is filled.
+            fuelRateSequence = XmlQueryNodeSequence.CreateOrReuse(fuelRateSequence);
+            XmlQueryNodeSequence fuelRateTarget = fuelRateSequence;
+            fuelRateIterator.Create(
+                p,
+                rt.GetAtomizedName(208),
+                rt.GetAtomizedName(1)
+            );
+            while (fuelRateIterator.MoveNext())
+            {
+                fuelRateTarget.AddClone(fuelRateIterator.Current);
+                fuelRateTarget = fuelRateSequence;
+            }
+            int fuelRateIndex = -1;
+            XPathNavigator fuelRateFound;
+            while (true)
+            {
+                fuelRateIndex = fuelRateIndex + 1;
+                if (fuelRateIndex >= fuelRateSequence.Count)
+                {
+                    fuelRateFound = null;
+                    break;
+                }
+                fuelRateFound = fuelRateSequence[fuelRateIndex];
+                if (!string.Equals(fuelRateFound.Value, ""))
+                {
+                    break;
+                }
+            }
+            if (fuelRateFound != null)
+            {
+                output.StartElementContentUnchecked();
+                // As in the other columns, the first item's value is converted; the empty string
+                // is used when the sequence is empty, but this branch runs only when at least one
+                // item exists.
+                output.WriteStringUnchecked(
+                    rt.XsltFunctions.FormatNumberStatic(
+                        XsltConvert.ToDouble((
+                            fuelRateSequence.Count > 0 ?
+                                fuelRateSequence[0].Value :
+                                ""
+                        )),
+                        ajf(rt)
+                    )
+                );
+            }
+            output.WriteEndElement();
+            output.WriteEndElementUnchecked("td");
+            // Writes an empty cell so this row has the same three-cell layout as the tax-base
+            // table.
+            output.WriteStartElementUnchecked("td");
+            output.StartElementContentUnchecked();
+            output.WriteEndElementUnchecked("td");
+            output.WriteEndElementUnchecked("tr");
+            output.WriteEndElement();
+            // Ends after the first non-empty fuel test match so the fuel table is written at most
+            // once.
+            break;
+        }
+    }
+}

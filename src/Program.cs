@@ -1,4 +1,8 @@
+using System;
+using System.IO;
+using System.Text;
 using System.Xml.XPath;
+using System.Xml.Xsl;
 using System.Xml.Xsl.Runtime;
 
 public static partial class _Visualizacao_Internet {
@@ -215,11 +219,11 @@ public static partial class _Visualizacao_Internet {
                         content_it_13.Create(content_it_12.Current, runtime.GetAtomizedName(185), runtime.GetAtomizedName(1));
                         while (content_it_13.MoveNext()) {
                             // Index 177 is the reduction percentage of the normal base. Its value
-                            // is formatted with agr.
+                            // is formatted with DecimalFormat97.
                             content_it_14.Create(content_it_13.Current, runtime.GetAtomizedName(177), runtime.GetAtomizedName(1));
                             while (content_it_14.MoveNext()) {
                                 content_it_15.Create(content_it_14.Current, XPathNodeType.Text);
-                                output0.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(content_it_15.MoveNext() ? content_it_15.Current.Value : ""), agr(runtime)));
+                                output0.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(content_it_15.MoveNext() ? content_it_15.Current.Value : ""), DecimalFormat97(runtime)));
                             }
                         }
                     }
@@ -247,9 +251,9 @@ public static partial class _Visualizacao_Internet {
                             content_it_19.Create(content_it_18.Current, runtime.GetAtomizedName(138), runtime.GetAtomizedName(1));
                             while (content_it_19.MoveNext()) {
                                 content_it_20.Create(content_it_19.Current, XPathNodeType.Text);
-                                // The base uses ags; if the shown precision should match the other
-                                // money cells, that must be checked in ags.
-                                output0.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(content_it_20.MoveNext() ? content_it_20.Current.Value : ""), ags(runtime)));
+                                // The base uses DecimalFormat98; if the shown precision should match the other
+                                // money cells, that must be checked in DecimalFormat98.
+                                output0.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(content_it_20.MoveNext() ? content_it_20.Current.Value : ""), DecimalFormat98(runtime)));
                             }
                         }
                     }
@@ -272,11 +276,11 @@ public static partial class _Visualizacao_Internet {
                     while (content_it_22.MoveNext()) {
                         content_it_23.Create(content_it_22.Current, runtime.GetAtomizedName(185), runtime.GetAtomizedName(1));
                         while (content_it_23.MoveNext()) {
-                            // The rate field at index 169 is formatted with agt.
+                            // The rate field at index 169 is formatted with DecimalFormat99.
                             content_it_24.Create(content_it_23.Current, runtime.GetAtomizedName(169), runtime.GetAtomizedName(1));
                             while (content_it_24.MoveNext()) {
                                 content_it_25.Create(content_it_24.Current, XPathNodeType.Text);
-                                output0.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(content_it_25.MoveNext() ? content_it_25.Current.Value : ""), agt(runtime)));
+                                output0.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(content_it_25.MoveNext() ? content_it_25.Current.Value : ""), DecimalFormat99(runtime)));
                             }
                         }
                     }
@@ -370,8 +374,8 @@ public static partial class _Visualizacao_Internet {
                             content_it_37.Create(content_it_36.Current, runtime.GetAtomizedName(173), runtime.GetAtomizedName(1));
                             while (content_it_37.MoveNext()) {
                                 content_it_38.Create(content_it_37.Current, XPathNodeType.Text);
-                                // The ST base reduction at index 173 is formatted with agu.
-                                output0.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(content_it_38.MoveNext() ? content_it_38.Current.Value : ""), agu(runtime)));
+                                // The ST base reduction at index 173 is formatted with DecimalFormat100.
+                                output0.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(content_it_38.MoveNext() ? content_it_38.Current.Value : ""), DecimalFormat100(runtime)));
                             }
                         }
                     }
@@ -404,8 +408,8 @@ public static partial class _Visualizacao_Internet {
                             content_it_42.Create(content_it_41.Current, runtime.GetAtomizedName(174), runtime.GetAtomizedName(1));
                             while (content_it_42.MoveNext()) {
                                 content_it_43.Create(content_it_42.Current, XPathNodeType.Text);
-                                // The added-margin percentage at index 174 is formatted with agv.
-                                output0.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(content_it_43.MoveNext() ? content_it_43.Current.Value : ""), agv(runtime)));
+                                // The added-margin percentage at index 174 is formatted with DecimalFormat101.
+                                output0.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(content_it_43.MoveNext() ? content_it_43.Current.Value : ""), DecimalFormat101(runtime)));
                             }
                         }
                     }
@@ -463,8 +467,8 @@ public static partial class _Visualizacao_Internet {
                             content_it_51.Create(content_it_50.Current, runtime.GetAtomizedName(171), runtime.GetAtomizedName(1));
                             while (content_it_51.MoveNext()) {
                                 content_it_52.Create(content_it_51.Current, XPathNodeType.Text);
-                                // The ST rate at index 171 is formatted with agw.
-                                output0.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(content_it_52.MoveNext() ? content_it_52.Current.Value : ""), agw(runtime)));
+                                // The ST rate at index 171 is formatted with DecimalFormat102.
+                                output0.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(content_it_52.MoveNext() ? content_it_52.Current.Value : ""), DecimalFormat102(runtime)));
                             }
                         }
                     }
@@ -523,4 +527,24 @@ public static partial class _Visualizacao_Internet {
                 // uses the checked end as well.
                 output0.WriteEndElement();
             }
+}
+
+/// <summary>
+/// The start: mono Visualizacao_Internet.exe nfe.xml [output.html] renders the NF-e's tax data as
+/// HTML through the compiled stylesheet, into the output file or to standard output.
+/// </summary>
+public static class Program {
+    public static int Main(string[] args) {
+        if (args.Length == 0) {
+            Console.Error.WriteLine("usage: mono Visualizacao_Internet.exe <nfe.xml> [output.html]");
+            return 1;
+        }
+        XslCompiledTransform transform = new XslCompiledTransform();
+        transform.Load(typeof(_Visualizacao_Internet));
+        using (Stream stream = args.Length > 1 ? File.Create(args[1]) : Console.OpenStandardOutput())
+        using (TextWriter writer = new StreamWriter(stream, new UTF8Encoding(false))) {
+            transform.Transform(args[0], null, writer);
+        }
+        return 0;
+    }
 }

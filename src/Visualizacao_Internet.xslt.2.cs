@@ -227,7 +227,7 @@ public static partial class _Visualizacao_Internet {
                         // as the decimal mark. "12,5", "" or any stray character becomes NaN,
                         // which format-number prints as its NaN string instead of failing. For
                         // example "12.5" becomes 12.5 before formatting, while "12,5" becomes NaN.
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble((!v12_0_ic.MoveNext() ? "" : v12_0_ic.Current.Value)), aht(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble((!v12_0_ic.MoveNext() ? "" : v12_0_ic.Current.Value)), DecimalFormat125(runtime)));
                     }
                 }
             }
@@ -255,7 +255,7 @@ public static partial class _Visualizacao_Internet {
                         v17_0_ic.Create(v16_0_ic.Current, System.Xml.XPath.XPathNodeType.Text);
                         // The same conversion applies here. A missing or empty reduction value
                         // shows as NaN, not as zero.
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble((!v17_0_ic.MoveNext() ? "" : v17_0_ic.Current.Value)), ahu(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble((!v17_0_ic.MoveNext() ? "" : v17_0_ic.Current.Value)), DecimalFormat126(runtime)));
                     }
                 }
             }
@@ -283,7 +283,7 @@ public static partial class _Visualizacao_Internet {
                         v1c_0_ic.Create(v1b_0_ic.Current, System.Xml.XPath.XPathNodeType.Text);
                         // The base value goes through the same path. Thousands separators in the
                         // source text, as in "1,000.00", make the whole value NaN.
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble((!v1c_0_ic.MoveNext() ? "" : v1c_0_ic.Current.Value)), ahv(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble((!v1c_0_ic.MoveNext() ? "" : v1c_0_ic.Current.Value)), DecimalFormat127(runtime)));
                     }
                 }
             }
@@ -317,7 +317,7 @@ public static partial class _Visualizacao_Internet {
                         v21_0_ic.Create(v20_0_ic.Current, System.Xml.XPath.XPathNodeType.Text);
                         // The rate is formatted with its own format argument. Changing that
                         // argument changes only this cell.
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble((!v21_0_ic.MoveNext() ? "" : v21_0_ic.Current.Value)), ahw(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble((!v21_0_ic.MoveNext() ? "" : v21_0_ic.Current.Value)), DecimalFormat128(runtime)));
                     }
                 }
             }
@@ -347,7 +347,7 @@ public static partial class _Visualizacao_Internet {
                         v26_0_ic.Create(v25_0_ic.Current, System.Xml.XPath.XPathNodeType.Text);
                         // Same conversion as the other numbers. An empty element gives NaN rather
                         // than 0.
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble((!v26_0_ic.MoveNext() ? "" : v26_0_ic.Current.Value)), ahx(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble((!v26_0_ic.MoveNext() ? "" : v26_0_ic.Current.Value)), DecimalFormat129(runtime)));
                     }
                 }
             }
@@ -375,7 +375,7 @@ public static partial class _Visualizacao_Internet {
                         v2b_0_ic.Create(v2a_0_ic.Current, System.Xml.XPath.XPathNodeType.Text);
                         // The credit rate is read and formatted exactly like the ST rate, but with
                         // a separate format argument.
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble((!v2b_0_ic.MoveNext() ? "" : v2b_0_ic.Current.Value)), ahy(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble((!v2b_0_ic.MoveNext() ? "" : v2b_0_ic.Current.Value)), DecimalFormat130(runtime)));
                     }
                 }
             }
@@ -411,7 +411,7 @@ public static partial class _Visualizacao_Internet {
                         v30_0_ic.Create(v2f_0_ic.Current, System.Xml.XPath.XPathNodeType.Text);
                         // The credit value follows the same rules: only the first text child is
                         // read, and unparsable text shows as NaN.
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble((!v30_0_ic.MoveNext() ? "" : v30_0_ic.Current.Value)), ahz(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble((!v30_0_ic.MoveNext() ? "" : v30_0_ic.Current.Value)), DecimalFormat131(runtime)));
                     }
                 }
             }

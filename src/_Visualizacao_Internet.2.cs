@@ -4,7 +4,6 @@ using System.Xml.Xsl.Runtime;
 using System.Xml.Schema;
 using System.Xml.XPath;
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
 public static partial class _Visualizacao_Internet {
     private static void zm(XmlQueryRuntime runtime, XPathNavigator context) {
         XmlQueryOutput output = runtime.Output;
@@ -85,7 +84,7 @@ public static partial class _Visualizacao_Internet {
                         }
                     }
                 }
-                zb(runtime, seq);
+                za(runtime, seq);
                 output.WriteEndElement();
             }
             output.WriteEndElementUnchecked("td");
@@ -165,7 +164,7 @@ public static partial class _Visualizacao_Internet {
                             fields.Create(groups.Current, runtime.GetAtomizedName(177), runtime.GetAtomizedName(1));
                             while (fields.MoveNext()) {
                                 text.Create(fields.Current, XPathNodeType.Text);
-                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(text.MoveNext() ? text.Current.Value : ""), ahd(runtime)));
+                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(text.MoveNext() ? text.Current.Value : ""), DecimalFormat109(runtime)));
                             }
                         }
                     }
@@ -203,7 +202,7 @@ public static partial class _Visualizacao_Internet {
                             fields.Create(groups.Current, runtime.GetAtomizedName(138), runtime.GetAtomizedName(1));
                             while (fields.MoveNext()) {
                                 text.Create(fields.Current, XPathNodeType.Text);
-                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(text.MoveNext() ? text.Current.Value : ""), ahe(runtime)));
+                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(text.MoveNext() ? text.Current.Value : ""), DecimalFormat110(runtime)));
                             }
                         }
                     }
@@ -241,7 +240,7 @@ public static partial class _Visualizacao_Internet {
                             fields.Create(groups.Current, runtime.GetAtomizedName(169), runtime.GetAtomizedName(1));
                             while (fields.MoveNext()) {
                                 text.Create(fields.Current, XPathNodeType.Text);
-                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(text.MoveNext() ? text.Current.Value : ""), ahf(runtime)));
+                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(text.MoveNext() ? text.Current.Value : ""), DecimalFormat111(runtime)));
                             }
                         }
                     }
@@ -287,7 +286,7 @@ public static partial class _Visualizacao_Internet {
                             fields.Create(groups.Current, runtime.GetAtomizedName(141), runtime.GetAtomizedName(1));
                             while (fields.MoveNext()) {
                                 text.Create(fields.Current, XPathNodeType.Text);
-                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(text.MoveNext() ? text.Current.Value : ""), ahg(runtime)));
+                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(text.MoveNext() ? text.Current.Value : ""), DecimalFormat112(runtime)));
                             }
                         }
                     }
@@ -368,7 +367,7 @@ public static partial class _Visualizacao_Internet {
                             fields.Create(groups.Current, runtime.GetAtomizedName(173), runtime.GetAtomizedName(1));
                             while (fields.MoveNext()) {
                                 text.Create(fields.Current, XPathNodeType.Text);
-                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(text.MoveNext() ? text.Current.Value : ""), ahh(runtime)));
+                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(text.MoveNext() ? text.Current.Value : ""), DecimalFormat113(runtime)));
                             }
                         }
                     }
@@ -414,7 +413,7 @@ public static partial class _Visualizacao_Internet {
                             fields.Create(groups.Current, runtime.GetAtomizedName(174), runtime.GetAtomizedName(1));
                             while (fields.MoveNext()) {
                                 text.Create(fields.Current, XPathNodeType.Text);
-                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(text.MoveNext() ? text.Current.Value : ""), ahi(runtime)));
+                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(text.MoveNext() ? text.Current.Value : ""), DecimalFormat114(runtime)));
                             }
                         }
                     }
@@ -452,7 +451,7 @@ public static partial class _Visualizacao_Internet {
                             fields.Create(groups.Current, runtime.GetAtomizedName(142), runtime.GetAtomizedName(1));
                             while (fields.MoveNext()) {
                                 text.Create(fields.Current, XPathNodeType.Text);
-                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(text.MoveNext() ? text.Current.Value : ""), ahj(runtime)));
+                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(text.MoveNext() ? text.Current.Value : ""), DecimalFormat115(runtime)));
                             }
                         }
                     }
@@ -490,7 +489,7 @@ public static partial class _Visualizacao_Internet {
                             fields.Create(groups.Current, runtime.GetAtomizedName(171), runtime.GetAtomizedName(1));
                             while (fields.MoveNext()) {
                                 text.Create(fields.Current, XPathNodeType.Text);
-                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(text.MoveNext() ? text.Current.Value : ""), ahk(runtime)));
+                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(text.MoveNext() ? text.Current.Value : ""), DecimalFormat116(runtime)));
                             }
                         }
                     }
@@ -536,7 +535,7 @@ public static partial class _Visualizacao_Internet {
                             fields.Create(groups.Current, runtime.GetAtomizedName(172), runtime.GetAtomizedName(1));
                             while (fields.MoveNext()) {
                                 text.Create(fields.Current, XPathNodeType.Text);
-                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(text.MoveNext() ? text.Current.Value : ""), ahl(runtime)));
+                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(text.MoveNext() ? text.Current.Value : ""), DecimalFormat117(runtime)));
                             }
                         }
                     }
@@ -574,7 +573,7 @@ public static partial class _Visualizacao_Internet {
                             fields.Create(groups.Current, runtime.GetAtomizedName(188), runtime.GetAtomizedName(1));
                             while (fields.MoveNext()) {
                                 text.Create(fields.Current, XPathNodeType.Text);
-                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(text.MoveNext() ? text.Current.Value : ""), ahm(runtime)));
+                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(text.MoveNext() ? text.Current.Value : ""), DecimalFormat118(runtime)));
                             }
                         }
                     }

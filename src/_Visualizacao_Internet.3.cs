@@ -103,7 +103,7 @@ public static partial class _Visualizacao_Internet {
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
         XmlQueryRuntime runtime2 = runtime;
-        // This is a separate sequence from the origin cell's, so the nodes passed to zc never
+        // This is a separate sequence from the origin cell's, so the nodes passed to za never
         // include the nodes gathered for yx.
         sequencec = XmlQueryNodeSequence.CreateOrReuse(sequencec);
         XmlQueryNodeSequence sequenced = sequencec;
@@ -123,7 +123,7 @@ public static partial class _Visualizacao_Internet {
                 }
             }
         }
-        zc(runtime2, sequencec);
+        za(runtime2, sequencec);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
         output.WriteStartElementUnchecked("td");
@@ -148,10 +148,10 @@ public static partial class _Visualizacao_Internet {
                     iteratori.Create(iteratorh.Current, runtime.GetAtomizedName(183), runtime.GetAtomizedName(1));
                     while (iteratori.MoveNext()) {
                         iteratorl.Create(iteratori.Current, XPathNodeType.Text);
-                        // ahn supplies the format argument for this cell. Each numeric cell uses
-                        // its own helper (ahn, aho, ahp, ahq), so changing one cell's format does
+                        // DecimalFormat119 supplies the format argument for this cell. Each numeric cell uses
+                        // its own helper (DecimalFormat119, DecimalFormat120, DecimalFormat121, DecimalFormat122), so changing one cell's format does
                         // not affect the others.
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(iteratorl.MoveNext() ? iteratorl.Current.Value : ""), ahn(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(iteratorl.MoveNext() ? iteratorl.Current.Value : ""), DecimalFormat119(runtime)));
                     }
                 }
             }
@@ -185,7 +185,7 @@ public static partial class _Visualizacao_Internet {
                     iteratorx.Create(iteratorw.Current, runtime.GetAtomizedName(184), runtime.GetAtomizedName(1));
                     while (iteratorx.MoveNext()) {
                         iteratorm.Create(iteratorx.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(iteratorm.MoveNext() ? iteratorm.Current.Value : ""), aho(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(iteratorm.MoveNext() ? iteratorm.Current.Value : ""), DecimalFormat120(runtime)));
                     }
                 }
             }
@@ -215,7 +215,7 @@ public static partial class _Visualizacao_Internet {
                     iterator3.Create(iterator2.Current, runtime.GetAtomizedName(191), runtime.GetAtomizedName(1));
                     while (iterator3.MoveNext()) {
                         iterator4.Create(iterator3.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(iterator4.MoveNext() ? iterator4.Current.Value : ""), ahp(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(iterator4.MoveNext() ? iterator4.Current.Value : ""), DecimalFormat121(runtime)));
                     }
                 }
             }
@@ -241,7 +241,7 @@ public static partial class _Visualizacao_Internet {
                     iterator8.Create(iterator7.Current, runtime.GetAtomizedName(192), runtime.GetAtomizedName(1));
                     while (iterator8.MoveNext()) {
                         iterator9.Create(iterator8.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(iterator9.MoveNext() ? iterator9.Current.Value : ""), ahq(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(iterator9.MoveNext() ? iterator9.Current.Value : ""), DecimalFormat122(runtime)));
                     }
                 }
             }
@@ -378,7 +378,7 @@ public static partial class _Visualizacao_Internet {
                         iteratorh.Create(iteratorx.Current, XPathNodeType.Text);
                         // A missing text node is formatted from NaN, as in zn. Several matches are
                         // written back to back without a separator.
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(iteratorh.MoveNext() ? iteratorh.Current.Value : ""), ahr(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(iteratorh.MoveNext() ? iteratorh.Current.Value : ""), DecimalFormat123(runtime)));
                     }
                 }
             }
@@ -406,7 +406,7 @@ public static partial class _Visualizacao_Internet {
                     iteratorb.Create(iteratora.Current, runtime.GetAtomizedName(196), runtime.GetAtomizedName(1));
                     while (iteratorb.MoveNext()) {
                         iteratori.Create(iteratorb.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(iteratori.MoveNext() ? iteratori.Current.Value : ""), ahs(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(iteratori.MoveNext() ? iteratori.Current.Value : ""), DecimalFormat124(runtime)));
                     }
                 }
             }

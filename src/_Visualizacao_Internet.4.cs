@@ -196,10 +196,10 @@ public static partial class _Visualizacao_Internet {
                     while (fieldIterator.MoveNext())
                     {
                         textIterator.Create(fieldIterator.Current, XPathNodeType.Text);
-                        // Each numeric field uses its own format from a separate helper (aia here,
-                        // aib to aie below), so changing one field's display does not affect the
+                        // Each numeric field uses its own format from a separate helper (DecimalFormat132 here,
+                        // DecimalFormat133 to DecimalFormat136 below), so changing one field's display does not affect the
                         // others.
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(textIterator.MoveNext() ? textIterator.Current.Value : ""), aia(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(textIterator.MoveNext() ? textIterator.Current.Value : ""), DecimalFormat132(runtime)));
                     }
                 }
             }
@@ -230,7 +230,7 @@ public static partial class _Visualizacao_Internet {
                     while (fieldIterator.MoveNext())
                     {
                         textIterator.Create(fieldIterator.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(textIterator.MoveNext() ? textIterator.Current.Value : ""), aib(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(textIterator.MoveNext() ? textIterator.Current.Value : ""), DecimalFormat133(runtime)));
                     }
                 }
             }
@@ -261,7 +261,7 @@ public static partial class _Visualizacao_Internet {
                     while (fieldIterator.MoveNext())
                     {
                         textIterator.Create(fieldIterator.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(textIterator.MoveNext() ? textIterator.Current.Value : ""), aic(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(textIterator.MoveNext() ? textIterator.Current.Value : ""), DecimalFormat134(runtime)));
                     }
                 }
             }
@@ -299,7 +299,7 @@ public static partial class _Visualizacao_Internet {
                     while (fieldIterator.MoveNext())
                     {
                         textIterator.Create(fieldIterator.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(textIterator.MoveNext() ? textIterator.Current.Value : ""), aid(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(textIterator.MoveNext() ? textIterator.Current.Value : ""), DecimalFormat135(runtime)));
                     }
                 }
             }
@@ -330,7 +330,7 @@ public static partial class _Visualizacao_Internet {
                     while (fieldIterator.MoveNext())
                     {
                         textIterator.Create(fieldIterator.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(textIterator.MoveNext() ? textIterator.Current.Value : ""), aie(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(textIterator.MoveNext() ? textIterator.Current.Value : ""), DecimalFormat136(runtime)));
                     }
                 }
             }
@@ -477,9 +477,9 @@ public static partial class _Visualizacao_Internet {
                     while (fieldIterator.MoveNext())
                     {
                         textIterator.Create(fieldIterator.Current, XPathNodeType.Text);
-                        // A missing text child converts to NaN before formatting, as in zr; aif
-                        // and aig supply the formats for these two retained values.
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(textIterator.MoveNext() ? textIterator.Current.Value : ""), aif(runtime)));
+                        // A missing text child converts to NaN before formatting, as in zr; DecimalFormat137
+                        // and DecimalFormat138 supply the formats for these two retained values.
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(textIterator.MoveNext() ? textIterator.Current.Value : ""), DecimalFormat137(runtime)));
                     }
                 }
             }
@@ -510,7 +510,7 @@ public static partial class _Visualizacao_Internet {
                     while (fieldIterator.MoveNext())
                     {
                         textIterator.Create(fieldIterator.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(textIterator.MoveNext() ? textIterator.Current.Value : ""), aig(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(textIterator.MoveNext() ? textIterator.Current.Value : ""), DecimalFormat138(runtime)));
                     }
                 }
             }

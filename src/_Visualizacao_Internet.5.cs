@@ -4,7 +4,6 @@ using System.Xml.Xsl;
 using System.Xml.Xsl.Runtime;
 using System.Xml.XPath;
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
 public static partial class _Visualizacao_Internet {
     
     private static void zt(XmlQueryRuntime runtime, XPathNavigator navigator) {
@@ -266,7 +265,7 @@ public static partial class _Visualizacao_Internet {
                             break;
                         }
                         enum18.Create(enum17.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum18.MoveNext() ? enum18.Current.Value : ""), aih(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum18.MoveNext() ? enum18.Current.Value : ""), DecimalFormat139(runtime)));
                     }
                 }
             }
@@ -304,7 +303,7 @@ public static partial class _Visualizacao_Internet {
                             break;
                         }
                         enum23.Create(enum22.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum23.MoveNext() ? enum23.Current.Value : ""), aii(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum23.MoveNext() ? enum23.Current.Value : ""), DecimalFormat140(runtime)));
                     }
                 }
             }
@@ -342,7 +341,7 @@ public static partial class _Visualizacao_Internet {
                             break;
                         }
                         enum28.Create(enum27.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum28.MoveNext() ? enum28.Current.Value : ""), aij(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum28.MoveNext() ? enum28.Current.Value : ""), DecimalFormat141(runtime)));
                     }
                 }
             }
@@ -386,7 +385,7 @@ public static partial class _Visualizacao_Internet {
                             break;
                         }
                         enum33.Create(enum32.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum33.MoveNext() ? enum33.Current.Value : ""), aik(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum33.MoveNext() ? enum33.Current.Value : ""), DecimalFormat142(runtime)));
                     }
                 }
             }
@@ -465,7 +464,7 @@ public static partial class _Visualizacao_Internet {
                             break;
                         }
                         enum42.Create(enum41.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum42.MoveNext() ? enum42.Current.Value : ""), ail(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum42.MoveNext() ? enum42.Current.Value : ""), DecimalFormat143(runtime)));
                     }
                 }
             }
@@ -509,7 +508,7 @@ public static partial class _Visualizacao_Internet {
                             break;
                         }
                         enum47.Create(enum46.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum47.MoveNext() ? enum47.Current.Value : ""), aim(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum47.MoveNext() ? enum47.Current.Value : ""), DecimalFormat144(runtime)));
                     }
                 }
             }
@@ -547,7 +546,7 @@ public static partial class _Visualizacao_Internet {
                             break;
                         }
                         enum52.Create(enum51.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum52.MoveNext() ? enum52.Current.Value : ""), ain(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum52.MoveNext() ? enum52.Current.Value : ""), DecimalFormat145(runtime)));
                     }
                 }
             }
@@ -585,7 +584,7 @@ public static partial class _Visualizacao_Internet {
                             break;
                         }
                         enum57.Create(enum56.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum57.MoveNext() ? enum57.Current.Value : ""), aio(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum57.MoveNext() ? enum57.Current.Value : ""), DecimalFormat146(runtime)));
                     }
                 }
             }
@@ -629,7 +628,7 @@ public static partial class _Visualizacao_Internet {
                             break;
                         }
                         enum62.Create(enum61.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum62.MoveNext() ? enum62.Current.Value : ""), aip(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum62.MoveNext() ? enum62.Current.Value : ""), DecimalFormat147(runtime)));
                     }
                 }
             }
@@ -667,7 +666,7 @@ public static partial class _Visualizacao_Internet {
                             break;
                         }
                         enum67.Create(enum66.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum67.MoveNext() ? enum67.Current.Value : ""), aiq(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum67.MoveNext() ? enum67.Current.Value : ""), DecimalFormat148(runtime)));
                     }
                 }
             }
@@ -705,7 +704,7 @@ public static partial class _Visualizacao_Internet {
                             break;
                         }
                         enum72.Create(enum71.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum72.MoveNext() ? enum72.Current.Value : ""), air(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum72.MoveNext() ? enum72.Current.Value : ""), DecimalFormat149(runtime)));
                     }
                 }
             }
@@ -749,7 +748,7 @@ public static partial class _Visualizacao_Internet {
                             break;
                         }
                         enum77.Create(enum76.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum77.MoveNext() ? enum77.Current.Value : ""), ais(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum77.MoveNext() ? enum77.Current.Value : ""), DecimalFormat150(runtime)));
                     }
                 }
             }
@@ -787,7 +786,7 @@ public static partial class _Visualizacao_Internet {
                             break;
                         }
                         enum82.Create(enum81.Current, XPathNodeType.Text);
-                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum82.MoveNext() ? enum82.Current.Value : ""), ait(runtime)));
+                        output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(enum82.MoveNext() ? enum82.Current.Value : ""), DecimalFormat151(runtime)));
                     }
                 }
             }

@@ -106,7 +106,7 @@ public static partial class _Visualizacao_Internet
                                 baseSequence[0].Value :
                                 ""
                         )),
-                        ajc(rt)
+                        DecimalFormat152(rt)
                     )
                 );
             }
@@ -125,7 +125,7 @@ public static partial class _Visualizacao_Internet
             output.WriteStringUnchecked("linha");
             output.WriteEndAttributeUnchecked();
             // The rate column follows the same pattern as the base column, with a different child
-            // name and the format supplied by ajd.
+            // name and the format supplied by DecimalFormat153.
             rateSequence = XmlQueryNodeSequence.CreateOrReuse(rateSequence);
             XmlQueryNodeSequence rateTarget = rateSequence;
             rateIterator.Create(
@@ -164,7 +164,7 @@ public static partial class _Visualizacao_Internet
                                 rateSequence[0].Value :
                                 ""
                         )),
-                        ajd(rt)
+                        DecimalFormat153(rt)
                     )
                 );
             }
@@ -259,7 +259,7 @@ public static partial class _Visualizacao_Internet
             output.WriteStartAttributeUnchecked("class");
             output.WriteStringUnchecked("linha");
             output.WriteEndAttributeUnchecked();
-            // Quantity is formatted with aje, and the value comes from the first item even when
+            // Quantity is formatted with DecimalFormat154, and the value comes from the first item even when
             // the non-empty match is a later one.
             quantitySequence = XmlQueryNodeSequence.CreateOrReuse(quantitySequence);
             XmlQueryNodeSequence quantityTarget = quantitySequence;
@@ -299,7 +299,7 @@ public static partial class _Visualizacao_Internet
                                 quantitySequence[0].Value :
                                 ""
                         )),
-                        aje(rt)
+                        DecimalFormat154(rt)
                     )
                 );
             }
@@ -358,7 +358,7 @@ public static partial class _Visualizacao_Internet
                                 fuelRateSequence[0].Value :
                                 ""
                         )),
-                        ajf(rt)
+                        DecimalFormat155(rt)
                     )
                 );
             }

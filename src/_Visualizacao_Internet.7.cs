@@ -47,7 +47,7 @@ static public partial class _Visualizacao_Internet {
             for (ei52.Create(V, runtime.GetAtomizedName(138), runtime.GetAtomizedName(1)); ei52.MoveNext();) {
                 NodeKindContentIterator ei53 = new NodeKindContentIterator();
                 ei53.Create(ei52.Current, XPathNodeType.Text);
-                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble((ei53.MoveNext() ? ei53.Current.Value : "")), ajo(runtime)));
+                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble((ei53.MoveNext() ? ei53.Current.Value : "")), DecimalFormat156(runtime)));
             }
             output.WriteEndElement();
             output.WriteEndElementUnchecked("td");
@@ -65,7 +65,7 @@ static public partial class _Visualizacao_Internet {
             for (ei55.Create(V, runtime.GetAtomizedName(214), runtime.GetAtomizedName(1)); ei55.MoveNext();) {
                 NodeKindContentIterator ei56 = new NodeKindContentIterator();
                 ei56.Create(ei55.Current, XPathNodeType.Text);
-                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble((ei56.MoveNext() ? ei56.Current.Value : "")), ajp(runtime)));
+                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble((ei56.MoveNext() ? ei56.Current.Value : "")), DecimalFormat157(runtime)));
             }
             output.WriteEndElement();
             output.WriteEndElementUnchecked("td");
@@ -126,7 +126,7 @@ static public partial class _Visualizacao_Internet {
             for (ei64.Create(V, runtime.GetAtomizedName(207), runtime.GetAtomizedName(1)); ei64.MoveNext();) {
                 NodeKindContentIterator ei65 = new NodeKindContentIterator();
                 ei65.Create(ei64.Current, XPathNodeType.Text);
-                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble((ei65.MoveNext() ? ei65.Current.Value : "")), ajq(runtime)));
+                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble((ei65.MoveNext() ? ei65.Current.Value : "")), DecimalFormat158(runtime)));
             }
             output.WriteEndElement();
             output.WriteEndElementUnchecked("td");
@@ -144,7 +144,7 @@ static public partial class _Visualizacao_Internet {
             for (ei67.Create(V, runtime.GetAtomizedName(208), runtime.GetAtomizedName(1)); ei67.MoveNext();) {
                 NodeKindContentIterator ei68 = new NodeKindContentIterator();
                 ei68.Create(ei67.Current, XPathNodeType.Text);
-                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble((ei68.MoveNext() ? ei68.Current.Value : "")), ajr(runtime)));
+                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble((ei68.MoveNext() ? ei68.Current.Value : "")), DecimalFormat159(runtime)));
             }
             output.WriteEndElement();
             output.WriteEndElementUnchecked("td");
@@ -254,7 +254,7 @@ static public partial class _Visualizacao_Internet {
         for (ei83.Create(V, runtime.GetAtomizedName(138), runtime.GetAtomizedName(1)); ei83.MoveNext();) {
             NodeKindContentIterator ei84 = new NodeKindContentIterator();
             ei84.Create(ei83.Current, XPathNodeType.Text);
-            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble((ei84.MoveNext() ? ei84.Current.Value : "")), ajs(runtime)));
+            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble((ei84.MoveNext() ? ei84.Current.Value : "")), DecimalFormat160(runtime)));
         }
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
@@ -272,7 +272,7 @@ static public partial class _Visualizacao_Internet {
         for (ei86.Create(V, runtime.GetAtomizedName(216), runtime.GetAtomizedName(1)); ei86.MoveNext();) {
             NodeKindContentIterator ei87 = new NodeKindContentIterator();
             ei87.Create(ei86.Current, XPathNodeType.Text);
-            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble((ei87.MoveNext() ? ei87.Current.Value : "")), ajt(runtime)));
+            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble((ei87.MoveNext() ? ei87.Current.Value : "")), DecimalFormat161(runtime)));
         }
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
@@ -392,31 +392,31 @@ static public partial class _Visualizacao_Internet {
         }
     }
     /// <summary>
-    /// Formats a numeric string with the format from aka. An empty string writes nothing, while
+    /// Formats a numeric string with the format from DecimalFormat162. An empty string writes nothing, while
     /// non-numeric text becomes NaN before formatting.
     /// </summary>
     private static void aaf(XmlQueryRuntime runtime, String num) {
         XmlQueryOutput output = runtime.Output;
         if (num.Length != 0) {
-            output.WriteString(string.Concat(new String[] {"", runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(num), aka(runtime)), ""}));
+            output.WriteString(string.Concat(new String[] {"", runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(num), DecimalFormat162(runtime)), ""}));
         }
     }
     /// <summary>
-    /// Same behaviour as the previous method, using the format from akb.
+    /// Same behaviour as the previous method, using the format from DecimalFormat163.
     /// </summary>
     private static void aag(XmlQueryRuntime runtime, String num) {
         XmlQueryOutput output = runtime.Output;
         if (num.Length != 0) {
-            output.WriteString(string.Concat(new String[] {"", runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(num), akb(runtime)), ""}));
+            output.WriteString(string.Concat(new String[] {"", runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(num), DecimalFormat163(runtime)), ""}));
         }
     }
     /// <summary>
-    /// Same behaviour again, using the format from akc.
+    /// Same behaviour again, using the format from DecimalFormat164.
     /// </summary>
     private static void aah(XmlQueryRuntime runtime, String num) {
         XmlQueryOutput output = runtime.Output;
         if (num.Length != 0) {
-            output.WriteString(string.Concat(new String[] {"", runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(num), akc(runtime)), ""}));
+            output.WriteString(string.Concat(new String[] {"", runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(num), DecimalFormat164(runtime)), ""}));
         }
     }
     /// <summary>

@@ -65,7 +65,7 @@ public static partial class _Visualizacao_Internet {
           }
         }
       }
-      Execute13_Number5(originRuntime, originSequence);
+      yx(originRuntime, originSequence);
       // Closes the td opened with WriteStartElementLocalName; the generic WriteEndElement is used
       // because that start call did not go through the unchecked path.
       output.WriteEndElement();
@@ -93,7 +93,7 @@ public static partial class _Visualizacao_Internet {
           }
         }
       }
-      Execute28_Number6(taxationRuntime, taxationSequence);
+      za(taxationRuntime, taxationSequence);
       output.WriteEndElement();
       output.WriteEndElementUnchecked("tr");
       output.WriteStartElementUnchecked("tr");
@@ -126,7 +126,7 @@ public static partial class _Visualizacao_Internet {
           }
         }
       }
-      Execute49_Number7(reliefValueRuntime, reliefValueSequence);
+      st(reliefValueRuntime, reliefValueSequence);
       // Closes the span with class linha; the enclosing td is then closed by name.
       output.WriteEndElement();
       output.WriteEndElementUnchecked("td");
@@ -277,7 +277,7 @@ public static partial class _Visualizacao_Internet {
           }
         }
       }
-      Execute13_Number5(originRuntime, originSequence);
+      yx(originRuntime, originSequence);
       output.WriteEndElement();
       // Unlike the full table, this taxation cell has no colspan, since this first table contains
       // only these two cells.
@@ -300,7 +300,7 @@ public static partial class _Visualizacao_Internet {
           }
         }
       }
-      Execute28_Number6(taxationRuntime, taxationSequence);
+      za(taxationRuntime, taxationSequence);
       output.WriteEndElement();
       output.WriteEndElementUnchecked("tr");
       // The first table is closed here and a second one started, so the origin row and the value
@@ -333,7 +333,7 @@ public static partial class _Visualizacao_Internet {
       }
       // The base mode values go to a different helper than origin or taxation code, which decides
       // how the collected codes are shown.
-      Execute18_Number2(baseModeRuntime, baseModeSequence);
+      yy(baseModeRuntime, baseModeSequence);
       output.WriteEndElement();
       output.WriteStartElementUnchecked("td");
       output.StartElementContentUnchecked();
@@ -356,7 +356,7 @@ public static partial class _Visualizacao_Internet {
               XmlQueryOutput reductionOutput = output;
               XsltLibrary reductionFunctions = runtime.XsltFunctions;
               reductionTextIter.Create(reductionIter4.Current, XPathNodeType.Text);
-              reductionOutput.WriteString(reductionFunctions.FormatNumberStatic(XsltConvert.ToDouble(!reductionTextIter.MoveNext() ? "" : reductionTextIter.Current.Value), decimalFormat1_params(runtime)));
+              reductionOutput.WriteString(reductionFunctions.FormatNumberStatic(XsltConvert.ToDouble(!reductionTextIter.MoveNext() ? "" : reductionTextIter.Current.Value), DecimalFormat95(runtime)));
             }
           }
         }
@@ -388,7 +388,7 @@ public static partial class _Visualizacao_Internet {
       }
       // Base value and tax amount use the same helper as the waived value in the full table,
       // keeping monetary fields in one format.
-      Execute49_Number7(baseValueRuntime, baseValueSequence);
+      st(baseValueRuntime, baseValueSequence);
       output.WriteEndElement();
       output.WriteEndElementUnchecked("td");
       output.WriteEndElementUnchecked("tr");
@@ -419,7 +419,7 @@ public static partial class _Visualizacao_Internet {
               // Same rule as the reduction percentage: no text child yields NaN formatted by the
               // second decimal format, and repeated matches are written one after another in the
               // same span.
-              rateOutput.WriteString(rateFunctions.FormatNumberStatic(XsltConvert.ToDouble(!rateTextIter.MoveNext() ? "" : rateTextIter.Current.Value), decimalFormat2_params(runtime)));
+              rateOutput.WriteString(rateFunctions.FormatNumberStatic(XsltConvert.ToDouble(!rateTextIter.MoveNext() ? "" : rateTextIter.Current.Value), DecimalFormat96(runtime)));
             }
           }
         }
@@ -449,12 +449,84 @@ public static partial class _Visualizacao_Internet {
           }
         }
       }
-      Execute49_Number7(taxValueRuntime, taxValueSequence);
+      st(taxValueRuntime, taxValueSequence);
       output.WriteEndElement();
       output.WriteEndElementUnchecked("td");
       output.WriteEndElementUnchecked("tr");
       // Closes the second table; the first was closed earlier, so the method leaves no open
       // element behind.
       output.WriteEndElement();
+    }
+    /// <summary>
+    /// Writes the text of each code of the table that some node of the sequence equals exactly,
+    /// in the table's order; each text starts with its code, followed by " - ". A code outside
+    /// the table, or an empty sequence, writes nothing.
+    /// </summary>
+    private static void WriteCodeTexts(XmlQueryRuntime runtime, XmlQueryNodeSequence codes, params string[] texts) {
+      foreach (string text in texts) {
+        if (SequenceHasValue(codes, text.Substring(0, text.IndexOf(" - ")))) {
+          runtime.Output.WriteString(text);
+        }
+      }
+    }
+    /// <summary>
+    /// Origin of the goods (orig).
+    /// </summary>
+    private static void yx(XmlQueryRuntime runtime, XmlQueryNodeSequence origin) {
+      WriteCodeTexts(runtime, origin,
+        "0 - Nacional",
+        "1 - Estrangeira - Importação direta",
+        "2 - Estrangeira - Adquirida no mercado interno");
+    }
+    /// <summary>
+    /// Tax situation of the ICMS (CST).
+    /// </summary>
+    private static void za(XmlQueryRuntime runtime, XmlQueryNodeSequence taxation) {
+      WriteCodeTexts(runtime, taxation,
+        "00 - Tributada integralmente",
+        "10 - Tributada e com cobrança do ICMS por substituição tributária",
+        "20 - Com redução de base de cálculo",
+        "30 - Isenta ou não tributada e com cobrança do ICMS por substituição tributária",
+        "40 - Isenta",
+        "41 - Não tributada",
+        "50 - Suspensão",
+        "51 - Diferimento",
+        "60 - ICMS cobrado anteriormente por substituição tributária",
+        "70 - Com redução de base de cálculo e cobrança do ICMS por substituição tributária",
+        "90 - Outros");
+    }
+    /// <summary>
+    /// How the ICMS base is determined (modBC).
+    /// </summary>
+    private static void yy(XmlQueryRuntime runtime, XmlQueryNodeSequence baseMode) {
+      WriteCodeTexts(runtime, baseMode,
+        "0 - Margem Valor Agregado (%)",
+        "1 - Pauta (Valor)",
+        "2 - Preço Tabelado Máx. (valor)",
+        "3 - Valor da operação");
+    }
+    /// <summary>
+    /// How the ICMS ST base is determined (modBCST).
+    /// </summary>
+    private static void yz(XmlQueryRuntime runtime, XmlQueryNodeSequence baseMode) {
+      WriteCodeTexts(runtime, baseMode,
+        "0 - Preço tabelado ou máximo sugerido",
+        "1 - Lista Negativa (valor)",
+        "2 - Lista Positiva (valor)",
+        "3 - Lista Neutra (valor)",
+        "4 - Margem Valor Agregado (%)",
+        "5 - Pauta (valor)");
+    }
+    /// <summary>
+    /// Writes an amount: when some item's value is not empty, the first item's value formatted
+    /// as '##.##.##0,00'; otherwise nothing.
+    /// </summary>
+    private static void st(XmlQueryRuntime runtime, IList<XPathItem> amount) {
+      for (int index = 0; index < amount.Count; index++) {
+        if (!string.Equals(amount[index].Value, "")) {
+          runtime.Output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(amount[0].Value), DecimalFormat165(runtime)));
+          return;
+        }
+      }
     }
 }

@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace VisualizacaoInternetXSLT {
     
     
     public static partial class _Visualizacao_Internet {
@@ -191,10 +190,10 @@ namespace VisualizacaoInternetXSLT {
                             // string.
                             baseValueText.Create(baseValueIterator4.Current, System.Xml.XPath.XPathNodeType.Text);
                             // An empty or non-numeric string converts to NaN rather than raising
-                            // an error. The NaN is then formatted by the format from agj and shown
+                            // an error. The NaN is then formatted by the format from DecimalFormat89 and shown
                             // as that format's NaN text. For example, "12.5" becomes 12.5 before
                             // formatting, while "" becomes NaN.
-                            baseValueOutput.WriteString(baseValueFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(baseValueText.MoveNext() ? baseValueText.Current.Value : ""), agj(runtime)));
+                            baseValueOutput.WriteString(baseValueFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(baseValueText.MoveNext() ? baseValueText.Current.Value : ""), DecimalFormat89(runtime)));
                         }
                     }
                 }
@@ -218,14 +217,14 @@ namespace VisualizacaoInternetXSLT {
                     rateIterator3.Create(rateIterator2.Current, runtime.GetAtomizedName(176), runtime.GetAtomizedName(1));
                     while (rateIterator3.MoveNext()) {
                         // Leaf name 169 follows the same inline pattern as the base value. It is
-                        // formatted with agk's format, so it may render differently from the base
+                        // formatted with DecimalFormat90's format, so it may render differently from the base
                         // value even for equal numbers.
                         rateIterator4.Create(rateIterator3.Current, runtime.GetAtomizedName(169), runtime.GetAtomizedName(1));
                         while (rateIterator4.MoveNext()) {
                             System.Xml.Xsl.Runtime.XmlQueryOutput rateOutput = output;
                             System.Xml.Xsl.Runtime.XsltLibrary rateFunctions = runtime.XsltFunctions;
                             rateText.Create(rateIterator4.Current, System.Xml.XPath.XPathNodeType.Text);
-                            rateOutput.WriteString(rateFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(rateText.MoveNext() ? rateText.Current.Value : ""), agk(runtime)));
+                            rateOutput.WriteString(rateFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(rateText.MoveNext() ? rateText.Current.Value : ""), DecimalFormat90(runtime)));
                         }
                     }
                 }
@@ -287,14 +286,14 @@ namespace VisualizacaoInternetXSLT {
                 while (reductionIterator2.MoveNext()) {
                     reductionIterator3.Create(reductionIterator2.Current, runtime.GetAtomizedName(176), runtime.GetAtomizedName(1));
                     while (reductionIterator3.MoveNext()) {
-                        // Leaf name 177, formatted with agl. An empty or missing value behaves as
+                        // Leaf name 177, formatted with DecimalFormat91. An empty or missing value behaves as
                         // described for the base value.
                         reductionIterator4.Create(reductionIterator3.Current, runtime.GetAtomizedName(177), runtime.GetAtomizedName(1));
                         while (reductionIterator4.MoveNext()) {
                             System.Xml.Xsl.Runtime.XmlQueryOutput reductionOutput = output;
                             System.Xml.Xsl.Runtime.XsltLibrary reductionFunctions = runtime.XsltFunctions;
                             reductionText.Create(reductionIterator4.Current, System.Xml.XPath.XPathNodeType.Text);
-                            reductionOutput.WriteString(reductionFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(reductionText.MoveNext() ? reductionText.Current.Value : ""), agl(runtime)));
+                            reductionOutput.WriteString(reductionFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(reductionText.MoveNext() ? reductionText.Current.Value : ""), DecimalFormat91(runtime)));
                         }
                     }
                 }
@@ -473,14 +472,14 @@ namespace VisualizacaoInternetXSLT {
                 while (reductionIterator2.MoveNext()) {
                     reductionIterator3.Create(reductionIterator2.Current, runtime.GetAtomizedName(178), runtime.GetAtomizedName(1));
                     while (reductionIterator3.MoveNext()) {
-                        // Leaf name 173, formatted with agm. All matches are concatenated, and
+                        // Leaf name 173, formatted with DecimalFormat92. All matches are concatenated, and
                         // missing text becomes NaN before formatting.
                         reductionIterator4.Create(reductionIterator3.Current, runtime.GetAtomizedName(173), runtime.GetAtomizedName(1));
                         while (reductionIterator4.MoveNext()) {
                             System.Xml.Xsl.Runtime.XmlQueryOutput reductionOutput = output;
                             System.Xml.Xsl.Runtime.XsltLibrary reductionFunctions = runtime.XsltFunctions;
                             reductionText.Create(reductionIterator4.Current, System.Xml.XPath.XPathNodeType.Text);
-                            reductionOutput.WriteString(reductionFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(reductionText.MoveNext() ? reductionText.Current.Value : ""), agm(runtime)));
+                            reductionOutput.WriteString(reductionFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(reductionText.MoveNext() ? reductionText.Current.Value : ""), DecimalFormat92(runtime)));
                         }
                     }
                 }
@@ -503,14 +502,14 @@ namespace VisualizacaoInternetXSLT {
                 while (marginIterator2.MoveNext()) {
                     marginIterator3.Create(marginIterator2.Current, runtime.GetAtomizedName(178), runtime.GetAtomizedName(1));
                     while (marginIterator3.MoveNext()) {
-                        // Leaf name 174, formatted with agn. The same concatenation and NaN rules
+                        // Leaf name 174, formatted with DecimalFormat93. The same concatenation and NaN rules
                         // apply.
                         marginIterator4.Create(marginIterator3.Current, runtime.GetAtomizedName(174), runtime.GetAtomizedName(1));
                         while (marginIterator4.MoveNext()) {
                             System.Xml.Xsl.Runtime.XmlQueryOutput marginOutput = output;
                             System.Xml.Xsl.Runtime.XsltLibrary marginFunctions = runtime.XsltFunctions;
                             marginText.Create(marginIterator4.Current, System.Xml.XPath.XPathNodeType.Text);
-                            marginOutput.WriteString(marginFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(marginText.MoveNext() ? marginText.Current.Value : ""), agn(runtime)));
+                            marginOutput.WriteString(marginFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(marginText.MoveNext() ? marginText.Current.Value : ""), DecimalFormat93(runtime)));
                         }
                     }
                 }
@@ -571,13 +570,13 @@ namespace VisualizacaoInternetXSLT {
                 while (rateIterator2.MoveNext()) {
                     rateIterator3.Create(rateIterator2.Current, runtime.GetAtomizedName(178), runtime.GetAtomizedName(1));
                     while (rateIterator3.MoveNext()) {
-                        // Leaf name 171, formatted with ago.
+                        // Leaf name 171, formatted with DecimalFormat94.
                         rateIterator4.Create(rateIterator3.Current, runtime.GetAtomizedName(171), runtime.GetAtomizedName(1));
                         while (rateIterator4.MoveNext()) {
                             System.Xml.Xsl.Runtime.XmlQueryOutput rateOutput = output;
                             System.Xml.Xsl.Runtime.XsltLibrary rateFunctions = runtime.XsltFunctions;
                             rateText.Create(rateIterator4.Current, System.Xml.XPath.XPathNodeType.Text);
-                            rateOutput.WriteString(rateFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(rateText.MoveNext() ? rateText.Current.Value : ""), ago(runtime)));
+                            rateOutput.WriteString(rateFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(rateText.MoveNext() ? rateText.Current.Value : ""), DecimalFormat94(runtime)));
                         }
                     }
                 }
@@ -625,6 +624,5 @@ namespace VisualizacaoInternetXSLT {
             output.WriteEndElement();
         }
     }
-}
 
 #pragma warning restore 1591

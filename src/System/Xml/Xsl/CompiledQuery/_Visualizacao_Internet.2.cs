@@ -4,7 +4,6 @@ using System.Xml.Xsl.Runtime;
 using System.Xml.XPath;
 #pragma warning disable 1591
 
-namespace System.Xml.Xsl.CompiledQuery {
     public static partial class _Visualizacao_Internet {
 
         // Number format function: format-number(f,'##.##.##0,00',NULL)
@@ -505,6 +504,65 @@ namespace System.Xml.Xsl.CompiledQuery {
             // refer to different slots.
             return (double)runtime.GetGlobalValue(155);
         }
+
+        // Number format function: format-number(f,'##.##.##0,00',NULL)
+        private static double DecimalFormat156(XmlQueryRuntime runtime) {
+            if (!runtime.IsGlobalComputed(156)) runtime.SetGlobalValue(156, runtime.XsltFunctions.RegisterDecimalFormatter("##.##.##0,00", "Infinity", "NaN", ",.%‰0#;-"));
+            return (double)runtime.GetGlobalValue(156);
+        }
+
+        // Number format function: format-number(f,'##.##.##0,00',NULL)
+        private static double DecimalFormat157(XmlQueryRuntime runtime) {
+            if (!runtime.IsGlobalComputed(157)) runtime.SetGlobalValue(157, runtime.XsltFunctions.RegisterDecimalFormatter("##.##.##0,00", "Infinity", "NaN", ",.%‰0#;-"));
+            return (double)runtime.GetGlobalValue(157);
+        }
+
+        // Number format function: format-number(f,'###.###.###.##0,0000',NULL)
+        private static double DecimalFormat158(XmlQueryRuntime runtime) {
+            if (!runtime.IsGlobalComputed(158)) runtime.SetGlobalValue(158, runtime.XsltFunctions.RegisterDecimalFormatter("###.###.###.##0,0000", "Infinity", "NaN", ",.%‰0#;-"));
+            return (double)runtime.GetGlobalValue(158);
+        }
+
+        // Number format function: format-number(f,'###.###.###.##0,0000',NULL)
+        private static double DecimalFormat159(XmlQueryRuntime runtime) {
+            if (!runtime.IsGlobalComputed(159)) runtime.SetGlobalValue(159, runtime.XsltFunctions.RegisterDecimalFormatter("###.###.###.##0,0000", "Infinity", "NaN", ",.%‰0#;-"));
+            return (double)runtime.GetGlobalValue(159);
+        }
+
+        // Number format function: format-number(f,'##.##.##0,00',NULL)
+        private static double DecimalFormat160(XmlQueryRuntime runtime) {
+            if (!runtime.IsGlobalComputed(160)) runtime.SetGlobalValue(160, runtime.XsltFunctions.RegisterDecimalFormatter("##.##.##0,00", "Infinity", "NaN", ",.%‰0#;-"));
+            return (double)runtime.GetGlobalValue(160);
+        }
+
+        // Number format function: format-number(f,'##.##.##0,00',NULL)
+        private static double DecimalFormat161(XmlQueryRuntime runtime) {
+            if (!runtime.IsGlobalComputed(161)) runtime.SetGlobalValue(161, runtime.XsltFunctions.RegisterDecimalFormatter("##.##.##0,00", "Infinity", "NaN", ",.%‰0#;-"));
+            return (double)runtime.GetGlobalValue(161);
+        }
+
+        // Number format function: format-number(f,'##.##.##0,00',NULL)
+        private static double DecimalFormat162(XmlQueryRuntime runtime) {
+            if (!runtime.IsGlobalComputed(162)) runtime.SetGlobalValue(162, runtime.XsltFunctions.RegisterDecimalFormatter("##.##.##0,00", "Infinity", "NaN", ",.%‰0#;-"));
+            return (double)runtime.GetGlobalValue(162);
+        }
+
+        // Number format function: format-number(f,'###.###.###.##0,000',NULL)
+        private static double DecimalFormat163(XmlQueryRuntime runtime) {
+            if (!runtime.IsGlobalComputed(163)) runtime.SetGlobalValue(163, runtime.XsltFunctions.RegisterDecimalFormatter("###.###.###.##0,000", "Infinity", "NaN", ",.%‰0#;-"));
+            return (double)runtime.GetGlobalValue(163);
+        }
+
+        // Number format function: format-number(f,'###.###.###.##0,0000',NULL)
+        private static double DecimalFormat164(XmlQueryRuntime runtime) {
+            if (!runtime.IsGlobalComputed(164)) runtime.SetGlobalValue(164, runtime.XsltFunctions.RegisterDecimalFormatter("###.###.###.##0,0000", "Infinity", "NaN", ",.%‰0#;-"));
+            return (double)runtime.GetGlobalValue(164);
+        }
+
+        // Number format function: format-number(f,'##.##.##0,00',NULL)
+        private static double DecimalFormat165(XmlQueryRuntime runtime) {
+            if (!runtime.IsGlobalComputed(165)) runtime.SetGlobalValue(165, runtime.XsltFunctions.RegisterDecimalFormatter("##.##.##0,00", "Infinity", "NaN", ",.%‰0#;-"));
+            return (double)runtime.GetGlobalValue(165);
+        }
     }
-}
 #pragma warning restore 1591

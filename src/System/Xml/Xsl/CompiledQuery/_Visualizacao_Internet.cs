@@ -1,4 +1,3 @@
-namespace System.Xml.Xsl.CompiledQuery {
     using System.Xml;
     using System.Xml.XPath;
     using System.Xml.Xsl;
@@ -164,7 +163,7 @@ namespace System.Xml.Xsl.CompiledQuery {
                         iterator_18.Create(iterator_17.Current, runtime.GetAtomizedName(138), runtime.GetAtomizedName(1));
                         while (iterator_18.MoveNext()) {
                             textIterator_0.Create(iterator_18.Current, XPathNodeType.Text);
-                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!textIterator_0.MoveNext() ? "" : textIterator_0.Current.Value), agd(runtime)));
+                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!textIterator_0.MoveNext() ? "" : textIterator_0.Current.Value), DecimalFormat83(runtime)));
                         }
                     }
                 }
@@ -197,9 +196,9 @@ namespace System.Xml.Xsl.CompiledQuery {
                         iterator_24.Create(iterator_23.Current, runtime.GetAtomizedName(169), runtime.GetAtomizedName(1));
                         while (iterator_24.MoveNext()) {
                             textIterator_1.Create(iterator_24.Current, XPathNodeType.Text);
-                            // Rates are formatted with age, a different decimal format from the
+                            // Rates are formatted with DecimalFormat84, a different decimal format from the
                             // bases, so the two can show different precision.
-                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!textIterator_1.MoveNext() ? "" : textIterator_1.Current.Value), age(runtime)));
+                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!textIterator_1.MoveNext() ? "" : textIterator_1.Current.Value), DecimalFormat84(runtime)));
                         }
                     }
                 }
@@ -275,9 +274,9 @@ namespace System.Xml.Xsl.CompiledQuery {
                         iterator_36.Create(iterator_35.Current, runtime.GetAtomizedName(142), runtime.GetAtomizedName(1));
                         while (iterator_36.MoveNext()) {
                             textIterator_2.Create(iterator_36.Current, XPathNodeType.Text);
-                            // Formatting uses agf, a separate format from agd used for the normal
+                            // Formatting uses DecimalFormat85, a separate format from DecimalFormat83 used for the normal
                             // base, even though both fields are calculation bases.
-                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!textIterator_2.MoveNext() ? "" : textIterator_2.Current.Value), agf(runtime)));
+                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!textIterator_2.MoveNext() ? "" : textIterator_2.Current.Value), DecimalFormat85(runtime)));
                         }
                     }
                 }
@@ -308,9 +307,9 @@ namespace System.Xml.Xsl.CompiledQuery {
                         iterator_42.Create(iterator_41.Current, runtime.GetAtomizedName(171), runtime.GetAtomizedName(1));
                         while (iterator_42.MoveNext()) {
                             textIterator_3.Create(iterator_42.Current, XPathNodeType.Text);
-                            // Formatted with agg. An empty or non-numeric value becomes NaN before
+                            // Formatted with DecimalFormat86. An empty or non-numeric value becomes NaN before
                             // formatting, just as for the other inline numbers.
-                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!textIterator_3.MoveNext() ? "" : textIterator_3.Current.Value), agg(runtime)));
+                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!textIterator_3.MoveNext() ? "" : textIterator_3.Current.Value), DecimalFormat86(runtime)));
                         }
                     }
                 }
@@ -383,8 +382,8 @@ namespace System.Xml.Xsl.CompiledQuery {
                         iterator_54.Create(iterator_53.Current, runtime.GetAtomizedName(173), runtime.GetAtomizedName(1));
                         while (iterator_54.MoveNext()) {
                             textIterator_4.Create(iterator_54.Current, XPathNodeType.Text);
-                            // The base reduction percentage is formatted with agh.
-                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!textIterator_4.MoveNext() ? "" : textIterator_4.Current.Value), agh(runtime)));
+                            // The base reduction percentage is formatted with DecimalFormat87.
+                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!textIterator_4.MoveNext() ? "" : textIterator_4.Current.Value), DecimalFormat87(runtime)));
                         }
                     }
                 }
@@ -415,8 +414,8 @@ namespace System.Xml.Xsl.CompiledQuery {
                         iterator_60.Create(iterator_59.Current, runtime.GetAtomizedName(174), runtime.GetAtomizedName(1));
                         while (iterator_60.MoveNext()) {
                             textIterator_5.Create(iterator_60.Current, XPathNodeType.Text);
-                            // The added-value margin percentage is formatted with agi.
-                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!textIterator_5.MoveNext() ? "" : textIterator_5.Current.Value), agi(runtime)));
+                            // The added-value margin percentage is formatted with DecimalFormat88.
+                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!textIterator_5.MoveNext() ? "" : textIterator_5.Current.Value), DecimalFormat88(runtime)));
                         }
                     }
                 }
@@ -480,4 +479,3 @@ namespace System.Xml.Xsl.CompiledQuery {
             output.WriteEndElement();
         }
     }
-}

@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace System.Xml.Xsl.CompiledQuery {
     using System.Xml;
     using System.Xml.XPath;
     using System.Xml.Xsl;
@@ -275,7 +274,7 @@ namespace System.Xml.Xsl.CompiledQuery {
                                 // Only the first text child is read; an element whose text is
                                 // split or that has none is handled by the conditional below.
                                 reductionText.Create(reductionField.Current, System.Xml.XPath.XPathNodeType.Text);
-                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!reductionText.MoveNext() ? "" : reductionText.Current.Value), agx(runtime)));
+                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!reductionText.MoveNext() ? "" : reductionText.Current.Value), DecimalFormat103(runtime)));
                             }
                         }
                     }
@@ -309,8 +308,8 @@ namespace System.Xml.Xsl.CompiledQuery {
                             if (!baseLevel3.MoveNext()) {
                                 break;
                             }
-                            // The base value uses name 138 and its own format helper agy, separate
-                            // from the reduction's agx, so each column can be formatted
+                            // The base value uses name 138 and its own format helper DecimalFormat104, separate
+                            // from the reduction's DecimalFormat103, so each column can be formatted
                             // differently.
                             baseField.Create(baseLevel3.Current, runtime.GetAtomizedName(138), runtime.GetAtomizedName(1));
                             for (;;) {
@@ -318,7 +317,7 @@ namespace System.Xml.Xsl.CompiledQuery {
                                     break;
                                 }
                                 baseText.Create(baseField.Current, System.Xml.XPath.XPathNodeType.Text);
-                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!baseText.MoveNext() ? "" : baseText.Current.Value), agy(runtime)));
+                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!baseText.MoveNext() ? "" : baseText.Current.Value), DecimalFormat104(runtime)));
                             }
                         }
                     }
@@ -351,14 +350,14 @@ namespace System.Xml.Xsl.CompiledQuery {
                             if (!rateLevel3.MoveNext()) {
                                 break;
                             }
-                            // The rate is read from name 169 and formatted with agz.
+                            // The rate is read from name 169 and formatted with DecimalFormat105.
                             rateField.Create(rateLevel3.Current, runtime.GetAtomizedName(169), runtime.GetAtomizedName(1));
                             for (;;) {
                                 if (!rateField.MoveNext()) {
                                     break;
                                 }
                                 rateText.Create(rateField.Current, System.Xml.XPath.XPathNodeType.Text);
-                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!rateText.MoveNext() ? "" : rateText.Current.Value), agz(runtime)));
+                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!rateText.MoveNext() ? "" : rateText.Current.Value), DecimalFormat105(runtime)));
                             }
                         }
                     }
@@ -488,7 +487,7 @@ namespace System.Xml.Xsl.CompiledQuery {
                             if (!stReductionLevel3.MoveNext()) {
                                 break;
                             }
-                            // The ST reduction uses name 173 and formats with aha; as with the
+                            // The ST reduction uses name 173 and formats with DecimalFormat106; as with the
                             // other inline numbers, a missing or non-numeric text prints
                             // format-number's NaN output.
                             stReductionField.Create(stReductionLevel3.Current, runtime.GetAtomizedName(173), runtime.GetAtomizedName(1));
@@ -497,7 +496,7 @@ namespace System.Xml.Xsl.CompiledQuery {
                                     break;
                                 }
                                 stReductionText.Create(stReductionField.Current, System.Xml.XPath.XPathNodeType.Text);
-                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!stReductionText.MoveNext() ? "" : stReductionText.Current.Value), aha(runtime)));
+                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!stReductionText.MoveNext() ? "" : stReductionText.Current.Value), DecimalFormat106(runtime)));
                             }
                         }
                     }
@@ -517,7 +516,7 @@ namespace System.Xml.Xsl.CompiledQuery {
             output.StartElementContentUnchecked();
             output.WriteStartElementUnchecked("label");
             output.StartElementContentUnchecked();
-            // The margin percentage (name 174) is formatted with ahb, independent from the other
+            // The margin percentage (name 174) is formatted with DecimalFormat107, independent from the other
             // percentages.
             output.WriteStringUnchecked("Percentual da MVA do ICMS ST");
             output.WriteEndElementUnchecked("label");
@@ -546,7 +545,7 @@ namespace System.Xml.Xsl.CompiledQuery {
                                 stMarginText.Create(stMarginField.Current, System.Xml.XPath.XPathNodeType.Text);
                                 // The same NaN rule applies: an empty margin element yields the
                                 // NaN string rather than "0".
-                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!stMarginText.MoveNext() ? "" : stMarginText.Current.Value), ahb(runtime)));
+                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!stMarginText.MoveNext() ? "" : stMarginText.Current.Value), DecimalFormat107(runtime)));
                             }
                         }
                     }
@@ -624,14 +623,14 @@ namespace System.Xml.Xsl.CompiledQuery {
                             if (!stRateLevel3.MoveNext()) {
                                 break;
                             }
-                            // The ST rate uses name 171 and formats with ahc.
+                            // The ST rate uses name 171 and formats with DecimalFormat108.
                             stRateField.Create(stRateLevel3.Current, runtime.GetAtomizedName(171), runtime.GetAtomizedName(1));
                             for (;;) {
                                 if (!stRateField.MoveNext()) {
                                     break;
                                 }
                                 stRateText.Create(stRateField.Current, System.Xml.XPath.XPathNodeType.Text);
-                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!stRateText.MoveNext() ? "" : stRateText.Current.Value), ahc(runtime)));
+                                output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!stRateText.MoveNext() ? "" : stRateText.Current.Value), DecimalFormat108(runtime)));
                             }
                         }
                     }
@@ -697,6 +696,5 @@ namespace System.Xml.Xsl.CompiledQuery {
             output.WriteEndElement();
         }
     }
-}
 
 #pragma warning restore 1591

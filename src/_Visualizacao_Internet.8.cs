@@ -1,0 +1,289 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Xml.XPath;
+using System.Xml.Xsl;
+using System.Xml.Xsl.Runtime;
+
+public static partial class _Visualizacao_Internet {
+    // The query's static data, read by XslCompiledTransform.Load(Type) in the layout of
+    // XmlQueryStaticData: HTML output, the names table, and one global slot per number format.
+    private static byte[] staticData = StaticData();
+
+    // No early-bound extension objects.
+    private static Type[] ebTypes = new Type[0];
+
+    /// <summary>
+    /// Names looked up by index with runtime.GetAtomizedName; the indices the templates use keep
+    /// their value, every other index below 219 holds "", and the root's own names start at 219.
+    /// </summary>
+    private static string[] Names() {
+        string[] names = new string[245];
+        for (int index = 0; index < names.Length; index++) {
+            names[index] = "";
+        }
+        names[1] = "http://www.portalfiscal.inf.br/nfe";
+        names[123] = "cMunFG";
+        names[138] = "vBC";
+        names[141] = "vICMS";
+        names[142] = "vBCST";
+        names[151] = "vPIS";
+        names[152] = "vCOFINS";
+        names[163] = "imposto";
+        names[164] = "ICMS";
+        new string[] {
+            "orig", "CST", "modBC", "pICMS", "ICMS10", "pICMSST", "vICMSST", "pRedBCST", "pMVAST",
+            "modBCST", "ICMS20", "pRedBC", "ICMS30", "ICMS40", "motDesICMS", "ICMS51", "ICMS60",
+            "vBCSTRet", "vICMSSTRet", "ICMS70", "ICMS90", "ICMSPart", "pBCOp", "UFST", "ICMSST",
+            "vBCSTDest", "vICMSSTDest", "ICMSSN101", "CSOSN", "pCredSN", "vCredICMSSN", "ICMSSN102",
+            "ICMSSN201", "ICMSSN202", "ICMSSN500", "ICMSSN900"
+        }.CopyTo(names, 166);
+        new string[] { "pPIS", "qBCProd", "vAliqProd" }.CopyTo(names, 206);
+        new string[] { "pCOFINS", "cSitTrib", "vAliq", "vISSQN", "cListServ" }.CopyTo(names, 214);
+        new string[] {
+            "NFe", "nfeProc", "infNFe", "det", "prod", "xProd", "PIS", "COFINS", "ISSQN", "ide",
+            "dEmi", "dhEmi", "protNFe", "infProt", "dhRecbto", "emit", "CNPJ", "CPF", "enderEmit",
+            "CEP", "total", "ICMSTot", "vNF", "qCom", "vUnCom", "vProd"
+        }.CopyTo(names, 219);
+        return names;
+    }
+
+    private static byte[] StaticData() {
+        MemoryStream data = new MemoryStream();
+        BinaryWriter writer = new BinaryWriter(data);
+        writer.Write((byte)0);              // format version
+        writer.Write(65001);                // writer settings: code page
+        writer.Write(false);                // omitXmlDeclaration
+        writer.Write((sbyte)0);             // newLineHandling: Replace
+        writer.Write(true);
+        writer.Write("\n");                 // newLineChars
+        writer.Write((sbyte)1);             // indent
+        writer.Write(true);
+        writer.Write("  ");                 // indentChars
+        writer.Write(false);                // newLineOnAttributes
+        writer.Write(false);                // closeOutput
+        writer.Write((sbyte)0);             // conformanceLevel: Auto
+        writer.Write(true);                 // checkCharacters
+        writer.Write((sbyte)1);             // outputMethod: Html
+        writer.Write(0);                    // cdata-section names
+        writer.Write(false);                // mergeCDataSections
+        writer.Write(true);
+        writer.Write("text/html");          // mediaType
+        writer.Write(false);                // docTypeSystem
+        writer.Write(false);                // docTypePublic
+        writer.Write((sbyte)0);             // standalone
+        writer.Write(false);                // autoXmlDeclaration
+        writer.Write(false);                // isReadOnly
+        writer.Write(0);                    // whitespace rules
+        string[] names = Names();
+        writer.Write(names.Length);
+        foreach (string name in names) {
+            writer.Write(name);
+        }
+        writer.Write(0);                    // prefix mappings
+        writer.Write(0);                    // name filters
+        writer.Write(0);                    // types
+        writer.Write(0);                    // collations
+        writer.Write(166);                  // globals: DecimalFormat slots 0 to 165
+        for (int index = 0; index < 166; index++) {
+            writer.Write("DecimalFormat" + index);
+        }
+        writer.Write(0);                    // early-bound types
+        writer.Flush();
+        return data.ToArray();
+    }
+
+    /// <summary>
+    /// The root template: an html document with the NF-e's identification, then each item
+    /// (infNFe/det) under its heading, with its quantity and prices and its ICMS, PIS, COFINS
+    /// and ISSQN tables, each after a heading that names its tax.
+    /// </summary>
+    private static void Execute(XmlQueryRuntime runtime) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartRoot();
+        output.WriteStartElementLocalName("html");
+        output.StartElementContentUnchecked();
+        output.WriteStartElementUnchecked("head");
+        output.StartElementContentUnchecked();
+        output.WriteEndElementUnchecked("head");
+        output.WriteStartElementUnchecked("body");
+        output.StartElementContentUnchecked();
+        XPathNavigator document = runtime.ExternalContext.DefaultDataSource;
+        XPathNavigator nfeProc = Child(runtime, document, 220);
+        XPathNavigator nfe = Child(runtime, nfeProc ?? document, 219);
+        XPathNavigator infNFe = nfe == null ? null : Child(runtime, nfe, 221);
+        if (infNFe != null) {
+            output.WriteStartElementUnchecked("table");
+            output.StartElementContentUnchecked();
+            StartRow(output);
+            StartCell(output, "Data de Emissão");
+            string issued = Field(runtime, infNFe, 228, 229);
+            string issuedAt = Field(runtime, infNFe, 228, 230);
+            if (issued.Length != 0) {
+                aac(runtime, issued);
+            } else {
+                aad(runtime, issuedAt, "s");
+                issued = issuedAt;
+            }
+            EndCell(output);
+            StartCell(output, "Mês/Ano de Emissão");
+            if (issued.Length != 0) {
+                aal(runtime, XsltFunctions.Substring(issued, 6.0, 2.0));
+                output.WriteString("/" + XsltFunctions.Substring(issued, 1.0, 4.0));
+            }
+            EndCell(output);
+            StartCell(output, "Data/Hora de Recebimento");
+            aae(runtime, nfeProc == null ? "" : Field(runtime, nfeProc, 231, 232, 233), "s");
+            EndCell(output);
+            output.WriteEndElementUnchecked("tr");
+            StartRow(output);
+            StartCell(output, "CNPJ/CPF do Emitente");
+            string cpf = Field(runtime, infNFe, 234, 236);
+            if (cpf.Length != 0) {
+                aaj(runtime, cpf);
+            } else {
+                aai(runtime, Field(runtime, infNFe, 234, 235));
+            }
+            EndCell(output);
+            StartCell(output, "CEP do Emitente");
+            aak(runtime, Field(runtime, infNFe, 234, 237, 238));
+            EndCell(output);
+            StartCell(output, "Valor Total da Nota");
+            aaf(runtime, Field(runtime, infNFe, 239, 240, 241));
+            EndCell(output);
+            output.WriteEndElementUnchecked("tr");
+            output.WriteEndElementUnchecked("table");
+            ElementContentIterator items = default(ElementContentIterator);
+            for (items.Create(infNFe, runtime.GetAtomizedName(222), runtime.GetAtomizedName(1)); items.MoveNext();) {
+                XPathNavigator det = items.Current.Clone();
+                output.WriteStartElementUnchecked("h2");
+                output.StartElementContentUnchecked();
+                output.WriteString("Item " + det.GetAttribute("nItem", "") + " - " + Field(runtime, det, 223, 224));
+                output.WriteEndElementUnchecked("h2");
+                output.WriteStartElementUnchecked("table");
+                output.StartElementContentUnchecked();
+                StartRow(output);
+                StartCell(output, "Quantidade");
+                aah(runtime, Field(runtime, det, 223, 242));
+                EndCell(output);
+                StartCell(output, "Valor Unitário");
+                aag(runtime, Field(runtime, det, 223, 243));
+                EndCell(output);
+                StartCell(output, "Valor do Produto");
+                aaf(runtime, Field(runtime, det, 223, 244));
+                EndCell(output);
+                output.WriteEndElementUnchecked("tr");
+                output.WriteEndElementUnchecked("table");
+                XPathNavigator imposto = Child(runtime, det, 163);
+                XPathNavigator icms = imposto == null ? null : Child(runtime, imposto, 164);
+                if (icms != null) {
+                    Heading(output, "ICMS");
+                    NodeKindContentIterator groups = default(NodeKindContentIterator);
+                    for (groups.Create(icms, XPathNodeType.Element); groups.MoveNext();) {
+                        string group = groups.Current.LocalName;
+                        if (group == runtime.GetAtomizedName(170)) ze(runtime, det);
+                        else if (group == runtime.GetAtomizedName(176)) zf(runtime, det);
+                        else if (group == runtime.GetAtomizedName(178)) zg(runtime, det);
+                        else if (group == runtime.GetAtomizedName(179)) Execute2_ApresentaImpostos(runtime, det);
+                        else if (group == runtime.GetAtomizedName(181)) Execute11_ApresentaImpostosSimplificado(runtime, det);
+                        else if (group == runtime.GetAtomizedName(182)) zj(runtime, det);
+                        else if (group == runtime.GetAtomizedName(185)) zk(runtime, det);
+                        else if (group == runtime.GetAtomizedName(186)) zl(runtime, det);
+                        else if (group == runtime.GetAtomizedName(187)) zm(runtime, det);
+                        else if (group == runtime.GetAtomizedName(190)) zn(runtime, det);
+                        else if (group == runtime.GetAtomizedName(193)) zo(runtime, det);
+                        else if (group == runtime.GetAtomizedName(197)) zp(runtime, det);
+                        else if (group == runtime.GetAtomizedName(198)) zq(runtime, det);
+                        else if (group == runtime.GetAtomizedName(199)) zr(runtime, det);
+                        else if (group == runtime.GetAtomizedName(200)) zs(runtime, det);
+                        else if (group == runtime.GetAtomizedName(201)) zt(runtime, det);
+                    }
+                }
+                XPathNavigator pis = imposto == null ? null : Child(runtime, imposto, 225);
+                if (pis != null) {
+                    Heading(output, "PIS");
+                    NodeKindContentIterator groups = default(NodeKindContentIterator);
+                    for (groups.Create(pis, XPathNodeType.Element); groups.MoveNext();) {
+                        zv(runtime, groups.Current.Clone());
+                    }
+                }
+                XPathNavigator cofins = imposto == null ? null : Child(runtime, imposto, 226);
+                if (cofins != null) {
+                    Heading(output, "COFINS");
+                    NodeKindContentIterator groups = default(NodeKindContentIterator);
+                    for (groups.Create(cofins, XPathNodeType.Element); groups.MoveNext();) {
+                        zx(runtime, groups.Current.Clone());
+                    }
+                }
+                XPathNavigator issqn = imposto == null ? null : Child(runtime, imposto, 227);
+                if (issqn != null) {
+                    Heading(output, "ISSQN");
+                    zy(runtime, issqn);
+                }
+            }
+        }
+        output.WriteEndElementUnchecked("body");
+        output.WriteEndElement();
+        output.WriteEndRoot();
+    }
+
+    /// <summary>
+    /// The first child element of the context with the name at that index, in the NF-e
+    /// namespace, or null when there is none.
+    /// </summary>
+    private static XPathNavigator Child(XmlQueryRuntime runtime, XPathNavigator context, int name) {
+        XPathNavigator child = context.Clone();
+        return child.MoveToChild(runtime.GetAtomizedName(name), runtime.GetAtomizedName(1)) ? child : null;
+    }
+
+    /// <summary>
+    /// The string value of the element at the end of the path of names, or "" when a step is
+    /// missing.
+    /// </summary>
+    private static string Field(XmlQueryRuntime runtime, XPathNavigator context, params int[] path) {
+        foreach (int name in path) {
+            context = Child(runtime, context, name);
+            if (context == null) {
+                return "";
+            }
+        }
+        return context.Value;
+    }
+
+    private static void Heading(XmlQueryOutput output, string tax) {
+        output.WriteStartElementUnchecked("h3");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked(tax);
+        output.WriteEndElementUnchecked("h3");
+    }
+
+    private static void StartRow(XmlQueryOutput output) {
+        output.WriteStartElementUnchecked("tr");
+        output.WriteStartAttributeUnchecked("class");
+        output.WriteStringUnchecked("col-3");
+        output.WriteEndAttributeUnchecked();
+        output.StartElementContentUnchecked();
+    }
+
+    /// <summary>
+    /// Opens a cell shaped like the templates' own: td, its label, then a span of class "linha"
+    /// that the value goes into; EndCell closes both.
+    /// </summary>
+    private static void StartCell(XmlQueryOutput output, string label) {
+        output.WriteStartElementUnchecked("td");
+        output.StartElementContentUnchecked();
+        output.WriteStartElementUnchecked("label");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked(label);
+        output.WriteEndElementUnchecked("label");
+        output.WriteStartElementLocalName("span");
+        output.WriteStartAttributeUnchecked("class");
+        output.WriteStringUnchecked("linha");
+        output.WriteEndAttributeUnchecked();
+    }
+
+    private static void EndCell(XmlQueryOutput output) {
+        output.WriteEndElement();
+        output.WriteEndElementUnchecked("td");
+    }
+}

@@ -315,7 +315,7 @@ public static partial class _Visualizacao_Internet {
         output.StartElementContentUnchecked();
         output.WriteStartElementUnchecked("label");
         output.StartElementContentUnchecked();
-        output.WriteStringUnchecked("Código de Situação da Operação ? Simples Nacional");
+        output.WriteStringUnchecked("Código de Situação da Operação - Simples Nacional");
         output.WriteEndElementUnchecked("label");
         output.WriteStartElementLocalName("span");
         output.WriteStartAttributeUnchecked("class");

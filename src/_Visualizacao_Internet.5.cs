@@ -502,7 +502,7 @@ public static partial class _Visualizacao_Internet {
                     if ((enum45.MoveNext() == false)) {
                         break;
                     }
-                    enum46.Create(enum45.Current, runtime.GetAtomizedName(177), runtime.GetAtomizedName(1));
+                    enum46.Create(enum45.Current, runtime.GetAtomizedName(173), runtime.GetAtomizedName(1));
                     while (true) {
                         if ((enum46.MoveNext() == false)) {
                             break;

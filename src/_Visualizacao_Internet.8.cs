@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Text;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Xml.Xsl.Runtime;
@@ -175,9 +174,8 @@ public static partial class _Visualizacao_Internet {
                 output.WriteEndElementUnchecked("tr");
                 output.WriteEndElementUnchecked("table");
                 XPathNavigator imposto = Child(runtime, det, 163);
-                XPathNavigator icms = imposto == null ? null : Child(runtime, imposto, 164);
+                XPathNavigator icms = Tax(runtime, imposto, 164, "ICMS");
                 if (icms != null) {
-                    Heading(output, "ICMS");
                     NodeKindContentIterator groups = default(NodeKindContentIterator);
                     for (groups.Create(icms, XPathNodeType.Element); groups.MoveNext();) {
                         string group = groups.Current.LocalName;
@@ -199,25 +197,10 @@ public static partial class _Visualizacao_Internet {
                         else if (group == runtime.GetAtomizedName(201)) zt(runtime, det);
                     }
                 }
-                XPathNavigator pis = imposto == null ? null : Child(runtime, imposto, 225);
-                if (pis != null) {
-                    Heading(output, "PIS");
-                    NodeKindContentIterator groups = default(NodeKindContentIterator);
-                    for (groups.Create(pis, XPathNodeType.Element); groups.MoveNext();) {
-                        zv(runtime, groups.Current.Clone());
-                    }
-                }
-                XPathNavigator cofins = imposto == null ? null : Child(runtime, imposto, 226);
-                if (cofins != null) {
-                    Heading(output, "COFINS");
-                    NodeKindContentIterator groups = default(NodeKindContentIterator);
-                    for (groups.Create(cofins, XPathNodeType.Element); groups.MoveNext();) {
-                        zx(runtime, groups.Current.Clone());
-                    }
-                }
-                XPathNavigator issqn = imposto == null ? null : Child(runtime, imposto, 227);
+                ForEachGroup(runtime, Tax(runtime, imposto, 225, "PIS"), zv);
+                ForEachGroup(runtime, Tax(runtime, imposto, 226, "COFINS"), zx);
+                XPathNavigator issqn = Tax(runtime, imposto, 227, "ISSQN");
                 if (issqn != null) {
-                    Heading(output, "ISSQN");
                     zy(runtime, issqn);
                 }
             }
@@ -250,11 +233,34 @@ public static partial class _Visualizacao_Internet {
         return context.Value;
     }
 
-    private static void Heading(XmlQueryOutput output, string tax) {
-        output.WriteStartElementUnchecked("h3");
-        output.StartElementContentUnchecked();
-        output.WriteStringUnchecked(tax);
-        output.WriteEndElementUnchecked("h3");
+    /// <summary>
+    /// The tax element of that name under imposto, after a heading that names the tax; null, and
+    /// no heading, when the item has no such tax.
+    /// </summary>
+    private static XPathNavigator Tax(XmlQueryRuntime runtime, XPathNavigator imposto, int name, string heading) {
+        XPathNavigator tax = imposto == null ? null : Child(runtime, imposto, name);
+        if (tax != null) {
+            XmlQueryOutput output = runtime.Output;
+            output.WriteStartElementUnchecked("h3");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked(heading);
+            output.WriteEndElementUnchecked("h3");
+        }
+        return tax;
+    }
+
+    /// <summary>
+    /// Calls the template once for each element child of the tax element, with that child as its
+    /// context.
+    /// </summary>
+    private static void ForEachGroup(XmlQueryRuntime runtime, XPathNavigator tax, Action<XmlQueryRuntime, XPathNavigator> template) {
+        if (tax == null) {
+            return;
+        }
+        NodeKindContentIterator groups = default(NodeKindContentIterator);
+        for (groups.Create(tax, XPathNodeType.Element); groups.MoveNext();) {
+            template(runtime, groups.Current.Clone());
+        }
     }
 
     private static void StartRow(XmlQueryOutput output) {

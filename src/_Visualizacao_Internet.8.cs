@@ -110,7 +110,7 @@ public static partial class _Visualizacao_Internet {
         XPathNavigator document = runtime.ExternalContext.DefaultDataSource;
         XPathNavigator nfeProc = Child(runtime, document, 220);
         XPathNavigator nfe = Child(runtime, nfeProc ?? document, 219);
-        XPathNavigator infNFe = nfe == null ? null : Child(runtime, nfe, 221);
+        XPathNavigator infNFe = Child(runtime, nfe, 221);
         if (infNFe != null) {
             output.WriteStartElementUnchecked("table");
             output.StartElementContentUnchecked();
@@ -132,7 +132,7 @@ public static partial class _Visualizacao_Internet {
             }
             EndCell(output);
             StartCell(output, "Data/Hora de Recebimento");
-            aae(runtime, nfeProc == null ? "" : Field(runtime, nfeProc, 231, 232, 233), "s");
+            aae(runtime, Field(runtime, nfeProc, 231, 232, 233), "s");
             EndCell(output);
             output.WriteEndElementUnchecked("tr");
             StartRow(output);
@@ -212,11 +212,11 @@ public static partial class _Visualizacao_Internet {
 
     /// <summary>
     /// The first child element of the context with the name at that index, in the NF-e
-    /// namespace, or null when there is none.
+    /// namespace, or null when there is none or no context.
     /// </summary>
     private static XPathNavigator Child(XmlQueryRuntime runtime, XPathNavigator context, int name) {
-        XPathNavigator child = context.Clone();
-        return child.MoveToChild(runtime.GetAtomizedName(name), runtime.GetAtomizedName(1)) ? child : null;
+        XPathNavigator child = context == null ? null : context.Clone();
+        return child != null && child.MoveToChild(runtime.GetAtomizedName(name), runtime.GetAtomizedName(1)) ? child : null;
     }
 
     /// <summary>
@@ -226,11 +226,8 @@ public static partial class _Visualizacao_Internet {
     private static string Field(XmlQueryRuntime runtime, XPathNavigator context, params int[] path) {
         foreach (int name in path) {
             context = Child(runtime, context, name);
-            if (context == null) {
-                return "";
-            }
         }
-        return context.Value;
+        return context == null ? "" : context.Value;
     }
 
     /// <summary>
@@ -238,7 +235,7 @@ public static partial class _Visualizacao_Internet {
     /// no heading, when the item has no such tax.
     /// </summary>
     private static XPathNavigator Tax(XmlQueryRuntime runtime, XPathNavigator imposto, int name, string heading) {
-        XPathNavigator tax = imposto == null ? null : Child(runtime, imposto, name);
+        XPathNavigator tax = Child(runtime, imposto, name);
         if (tax != null) {
             XmlQueryOutput output = runtime.Output;
             output.WriteStartElementUnchecked("h3");

@@ -117,12 +117,11 @@ public static partial class _Visualizacao_Internet {
             StartRow(output);
             StartCell(output, "Data de Emissão");
             string issued = Field(runtime, infNFe, 228, 229);
-            string issuedAt = Field(runtime, infNFe, 228, 230);
             if (issued.Length != 0) {
                 aac(runtime, issued);
             } else {
-                aad(runtime, issuedAt, "s");
-                issued = issuedAt;
+                issued = Field(runtime, infNFe, 228, 230);
+                aad(runtime, issued, "s");
             }
             EndCell(output);
             StartCell(output, "Mês/Ano de Emissão");

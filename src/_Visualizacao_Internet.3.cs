@@ -344,6 +344,9 @@ public static partial class _Visualizacao_Internet {
             }
         }
         if (found101) {
+            // This is the same content start that the checked calls make themselves, so the
+            // writer leaves the attribute state here and WriteEndElement below closes the span
+            // once. With no match, WriteEndElement starts the empty content itself.
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("\n              101- Tributada pelo Simples Nacional com permissão de crédito\n            ");
         }

@@ -8,7 +8,7 @@ static public partial class _Visualizacao_Internet {
     /// child of V has a non-empty string value. Missing or blank elements suppress the whole table
     /// instead of leaving empty cells.
     /// </summary>
-    private static void zx(XmlQueryRuntime runtime, XPathNavigator V) {
+    private static void COFINS(XmlQueryRuntime runtime, XPathNavigator V) {
         XmlQueryOutput output = runtime.Output;
         ElementContentIterator ei50 = new ElementContentIterator();
         bool found50 = false;
@@ -161,7 +161,7 @@ static public partial class _Visualizacao_Internet {
     /// Always renders the ISS table, whether or not the source elements exist. Missing values give
     /// empty cells, not a missing table.
     /// </summary>
-    private static void zy(XmlQueryRuntime runtime, XPathNavigator V) {
+    private static void ISSQN(XmlQueryRuntime runtime, XPathNavigator V) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("table");
         output.StartElementContentUnchecked();

@@ -14,7 +14,7 @@
         /// 163, 164, 170, then the field's own name), so a field missing anywhere along that path
         /// leaves its cell with only the label.
         /// </summary>
-        private static void ze(XmlQueryRuntime runtime, XPathNavigator navigator) {
+        private static void ICMS10(XmlQueryRuntime runtime, XPathNavigator navigator) {
             XmlQueryOutput output = runtime.Output;
             // WriteStartElementLocalName opens the table with no namespace prefix. The Unchecked
             // writer calls that follow depend on the output already being in a valid state, so the

@@ -9,7 +9,7 @@
         /// navigator: names 163, 164 and 176, then one leaf name per cell. Its rows have three
         /// cells each; the last row is padded with two empty cells.
         /// </summary>
-        private static void zf(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigator) {
+        private static void ICMS20(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigator) {
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence originNodes = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             System.Xml.Xsl.Runtime.ElementContentIterator originIterator1 = default(System.Xml.Xsl.Runtime.ElementContentIterator);
             System.Xml.Xsl.Runtime.ElementContentIterator originIterator2 = default(System.Xml.Xsl.Runtime.ElementContentIterator);
@@ -314,11 +314,11 @@
         }
         
         /// <summary>
-        /// Writes the ICMS tax substitution table. It has the same layout rules as zf, but the
+        /// Writes the ICMS tax substitution table. It has the same layout rules as ICMS20, but the
         /// third path step is name 178 instead of 176, and it uses different leaf names and
         /// formats. It has four rows, and the last one holds two values plus one empty cell.
         /// </summary>
-        private static void zg(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigator) {
+        private static void ICMS30(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigator) {
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence originNodes = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             System.Xml.Xsl.Runtime.ElementContentIterator originIterator1 = default(System.Xml.Xsl.Runtime.ElementContentIterator);
             System.Xml.Xsl.Runtime.ElementContentIterator originIterator2 = default(System.Xml.Xsl.Runtime.ElementContentIterator);

@@ -11,7 +11,7 @@ public static partial class _Visualizacao_Internet {
     /// waiver reason. All four lookups walk the same four-step element path from the context node
     /// and differ only in the last name.
     /// </summary>
-    private static void Execute2_ApresentaImpostos(XmlQueryRuntime runtime, XPathNavigator context) {
+    private static void ICMS40(XmlQueryRuntime runtime, XPathNavigator context) {
       XmlQueryNodeSequence originSequence = default(XmlQueryNodeSequence);
       ElementContentIterator originIter1 = default(ElementContentIterator);
       ElementContentIterator originIter2 = default(ElementContentIterator);
@@ -209,11 +209,11 @@ public static partial class _Visualizacao_Internet {
       return false;
     }
     /// <summary>
-    /// Simplified variant of the tax table. It reads from a different third path step than the full
-    /// version, writes origin and taxation in their own table, and then a second table with base
-    /// mode, base reduction, base value, rate and tax amount. It has no waiver fields.
+    /// The ICMS51 table. Unlike ICMS40, it writes origin and taxation in their own table, and then
+    /// a second table with base mode, base reduction, base value, rate and tax amount. It has no
+    /// waiver fields.
     /// </summary>
-    private static void Execute11_ApresentaImpostosSimplificado(XmlQueryRuntime runtime, XPathNavigator context) {
+    private static void ICMS51(XmlQueryRuntime runtime, XPathNavigator context) {
       XmlQueryNodeSequence originSequence = default(XmlQueryNodeSequence);
       ElementContentIterator originIter1 = default(ElementContentIterator);
       ElementContentIterator originIter2 = default(ElementContentIterator);

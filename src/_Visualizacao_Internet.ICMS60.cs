@@ -7,7 +7,7 @@ using System.Xml.Xsl.Runtime;
 [GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
 public static partial class _Visualizacao_Internet {
     
-    private static void zj(XmlQueryRuntime runtime, XPathNavigator i_0DataSet) {
+    private static void ICMS60(XmlQueryRuntime runtime, XPathNavigator i_0DataSet) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("table");
         output.StartElementContentUnchecked();

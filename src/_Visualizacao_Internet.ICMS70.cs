@@ -9,7 +9,7 @@ public static partial class _Visualizacao_Internet {
             /// all in the namespace at index 1. If any level is missing, that cell keeps its label
             /// and gets no value; nothing throws.
             /// </summary>
-            private static void zk(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigator0) {
+            private static void ICMS70(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigator0) {
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
                 System.Xml.Xsl.Runtime.ElementContentIterator content_it = default(System.Xml.Xsl.Runtime.ElementContentIterator);
                 System.Xml.Xsl.Runtime.ElementContentIterator content_it_0 = default(System.Xml.Xsl.Runtime.ElementContentIterator);

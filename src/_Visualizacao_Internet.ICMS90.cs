@@ -15,7 +15,7 @@
         /// same three-level child path from the current node, so a missing element on any level
         /// leaves that cell empty rather than failing.
         /// </summary>
-        private static void zl(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current) {
+        private static void ICMS90(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current) {
             // Fields that another template renders (origin, taxation, modality, values) are
             // gathered into node sequences first; fields formatted inline (percentages, base,
             // rates) are walked with iterators and written directly, so they need no sequence.

@@ -5,7 +5,7 @@ using System.Xml.Schema;
 using System.Xml.XPath;
 
 public static partial class _Visualizacao_Internet {
-    private static void zm(XmlQueryRuntime runtime, XPathNavigator context) {
+    private static void ICMSPart(XmlQueryRuntime runtime, XPathNavigator context) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("table");
         output.StartElementContentUnchecked();

@@ -11,7 +11,7 @@ public static partial class _Visualizacao_Internet {
     /// again from input along the same four-step child path. Only the last element name changes, so
     /// moving a field means changing its final GetAtomizedName index, not its path.
     /// </summary>
-    static void zq(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input) {
+    static void ICMSSN201(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input) {
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence v1_0_V=null;
         // One iterator per step of each lookup. They are created once here and re-created with
         // Create at every loop level, so the nested loops allocate no new iterators while walking.

@@ -9,7 +9,7 @@ public static partial class _Visualizacao_Internet {
     /// name), so a field repeated under several matching groups prints once per match, concatenated
     /// into one span with no separator.
     /// </summary>
-    private static void zr(XmlQueryRuntime runtime, XPathNavigator context)
+    private static void ICMSSN202(XmlQueryRuntime runtime, XPathNavigator context)
     {
         // These sequences are filled with clones before being handed to yx and yz, so the helpers
         // see nodes detached from the live iterators that are reused for the next cell.
@@ -350,10 +350,10 @@ public static partial class _Visualizacao_Internet {
     }
 
     /// <summary>
-    /// Same layout as zr but for the group named 200: origin, a single operation code (500) and the
+    /// Same layout as ICMSSN202 but for the group named 200: origin, a single operation code (500) and the
     /// retained base and value, in two rows of which the second has only two cells.
     /// </summary>
-    private static void zs(XmlQueryRuntime runtime, XPathNavigator context)
+    private static void ICMSSN500(XmlQueryRuntime runtime, XPathNavigator context)
     {
         XmlQueryNodeSequence originNodes = null;
         ElementContentIterator rootIterator = default(ElementContentIterator);
@@ -477,7 +477,7 @@ public static partial class _Visualizacao_Internet {
                     while (fieldIterator.MoveNext())
                     {
                         textIterator.Create(fieldIterator.Current, XPathNodeType.Text);
-                        // A missing text child converts to NaN before formatting, as in zr; DecimalFormat137
+                        // A missing text child converts to NaN before formatting, as in ICMSSN202; DecimalFormat137
                         // and DecimalFormat138 supply the formats for these two retained values.
                         output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(textIterator.MoveNext() ? textIterator.Current.Value : ""), DecimalFormat137(runtime)));
                     }

@@ -6,7 +6,7 @@ using System.Xml.XPath;
 
 public static partial class _Visualizacao_Internet {
     
-    private static void zt(XmlQueryRuntime runtime, XPathNavigator navigator) {
+    private static void ICMSSN900(XmlQueryRuntime runtime, XPathNavigator navigator) {
         XmlQueryNodeSequence seq1 = default(XmlQueryNodeSequence);
         ElementContentIterator enum1 = default(ElementContentIterator);
         ElementContentIterator enum2 = default(ElementContentIterator);

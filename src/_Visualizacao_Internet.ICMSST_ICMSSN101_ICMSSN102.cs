@@ -13,7 +13,7 @@ public static partial class _Visualizacao_Internet {
     /// step differs per cell. If nothing matches, the cell's span is left empty rather than
     /// omitted, so the column layout stays fixed.
     /// </summary>
-    private static void zn(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigatorz) {
+    private static void ICMSST(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigatorz) {
         ElementContentIterator iteratorw = default(ElementContentIterator);
         ElementContentIterator iteratorx = default(ElementContentIterator);
         ElementContentIterator iteratory = default(ElementContentIterator);
@@ -253,11 +253,11 @@ public static partial class _Visualizacao_Internet {
     }
     
     /// <summary>
-    /// This is the same table shape as zn, but read under atomized name 193 instead of 190. The
+    /// This is the same table shape as ICMSST, but read under atomized name 193 instead of 190. The
     /// second cell shows the situation code only when it equals 101, and the second row shows two
     /// numeric values.
     /// </summary>
-    private static void zo(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigatorz) {
+    private static void ICMSSN101(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigatorz) {
         ElementContentIterator iteratorw = default(ElementContentIterator);
         ElementContentIterator iteratorx = default(ElementContentIterator);
         ElementContentIterator iteratory = default(ElementContentIterator);
@@ -292,7 +292,7 @@ public static partial class _Visualizacao_Internet {
         XmlQueryRuntime runtime1 = runtime;
         sequencea = XmlQueryNodeSequence.CreateOrReuse(sequencea);
         XmlQueryNodeSequence sequenceb = sequencea;
-        // The origin cell reuses the origin rendering from zn through yx. Only the middle step of
+        // The origin cell reuses the origin rendering from ICMSST through yx. Only the middle step of
         // the path changes.
         iteratorw.Create(navigatorz, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (iteratorw.MoveNext()) {
@@ -379,7 +379,7 @@ public static partial class _Visualizacao_Internet {
                     iteratorx.Create(iteratorw.Current, runtime.GetAtomizedName(195), runtime.GetAtomizedName(1));
                     while (iteratorx.MoveNext()) {
                         iteratorh.Create(iteratorx.Current, XPathNodeType.Text);
-                        // A missing text node is formatted from NaN, as in zn. Several matches are
+                        // A missing text node is formatted from NaN, as in ICMSST. Several matches are
                         // written back to back without a separator.
                         output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(iteratorh.MoveNext() ? iteratorh.Current.Value : ""), DecimalFormat123(runtime)));
                     }
@@ -424,7 +424,7 @@ public static partial class _Visualizacao_Internet {
     /// This is the same layout again, read under atomized name 197. The situation-code cell maps a
     /// fixed set of codes to descriptions, and it has only one row.
     /// </summary>
-    private static void zp(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigatorz) {
+    private static void ICMSSN102(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigatorz) {
         ElementContentIterator iteratorw = default(ElementContentIterator);
         ElementContentIterator iteratorx = default(ElementContentIterator);
         ElementContentIterator iteratory = default(ElementContentIterator);
@@ -488,7 +488,7 @@ public static partial class _Visualizacao_Internet {
         sequencec = XmlQueryNodeSequence.CreateOrReuse(sequencec);
         XmlQueryNodeSequence sequenceb1 = sequencec;
         // The path matches the origin cell's except for the last step, 194, which is also the code
-        // element that zo tests for 101.
+        // element that ICMSSN101 tests for 101.
         iteratora.Create(navigatorz, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (iteratora.MoveNext()) {
             iteratorb.Create(iteratora.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));

@@ -9,7 +9,7 @@ public static partial class _Visualizacao_Internet
     /// Writes the tax-base table, then the fuel table, each only when its test child holds a
     /// non-empty string value; either, both or neither may appear.
     /// </summary>
-    private static void zv(XmlQueryRuntime rt, XPathNavigator p)
+    private static void PIS(XmlQueryRuntime rt, XPathNavigator p)
     {
         var baseTestIterator = new ElementContentIterator();
         var baseSequence = new XmlQueryNodeSequence();

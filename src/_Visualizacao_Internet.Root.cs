@@ -178,29 +178,29 @@ public static partial class _Visualizacao_Internet {
                     NodeKindContentIterator groups = default(NodeKindContentIterator);
                     for (groups.Create(icms, XPathNodeType.Element); groups.MoveNext();) {
                         string group = groups.Current.LocalName;
-                        if (group == runtime.GetAtomizedName(170)) ze(runtime, det);
-                        else if (group == runtime.GetAtomizedName(176)) zf(runtime, det);
-                        else if (group == runtime.GetAtomizedName(178)) zg(runtime, det);
-                        else if (group == runtime.GetAtomizedName(179)) Execute2_ApresentaImpostos(runtime, det);
-                        else if (group == runtime.GetAtomizedName(181)) Execute11_ApresentaImpostosSimplificado(runtime, det);
-                        else if (group == runtime.GetAtomizedName(182)) zj(runtime, det);
-                        else if (group == runtime.GetAtomizedName(185)) zk(runtime, det);
-                        else if (group == runtime.GetAtomizedName(186)) zl(runtime, det);
-                        else if (group == runtime.GetAtomizedName(187)) zm(runtime, det);
-                        else if (group == runtime.GetAtomizedName(190)) zn(runtime, det);
-                        else if (group == runtime.GetAtomizedName(193)) zo(runtime, det);
-                        else if (group == runtime.GetAtomizedName(197)) zp(runtime, det);
-                        else if (group == runtime.GetAtomizedName(198)) zq(runtime, det);
-                        else if (group == runtime.GetAtomizedName(199)) zr(runtime, det);
-                        else if (group == runtime.GetAtomizedName(200)) zs(runtime, det);
-                        else if (group == runtime.GetAtomizedName(201)) zt(runtime, det);
+                        if (group == runtime.GetAtomizedName(170)) ICMS10(runtime, det);
+                        else if (group == runtime.GetAtomizedName(176)) ICMS20(runtime, det);
+                        else if (group == runtime.GetAtomizedName(178)) ICMS30(runtime, det);
+                        else if (group == runtime.GetAtomizedName(179)) ICMS40(runtime, det);
+                        else if (group == runtime.GetAtomizedName(181)) ICMS51(runtime, det);
+                        else if (group == runtime.GetAtomizedName(182)) ICMS60(runtime, det);
+                        else if (group == runtime.GetAtomizedName(185)) ICMS70(runtime, det);
+                        else if (group == runtime.GetAtomizedName(186)) ICMS90(runtime, det);
+                        else if (group == runtime.GetAtomizedName(187)) ICMSPart(runtime, det);
+                        else if (group == runtime.GetAtomizedName(190)) ICMSST(runtime, det);
+                        else if (group == runtime.GetAtomizedName(193)) ICMSSN101(runtime, det);
+                        else if (group == runtime.GetAtomizedName(197)) ICMSSN102(runtime, det);
+                        else if (group == runtime.GetAtomizedName(198)) ICMSSN201(runtime, det);
+                        else if (group == runtime.GetAtomizedName(199)) ICMSSN202(runtime, det);
+                        else if (group == runtime.GetAtomizedName(200)) ICMSSN500(runtime, det);
+                        else if (group == runtime.GetAtomizedName(201)) ICMSSN900(runtime, det);
                     }
                 }
-                ForEachGroup(runtime, Tax(runtime, imposto, 225, "PIS"), zv);
-                ForEachGroup(runtime, Tax(runtime, imposto, 226, "COFINS"), zx);
+                ForEachGroup(runtime, Tax(runtime, imposto, 225, "PIS"), PIS);
+                ForEachGroup(runtime, Tax(runtime, imposto, 226, "COFINS"), COFINS);
                 XPathNavigator issqn = Tax(runtime, imposto, 227, "ISSQN");
                 if (issqn != null) {
-                    zy(runtime, issqn);
+                    ISSQN(runtime, issqn);
                 }
             }
         }

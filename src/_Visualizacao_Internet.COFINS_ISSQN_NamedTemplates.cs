@@ -79,7 +79,7 @@ static public partial class _Visualizacao_Internet {
             output.WriteStartAttributeUnchecked("class");
             output.WriteStringUnchecked("linha");
             output.WriteEndAttributeUnchecked();
-            // The matching elements are collected as clones into one sequence so that st formats
+            // The matching elements are collected as clones into one sequence so that WriteAmount formats
             // them together. Reassigning seq58 inside the loop leaves the target unchanged.
             XmlQueryNodeSequence stack57 = XmlQueryNodeSequence.CreateOrReuse(null);
             XmlQueryNodeSequence seq58 = stack57;
@@ -88,7 +88,7 @@ static public partial class _Visualizacao_Internet {
                 seq58.AddClone(ei60.Current);
                 seq58 = stack57;
             }
-            st(runtime, stack57);
+            WriteAmount(runtime, stack57);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("td");
             output.WriteEndElementUnchecked("tr");
@@ -299,7 +299,7 @@ static public partial class _Visualizacao_Internet {
             seq89.AddClone(ei91.Current);
             seq89 = stack88;
         }
-        st(runtime, stack88);
+        WriteAmount(runtime, stack88);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
         output.WriteStartElementUnchecked("td");
@@ -348,7 +348,7 @@ static public partial class _Visualizacao_Internet {
     /// to "DD/MM/AAAA". An empty input writes nothing. Input without hyphens still writes the two
     /// slashes around empty or partial pieces.
     /// </summary>
-    private static void aac(XmlQueryRuntime runtime, String date) {
+    private static void WriteDate(XmlQueryRuntime runtime, String date) {
         XmlQueryOutput output = runtime.Output;
         if (date.Length != 0) {
             output.WriteString(string.Concat(new String[] {"", XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(date, "-"), "-"), "/", XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(date, "-"), "-"), "/", XsltFunctions.SubstringBefore(date, "-"), ""}));
@@ -358,7 +358,7 @@ static public partial class _Visualizacao_Internet {
     /// Writes the date part as day/month/year, then a space, an optional "às", and the time with
     /// any fraction removed.
     /// </summary>
-    private static void aad(XmlQueryRuntime runtime, String dateTime, String include_as) {
+    private static void WriteDateTimeToSeconds(XmlQueryRuntime runtime, String dateTime, String include_as) {
         XmlQueryOutput output = runtime.Output;
         if (dateTime.Length != 0) {
             // Everything before "T" is the date. Without a "T" this is empty, so only "// " and an
@@ -380,7 +380,7 @@ static public partial class _Visualizacao_Internet {
     /// Same as the method above, except the time after "T" is written untouched, with any fraction
     /// or offset kept.
     /// </summary>
-    private static void aae(XmlQueryRuntime runtime, String dateTime, String include_as) {
+    private static void WriteDateTime(XmlQueryRuntime runtime, String dateTime, String include_as) {
         XmlQueryOutput output = runtime.Output;
         if (dateTime.Length != 0) {
             string Q3 = XsltFunctions.SubstringBefore(dateTime, "T");
@@ -395,7 +395,7 @@ static public partial class _Visualizacao_Internet {
     /// Formats a numeric string with the format from DecimalFormat162. An empty string writes nothing, while
     /// non-numeric text becomes NaN before formatting.
     /// </summary>
-    private static void aaf(XmlQueryRuntime runtime, String num) {
+    private static void WriteTwoDecimals(XmlQueryRuntime runtime, String num) {
         XmlQueryOutput output = runtime.Output;
         if (num.Length != 0) {
             output.WriteString(string.Concat(new String[] {"", runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(num), DecimalFormat162(runtime)), ""}));
@@ -404,7 +404,7 @@ static public partial class _Visualizacao_Internet {
     /// <summary>
     /// Same behaviour as the previous method, using the format from DecimalFormat163.
     /// </summary>
-    private static void aag(XmlQueryRuntime runtime, String num) {
+    private static void WriteThreeDecimals(XmlQueryRuntime runtime, String num) {
         XmlQueryOutput output = runtime.Output;
         if (num.Length != 0) {
             output.WriteString(string.Concat(new String[] {"", runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(num), DecimalFormat163(runtime)), ""}));
@@ -413,7 +413,7 @@ static public partial class _Visualizacao_Internet {
     /// <summary>
     /// Same behaviour again, using the format from DecimalFormat164.
     /// </summary>
-    private static void aah(XmlQueryRuntime runtime, String num) {
+    private static void WriteFourDecimals(XmlQueryRuntime runtime, String num) {
         XmlQueryOutput output = runtime.Output;
         if (num.Length != 0) {
             output.WriteString(string.Concat(new String[] {"", runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(num), DecimalFormat164(runtime)), ""}));
@@ -425,7 +425,7 @@ static public partial class _Visualizacao_Internet {
     /// characters past the fourteenth are dropped. Punctuation already present in the input is not
     /// stripped, so the input must be digits only.
     /// </summary>
-    private static void aai(XmlQueryRuntime runtime, String cnpj) {
+    private static void WriteCnpj(XmlQueryRuntime runtime, String cnpj) {
         XmlQueryOutput output = runtime.Output;
         if (cnpj.Length != 0) {
             output.WriteString(string.Concat(new String[] {XsltFunctions.Substring(cnpj, 1.0, 2.0), ".", XsltFunctions.Substring(cnpj, 3.0, 3.0), ".", XsltFunctions.Substring(cnpj, 6.0, 3.0), "/", XsltFunctions.Substring(cnpj, 9.0, 4.0), "-", XsltFunctions.Substring(cnpj, 13.0, 2.0)}));
@@ -435,7 +435,7 @@ static public partial class _Visualizacao_Internet {
     /// An 11-digit value such as "11122233344" becomes "111.222.333-44". Characters past the
     /// eleventh are dropped, and shorter input still gets all separators.
     /// </summary>
-    private static void aaj(XmlQueryRuntime runtime, String cpf) {
+    private static void WriteCpf(XmlQueryRuntime runtime, String cpf) {
         XmlQueryOutput output = runtime.Output;
         if (cpf.Length != 0) {
             output.WriteString(string.Concat(new String[] {
@@ -447,7 +447,7 @@ static public partial class _Visualizacao_Internet {
     /// An 8-digit value such as "12345678" becomes "12345-678". Any shorter non-empty input still
     /// gets the hyphen.
     /// </summary>
-    private static void aak(XmlQueryRuntime runtime, String cep) {
+    private static void WriteCep(XmlQueryRuntime runtime, String cep) {
         XmlQueryOutput output = runtime.Output;
         if (cep.Length != 0) {
             output.WriteString(string.Concat(new String[] {XsltFunctions.Substring(cep, 1.0, 5.0), "-", XsltFunctions.Substring(cep, 6.0, 3.0)}));
@@ -457,7 +457,7 @@ static public partial class _Visualizacao_Internet {
     /// Maps a two-digit month to a Portuguese abbreviation. Only exact matches count, so "1" or "
     /// 01" writes nothing. At most one branch can match because the values are distinct.
     /// </summary>
-    private static void aal(XmlQueryRuntime runtime, String mes) {
+    private static void WriteMonth(XmlQueryRuntime runtime, String mes) {
         XmlQueryOutput output = runtime.Output;
         if (string.Equals(mes, "01")) {
             output.WriteString("Jan");

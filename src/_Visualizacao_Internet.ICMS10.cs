@@ -53,8 +53,8 @@
                     while (iterator_2.MoveNext()) {
                         iterator_3.Create(iterator_2.Current, runtime.GetAtomizedName(166), runtime.GetAtomizedName(1));
                         while (iterator_3.MoveNext()) {
-                            // The element node itself is collected, not its text, so yx can look
-                            // at the element and its attributes. After the loops, yx runs exactly
+                            // The element node itself is collected, not its text, so WriteOrigin can look
+                            // at the element and its attributes. After the loops, WriteOrigin runs exactly
                             // once, and it also runs when nothing matched, receiving an empty
                             // sequence.
                             originTarget.AddClone(iterator_3.Current);            originTarget = originNodes;
@@ -62,9 +62,9 @@
                     }
                 }
             }
-            // Origin is shown by yx and tax situation by za, not by number formatting, because
+            // Origin is shown by WriteOrigin and tax situation by WriteTaxSituation, not by number formatting, because
             // these fields are codes rather than amounts.
-            yx(originRuntime, originNodes);
+            WriteOrigin(originRuntime, originNodes);
             // The untyped WriteEndElement closes the td that was opened by
             // WriteStartElementLocalName. The named Unchecked end calls are used only for elements
             // opened with WriteStartElementUnchecked.
@@ -96,8 +96,8 @@
                     }
                 }
             }
-            // za receives every tax-situation element that the path found, in document order.
-            za(taxRuntime, taxNodes);
+            // WriteTaxSituation receives every tax-situation element that the path found, in document order.
+            WriteTaxSituation(taxRuntime, taxNodes);
             output.WriteEndElement();
             output.WriteStartElementLocalName("td");
             output.StartElementContentUnchecked();
@@ -126,9 +126,9 @@
                     }
                 }
             }
-            // yy handles the normal base mode. The substitution base mode is not handled the same
-            // way: it goes through yz per element, further down.
-            yy(modeRuntime, modeNodes);
+            // WriteBaseMode handles the normal base mode. The substitution base mode is not handled the same
+            // way: it goes through WriteStBaseMode per element, further down.
+            WriteBaseMode(modeRuntime, modeNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("tr");
             output.WriteStartElementUnchecked("tr");
@@ -229,7 +229,7 @@
                 while (iterator_28.MoveNext()) {
                     iterator_29.Create(iterator_28.Current, runtime.GetAtomizedName(170), runtime.GetAtomizedName(1));
                     while (iterator_29.MoveNext()) {
-                        // The normal amount is not formatted inline. It is handed to st, which
+                        // The normal amount is not formatted inline. It is handed to WriteAmount, which
                         // also shows the substitution amount, so both amounts are rendered the
                         // same way.
                         iterator_30.Create(iterator_29.Current, runtime.GetAtomizedName(141), runtime.GetAtomizedName(1));
@@ -239,9 +239,9 @@
                     }
                 }
             }
-            // st gets the whole collected sequence in one call. If several elements matched, how
-            // they are combined is up to st.
-            st(normalValueRuntime, normalValueNodes);
+            // WriteAmount gets the whole collected sequence in one call. If several elements matched, how
+            // they are combined is up to WriteAmount.
+            WriteAmount(normalValueRuntime, normalValueNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("td");
             output.WriteEndElementUnchecked("tr");
@@ -349,7 +349,7 @@
             }
             // This is the same helper as the normal amount above, called on name 172 instead of
             // 141.
-            st(stValueRuntime, stValueNodes);
+            WriteAmount(stValueRuntime, stValueNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("td");
             output.WriteEndElementUnchecked("tr");
@@ -441,16 +441,16 @@
                 while (iterator_64.MoveNext()) {
                     iterator_65.Create(iterator_64.Current, runtime.GetAtomizedName(170), runtime.GetAtomizedName(1));
                     while (iterator_65.MoveNext()) {
-                        // Unlike the other delegated fields, this one calls yz once per matching
+                        // Unlike the other delegated fields, this one calls WriteStBaseMode once per matching
                         // element and passes only that element's text children, not the element
                         // itself. CreateOrReuse clears and reuses the same sequence on each pass,
-                        // so yz must finish with the nodes before the next match overwrites them.
+                        // so WriteStBaseMode must finish with the nodes before the next match overwrites them.
                         iterator_66.Create(iterator_65.Current, runtime.GetAtomizedName(175), runtime.GetAtomizedName(1));
                         while (iterator_66.MoveNext()) {
                             XmlQueryRuntime stModeRuntime = runtime;
-                            // The sequence is reset here, inside the innermost loop, so each yz
+                            // The sequence is reset here, inside the innermost loop, so each WriteStBaseMode
                             // call sees only the current element's text. Moving this reset outside
-                            // the loops would pass yz the text gathered from every earlier match
+                            // the loops would pass WriteStBaseMode the text gathered from every earlier match
                             // as well.
                             stModeNodes = XmlQueryNodeSequence.CreateOrReuse(stModeNodes);
                             XmlQueryNodeSequence stModeTarget = stModeNodes;
@@ -459,7 +459,7 @@
                             while (iterator_69.MoveNext()) {
                                 stModeTarget.AddClone(iterator_69.Current);                    stModeTarget = stModeNodes;
                             }
-                            yz(stModeRuntime, stModeNodes);
+                            WriteStBaseMode(stModeRuntime, stModeNodes);
                         }
                     }
                 }

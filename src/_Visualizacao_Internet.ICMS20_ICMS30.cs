@@ -94,9 +94,9 @@
                     }
                 }
             }
-            // The label is already written. Whatever yx writes for these nodes lands inside the
+            // The label is already written. Whatever WriteOrigin writes for these nodes lands inside the
             // same td, before it is closed on the next line.
-            yx(originRuntime, originNodes);
+            WriteOrigin(originRuntime, originNodes);
             output.WriteEndElement();
             output.WriteStartElementLocalName("td");
             output.StartElementContentUnchecked();
@@ -121,8 +121,8 @@
                     }
                 }
             }
-            // Same path as the origin cell, but with leaf name 167. The collected nodes go to za.
-            za(taxationRuntime, taxationNodes);
+            // Same path as the origin cell, but with leaf name 167. The collected nodes go to WriteTaxSituation.
+            WriteTaxSituation(taxationRuntime, taxationNodes);
             output.WriteEndElement();
             output.WriteStartElementLocalName("td");
             output.StartElementContentUnchecked();
@@ -147,9 +147,9 @@
                     }
                 }
             }
-            // Leaf name 168 under the same path. In this table the nodes go to yy; the
-            // substitution table uses yz for its mode cell.
-            yy(baseModeRuntime, baseModeNodes);
+            // Leaf name 168 under the same path. In this table the nodes go to WriteBaseMode; the
+            // substitution table uses WriteStBaseMode for its mode cell.
+            WriteBaseMode(baseModeRuntime, baseModeNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("tr");
             // From this row on, cells open with the unchecked call. StartElementContentUnchecked
@@ -237,8 +237,8 @@
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("Valor");
             output.WriteEndElementUnchecked("label");
-            // The amount span is filled by st from a collected sequence rather than formatted
-            // inline. The substitution table uses st the same way for its base value and amount.
+            // The amount span is filled by WriteAmount from a collected sequence rather than formatted
+            // inline. The substitution table uses WriteAmount the same way for its base value and amount.
             output.WriteStartElementLocalName("span");
             output.WriteStartAttributeUnchecked("class");
             output.WriteStringUnchecked("linha");
@@ -261,7 +261,7 @@
                     }
                 }
             }
-            st(valueRuntime, valueNodes);
+            WriteAmount(valueRuntime, valueNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("td");
             output.WriteEndElementUnchecked("tr");
@@ -394,9 +394,9 @@
                     }
                 }
             }
-            // Origin and taxation go to the same helpers, yx and za, as in the regular table. Only
-            // the mode cell switches helper, from yy to yz.
-            yx(originRuntime, originNodes);
+            // Origin and taxation go to the same helpers, WriteOrigin and WriteTaxSituation, as in the regular table. Only
+            // the mode cell switches helper, from WriteBaseMode to WriteStBaseMode.
+            WriteOrigin(originRuntime, originNodes);
             output.WriteEndElement();
             output.WriteStartElementLocalName("td");
             output.StartElementContentUnchecked();
@@ -421,7 +421,7 @@
                     }
                 }
             }
-            za(taxationRuntime, taxationNodes);
+            WriteTaxSituation(taxationRuntime, taxationNodes);
             output.WriteEndElement();
             output.WriteStartElementLocalName("td");
             output.StartElementContentUnchecked();
@@ -438,7 +438,7 @@
                 while (baseModeIterator2.MoveNext()) {
                     baseModeIterator3.Create(baseModeIterator2.Current, runtime.GetAtomizedName(178), runtime.GetAtomizedName(1));
                     while (baseModeIterator3.MoveNext()) {
-                        // Leaf name 175 holds the substitution base mode and is rendered by yz.
+                        // Leaf name 175 holds the substitution base mode and is rendered by WriteStBaseMode.
                         baseModeIterator4.Create(baseModeIterator3.Current, runtime.GetAtomizedName(175), runtime.GetAtomizedName(1));
                         while (baseModeIterator4.MoveNext()) {
                             baseModeTarget.AddClone(baseModeIterator4.Current);
@@ -447,7 +447,7 @@
                     }
                 }
             }
-            yz(baseModeRuntime, baseModeNodes);
+            WriteStBaseMode(baseModeRuntime, baseModeNodes);
             output.WriteEndElement();
             // Closes the first row after three cells, matching "col-3".
             output.WriteEndElementUnchecked("tr");
@@ -535,7 +535,7 @@
                 while (baseValueIterator2.MoveNext()) {
                     baseValueIterator3.Create(baseValueIterator2.Current, runtime.GetAtomizedName(178), runtime.GetAtomizedName(1));
                     while (baseValueIterator3.MoveNext()) {
-                        // Leaf name 142 is collected and passed to st, like the amount cells,
+                        // Leaf name 142 is collected and passed to WriteAmount, like the amount cells,
                         // instead of being formatted inline.
                         baseValueIterator4.Create(baseValueIterator3.Current, runtime.GetAtomizedName(142), runtime.GetAtomizedName(1));
                         while (baseValueIterator4.MoveNext()) {
@@ -545,7 +545,7 @@
                     }
                 }
             }
-            st(baseValueRuntime, baseValueNodes);
+            WriteAmount(baseValueRuntime, baseValueNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("td");
             output.WriteEndElementUnchecked("tr");
@@ -602,7 +602,7 @@
                 while (valueIterator2.MoveNext()) {
                     valueIterator3.Create(valueIterator2.Current, runtime.GetAtomizedName(178), runtime.GetAtomizedName(1));
                     while (valueIterator3.MoveNext()) {
-                        // Leaf name 172, collected for st.
+                        // Leaf name 172, collected for WriteAmount.
                         valueIterator4.Create(valueIterator3.Current, runtime.GetAtomizedName(172), runtime.GetAtomizedName(1));
                         while (valueIterator4.MoveNext()) {
                             valueTarget.AddClone(valueIterator4.Current);
@@ -611,7 +611,7 @@
                     }
                 }
             }
-            st(valueRuntime, valueNodes);
+            WriteAmount(valueRuntime, valueNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("td");
             // One empty cell pads this two-value row to three cells.

@@ -65,7 +65,7 @@ public static partial class _Visualizacao_Internet {
           }
         }
       }
-      yx(originRuntime, originSequence);
+      WriteOrigin(originRuntime, originSequence);
       // Closes the td opened with WriteStartElementLocalName; the generic WriteEndElement is used
       // because that start call did not go through the unchecked path.
       output.WriteEndElement();
@@ -93,7 +93,7 @@ public static partial class _Visualizacao_Internet {
           }
         }
       }
-      za(taxationRuntime, taxationSequence);
+      WriteTaxSituation(taxationRuntime, taxationSequence);
       output.WriteEndElement();
       output.WriteEndElementUnchecked("tr");
       output.WriteStartElementUnchecked("tr");
@@ -126,7 +126,7 @@ public static partial class _Visualizacao_Internet {
           }
         }
       }
-      st(reliefValueRuntime, reliefValueSequence);
+      WriteAmount(reliefValueRuntime, reliefValueSequence);
       // Closes the span with class linha; the enclosing td is then closed by name.
       output.WriteEndElement();
       output.WriteEndElementUnchecked("td");
@@ -277,7 +277,7 @@ public static partial class _Visualizacao_Internet {
           }
         }
       }
-      yx(originRuntime, originSequence);
+      WriteOrigin(originRuntime, originSequence);
       output.WriteEndElement();
       // Unlike the full table, this taxation cell has no colspan, since this first table contains
       // only these two cells.
@@ -300,7 +300,7 @@ public static partial class _Visualizacao_Internet {
           }
         }
       }
-      za(taxationRuntime, taxationSequence);
+      WriteTaxSituation(taxationRuntime, taxationSequence);
       output.WriteEndElement();
       output.WriteEndElementUnchecked("tr");
       // The first table is closed here and a second one started, so the origin row and the value
@@ -333,7 +333,7 @@ public static partial class _Visualizacao_Internet {
       }
       // The base mode values go to a different helper than origin or taxation code, which decides
       // how the collected codes are shown.
-      yy(baseModeRuntime, baseModeSequence);
+      WriteBaseMode(baseModeRuntime, baseModeSequence);
       output.WriteEndElement();
       output.WriteStartElementUnchecked("td");
       output.StartElementContentUnchecked();
@@ -388,7 +388,7 @@ public static partial class _Visualizacao_Internet {
       }
       // Base value and tax amount use the same helper as the waived value in the full table,
       // keeping monetary fields in one format.
-      st(baseValueRuntime, baseValueSequence);
+      WriteAmount(baseValueRuntime, baseValueSequence);
       output.WriteEndElement();
       output.WriteEndElementUnchecked("td");
       output.WriteEndElementUnchecked("tr");
@@ -449,7 +449,7 @@ public static partial class _Visualizacao_Internet {
           }
         }
       }
-      st(taxValueRuntime, taxValueSequence);
+      WriteAmount(taxValueRuntime, taxValueSequence);
       output.WriteEndElement();
       output.WriteEndElementUnchecked("td");
       output.WriteEndElementUnchecked("tr");
@@ -472,7 +472,7 @@ public static partial class _Visualizacao_Internet {
     /// <summary>
     /// Origin of the goods (orig).
     /// </summary>
-    private static void yx(XmlQueryRuntime runtime, XmlQueryNodeSequence origin) {
+    private static void WriteOrigin(XmlQueryRuntime runtime, XmlQueryNodeSequence origin) {
       WriteCodeTexts(runtime, origin,
         "0 - Nacional",
         "1 - Estrangeira - Importação direta",
@@ -481,7 +481,7 @@ public static partial class _Visualizacao_Internet {
     /// <summary>
     /// Tax situation of the ICMS (CST).
     /// </summary>
-    private static void za(XmlQueryRuntime runtime, XmlQueryNodeSequence taxation) {
+    private static void WriteTaxSituation(XmlQueryRuntime runtime, XmlQueryNodeSequence taxation) {
       WriteCodeTexts(runtime, taxation,
         "00 - Tributada integralmente",
         "10 - Tributada e com cobrança do ICMS por substituição tributária",
@@ -498,7 +498,7 @@ public static partial class _Visualizacao_Internet {
     /// <summary>
     /// How the ICMS base is determined (modBC).
     /// </summary>
-    private static void yy(XmlQueryRuntime runtime, XmlQueryNodeSequence baseMode) {
+    private static void WriteBaseMode(XmlQueryRuntime runtime, XmlQueryNodeSequence baseMode) {
       WriteCodeTexts(runtime, baseMode,
         "0 - Margem Valor Agregado (%)",
         "1 - Pauta (Valor)",
@@ -508,7 +508,7 @@ public static partial class _Visualizacao_Internet {
     /// <summary>
     /// How the ICMS ST base is determined (modBCST).
     /// </summary>
-    private static void yz(XmlQueryRuntime runtime, XmlQueryNodeSequence baseMode) {
+    private static void WriteStBaseMode(XmlQueryRuntime runtime, XmlQueryNodeSequence baseMode) {
       WriteCodeTexts(runtime, baseMode,
         "0 - Preço tabelado ou máximo sugerido",
         "1 - Lista Negativa (valor)",
@@ -521,7 +521,7 @@ public static partial class _Visualizacao_Internet {
     /// Writes an amount: when some item's value is not empty, the first item's value formatted
     /// as '##.##.##0,00'; otherwise nothing.
     /// </summary>
-    private static void st(XmlQueryRuntime runtime, IList<XPathItem> amount) {
+    private static void WriteAmount(XmlQueryRuntime runtime, IList<XPathItem> amount) {
       for (int index = 0; index < amount.Count; index++) {
         if (!string.Equals(amount[index].Value, "")) {
           runtime.Output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(amount[0].Value), DecimalFormat165(runtime)));

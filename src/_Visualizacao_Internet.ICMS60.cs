@@ -42,7 +42,7 @@ public static partial class _Visualizacao_Internet {
                 }
             }
         }
-        yx(originRuntime, originNodes);
+        WriteOrigin(originRuntime, originNodes);
         output.WriteEndElement();
         output.WriteStartElementLocalName("td");
         output.WriteStartAttributeUnchecked("colspan");
@@ -74,7 +74,7 @@ public static partial class _Visualizacao_Internet {
                 }
             }
         }
-        za(taxRuntime, taxNodes);
+        WriteTaxSituation(taxRuntime, taxNodes);
         output.WriteEndElement();
         output.WriteStartElementUnchecked("td");
         output.StartElementContentUnchecked();
@@ -107,7 +107,7 @@ public static partial class _Visualizacao_Internet {
                 }
             }
         }
-        st(baseRuntime, baseNodes);
+        WriteAmount(baseRuntime, baseNodes);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
         output.WriteEndElementUnchecked("tr");
@@ -147,7 +147,7 @@ public static partial class _Visualizacao_Internet {
                 }
             }
         }
-        st(amountRuntime, amountNodes);
+        WriteAmount(amountRuntime, amountNodes);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
         output.WriteEndElementUnchecked("tr");

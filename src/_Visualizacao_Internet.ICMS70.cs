@@ -89,7 +89,7 @@ public static partial class _Visualizacao_Internet {
                 // This td is opened with the checked WriteStartElementLocalName. That call leaves
                 // the tr's attribute section itself, which is why no StartElementContentUnchecked
                 // follows the class attribute. The cell must be closed with the checked
-                // WriteEndElement, as happens after yx.
+                // WriteEndElement, as happens after WriteOrigin.
                 output0.WriteStartElementLocalName("td");
                 output0.StartElementContentUnchecked();
                 output0.WriteStartElementUnchecked("label");
@@ -119,10 +119,10 @@ public static partial class _Visualizacao_Internet {
                         }
                     }
                 }
-                // yx receives the whole collected sequence, including when it is empty. It then
+                // WriteOrigin receives the whole collected sequence, including when it is empty. It then
                 // writes the value inside the td opened above, so it must run before the matching
                 // WriteEndElement.
-                yx(regVar9, seq);
+                WriteOrigin(regVar9, seq);
                 // This closes the td opened with WriteStartElementLocalName. The checked end is
                 // needed because the element was started through the checked path.
                 output0.WriteEndElement();
@@ -152,9 +152,9 @@ public static partial class _Visualizacao_Internet {
                         }
                     }
                 }
-                // za gets the nodes from the field at index 167 and writes the tax-code cell. It
+                // WriteTaxSituation gets the nodes from the field at index 167 and writes the tax-code cell. It
                 // is called even when no node matched.
-                za(regVar11, seq_0);
+                WriteTaxSituation(regVar11, seq_0);
                 output0.WriteEndElement();
                 output0.WriteStartElementLocalName("td");
                 output0.StartElementContentUnchecked();
@@ -179,9 +179,9 @@ public static partial class _Visualizacao_Internet {
                         }
                     }
                 }
-                // yy formats the modality field at index 168. Its output goes into this td, with
+                // WriteBaseMode formats the modality field at index 168. Its output goes into this td, with
                 // no span.linha wrapper, unlike the numeric cells.
-                yy(regVar13, seq_1);
+                WriteBaseMode(regVar13, seq_1);
                 output0.WriteEndElement();
                 output0.WriteEndElementUnchecked("tr");
                 output0.WriteStartElementUnchecked("tr");
@@ -317,9 +317,9 @@ public static partial class _Visualizacao_Internet {
                         }
                     }
                 }
-                // st formats the amount at index 141. The same st is used for the ST base (142)
-                // and the ST amount (172). A change to st changes all three cells together.
-                st(regVar15, seq_2);
+                // WriteAmount formats the amount at index 141. The same WriteAmount is used for the ST base (142)
+                // and the ST amount (172). A change to WriteAmount changes all three cells together.
+                WriteAmount(regVar15, seq_2);
                 output0.WriteEndElement();
                 output0.WriteEndElementUnchecked("td");
                 output0.WriteStartElementLocalName("td");
@@ -347,9 +347,9 @@ public static partial class _Visualizacao_Internet {
                         }
                     }
                 }
-                // yz renders the ST base-determination modality. The node collection works the
+                // WriteStBaseMode renders the ST base-determination modality. The node collection works the
                 // same way as the other code-style cells.
-                yz(regVar17, seq_3);
+                WriteStBaseMode(regVar17, seq_3);
                 output0.WriteEndElement();
                 output0.WriteStartElementUnchecked("td");
                 output0.StartElementContentUnchecked();
@@ -439,9 +439,9 @@ public static partial class _Visualizacao_Internet {
                         }
                     }
                 }
-                // The ST base goes through st, like the other amounts. Only percentages and rates
+                // The ST base goes through WriteAmount, like the other amounts. Only percentages and rates
                 // use the picture-based direct formatting.
-                st(regVar19, seq_4);
+                WriteAmount(regVar19, seq_4);
                 output0.WriteEndElement();
                 output0.WriteEndElementUnchecked("td");
                 output0.WriteStartElementUnchecked("td");
@@ -505,9 +505,9 @@ public static partial class _Visualizacao_Internet {
                         }
                     }
                 }
-                // The ST amount is formatted by st too, so its output stays consistent with the
+                // The ST amount is formatted by WriteAmount too, so its output stays consistent with the
                 // Valor and ST base cells.
-                st(regVar21, seq_5);
+                WriteAmount(regVar21, seq_5);
                 output0.WriteEndElement();
                 output0.WriteEndElementUnchecked("td");
                 // Two empty cells pad the last row to three columns, matching the col-3 class used

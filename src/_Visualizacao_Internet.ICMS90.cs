@@ -152,9 +152,9 @@
                 }
                 break;
             }
-            // yx renders the collected origin nodes; if none were found it receives an empty
+            // WriteOrigin renders the collected origin nodes; if none were found it receives an empty
             // sequence and decides itself what to write.
-            yx(originRuntime, originNodes);
+            WriteOrigin(originRuntime, originNodes);
             // Closes the "td" opened with WriteStartElementLocalName for the origin cell.
             output.WriteEndElement();
             output.WriteStartElementLocalName("td");
@@ -193,8 +193,8 @@
                 }
                 break;
             }
-            // za receives the taxation-code nodes gathered with the same path, ending in name 167.
-            za(taxationRuntime, taxationNodes);
+            // WriteTaxSituation receives the taxation-code nodes gathered with the same path, ending in name 167.
+            WriteTaxSituation(taxationRuntime, taxationNodes);
             output.WriteEndElement();
             output.WriteStartElementLocalName("td");
             output.StartElementContentUnchecked();
@@ -232,8 +232,8 @@
                 }
                 break;
             }
-            // yy receives the base-modality nodes; the first row ends right after this cell.
-            yy(modalityRuntime, modalityNodes);
+            // WriteBaseMode receives the base-modality nodes; the first row ends right after this cell.
+            WriteBaseMode(modalityRuntime, modalityNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("tr");
             output.WriteStartElementUnchecked("tr");
@@ -383,7 +383,7 @@
             output.WriteStartAttributeUnchecked("class");
             output.WriteStringUnchecked("linha");
             output.WriteEndAttributeUnchecked();
-            // The value cell is not formatted inline; its nodes are handed to st, which is also
+            // The value cell is not formatted inline; its nodes are handed to WriteAmount, which is also
             // used for the ST base and ST value, so all three monetary cells share one rendering.
             XmlQueryRuntime valueRuntime = runtime;
             valueNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(valueNodes);
@@ -416,13 +416,13 @@
                 }
                 break;
             }
-            // st writes inside the open "span"; WriteEndElement below then closes that span, not
+            // WriteAmount writes inside the open "span"; WriteEndElement below then closes that span, not
             // the cell.
-            st(valueRuntime, valueNodes);
+            WriteAmount(valueRuntime, valueNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("td");
             // This cell opens with the checked writer and is closed by a single WriteEndElement
-            // after yz, unlike the span cells that need two closes.
+            // after WriteStBaseMode, unlike the span cells that need two closes.
             output.WriteStartElementLocalName("td");
             output.StartElementContentUnchecked();
             output.WriteStartElementUnchecked("label");
@@ -446,7 +446,7 @@
                             if (!stModalityLevel3.MoveNext()) {
                                 break;
                             }
-                            // The ST base modality comes from name 175 and is rendered by yz.
+                            // The ST base modality comes from name 175 and is rendered by WriteStBaseMode.
                             stModalityField.Create(stModalityLevel3.Current, runtime.GetAtomizedName(175), runtime.GetAtomizedName(1));
                             for (;;) {
                                 if (!stModalityField.MoveNext()) {
@@ -461,7 +461,7 @@
                 }
                 break;
             }
-            yz(stModalityRuntime, stModalityNodes);
+            WriteStBaseMode(stModalityRuntime, stModalityNodes);
             // Closes only the ST modality cell; the ST reduction cell follows in the same row.
             output.WriteEndElement();
             output.WriteStartElementUnchecked("td");
@@ -581,7 +581,7 @@
                             if (!stBaseLevel3.MoveNext()) {
                                 break;
                             }
-                            // The ST base comes from name 142 and is rendered through st like the
+                            // The ST base comes from name 142 and is rendered through WriteAmount like the
                             // plain value.
                             stBaseField.Create(stBaseLevel3.Current, runtime.GetAtomizedName(142), runtime.GetAtomizedName(1));
                             for (;;) {
@@ -597,7 +597,7 @@
                 }
                 break;
             }
-            st(stBaseRuntime, stBaseNodes);
+            WriteAmount(stBaseRuntime, stBaseNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("td");
             output.WriteStartElementUnchecked("td");
@@ -672,7 +672,7 @@
                             if (!stValueLevel3.MoveNext()) {
                                 break;
                             }
-                            // The ST value comes from name 172 and also goes through st.
+                            // The ST value comes from name 172 and also goes through WriteAmount.
                             stValueField.Create(stValueLevel3.Current, runtime.GetAtomizedName(172), runtime.GetAtomizedName(1));
                             for (;;) {
                                 if (!stValueField.MoveNext()) {
@@ -687,7 +687,7 @@
                 }
                 break;
             }
-            st(stValueRuntime, stValueNodes);
+            WriteAmount(stValueRuntime, stValueNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("td");
             output.WriteEndElementUnchecked("tr");

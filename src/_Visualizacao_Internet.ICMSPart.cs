@@ -46,7 +46,7 @@ public static partial class _Visualizacao_Internet {
                         }
                     }
                 }
-                yx(runtime, seq);
+                WriteOrigin(runtime, seq);
                 output.WriteEndElement();
             }
             output.WriteEndElementUnchecked("td");
@@ -84,7 +84,7 @@ public static partial class _Visualizacao_Internet {
                         }
                     }
                 }
-                za(runtime, seq);
+                WriteTaxSituation(runtime, seq);
                 output.WriteEndElement();
             }
             output.WriteEndElementUnchecked("td");
@@ -122,7 +122,7 @@ public static partial class _Visualizacao_Internet {
                         }
                     }
                 }
-                yy(runtime, seq);
+                WriteBaseMode(runtime, seq);
                 output.WriteEndElement();
             }
             output.WriteEndElementUnchecked("td");
@@ -329,7 +329,7 @@ public static partial class _Visualizacao_Internet {
                                 while (text.MoveNext()) {
                                     textNodes.AddClone(text.Current);
                                 }
-                                yz(runtime, textNodes);
+                                WriteStBaseMode(runtime, textNodes);
                             }
                         }
                     }

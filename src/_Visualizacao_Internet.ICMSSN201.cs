@@ -112,7 +112,7 @@ public static partial class _Visualizacao_Internet {
         }
         // The whole gathered sequence is handed over at once, even when it is empty. The span is
         // still opened and closed either way.
-        yx(originRuntime, originNodes);
+        WriteOrigin(originRuntime, originNodes);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
         output.WriteStartElementUnchecked("td");
@@ -190,7 +190,7 @@ public static partial class _Visualizacao_Internet {
         }
         // As with origin, the collected nodes are passed as one sequence and the span is written
         // even when nothing matched.
-        yz(modalityRuntime, modalityNodes);
+        WriteStBaseMode(modalityRuntime, modalityNodes);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
         output.WriteEndElementUnchecked("tr");

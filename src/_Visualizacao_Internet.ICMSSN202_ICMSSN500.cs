@@ -11,7 +11,7 @@ public static partial class _Visualizacao_Internet {
     /// </summary>
     private static void ICMSSN202(XmlQueryRuntime runtime, XPathNavigator context)
     {
-        // These sequences are filled with clones before being handed to yx and yz, so the helpers
+        // These sequences are filled with clones before being handed to WriteOrigin and WriteStBaseMode, so the helpers
         // see nodes detached from the live iterators that are reused for the next cell.
         XmlQueryNodeSequence originNodes = null;
         XmlQueryNodeSequence situationNodes = null;
@@ -66,9 +66,9 @@ public static partial class _Visualizacao_Internet {
                 }
             }
         }
-        // yx receives every matched origin node at once, so with no matching node it gets an empty
+        // WriteOrigin receives every matched origin node at once, so with no matching node it gets an empty
         // sequence and decides itself what, if anything, to print.
-        yx(runtime, originNodes);
+        WriteOrigin(runtime, originNodes);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
 
@@ -133,7 +133,7 @@ public static partial class _Visualizacao_Internet {
         output.WriteStringUnchecked("Modalidade de determinação da BC do ICMS ST");
         output.WriteEndElementUnchecked("label");
         // This cell opens two spans of class "linha": the inner one is closed by WriteEndElement
-        // after yz, the outer one by the named close that follows, so both closes must stay.
+        // after WriteStBaseMode, the outer one by the named close that follows, so both closes must stay.
         output.WriteStartElementUnchecked("span");
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("linha");
@@ -160,8 +160,8 @@ public static partial class _Visualizacao_Internet {
                 }
             }
         }
-        // yz gets all modality nodes found; with none it receives an empty sequence.
-        yz(runtime, modalityNodes);
+        // WriteStBaseMode gets all modality nodes found; with none it receives an empty sequence.
+        WriteStBaseMode(runtime, modalityNodes);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("span");
         output.WriteEndElementUnchecked("td");
@@ -399,7 +399,7 @@ public static partial class _Visualizacao_Internet {
                 }
             }
         }
-        yx(runtime, originNodes);
+        WriteOrigin(runtime, originNodes);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
 

@@ -138,7 +138,7 @@ public static partial class _Visualizacao_Internet {
                 }
             }
         }
-        yx(runtime, seq1);
+        WriteOrigin(runtime, seq1);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
         output.WriteStartElementUnchecked("td");
@@ -225,7 +225,7 @@ public static partial class _Visualizacao_Internet {
                 }
             }
         }
-        yy(runtime, seq2);
+        WriteBaseMode(runtime, seq2);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
         output.WriteEndElementUnchecked("tr");
@@ -430,7 +430,7 @@ public static partial class _Visualizacao_Internet {
                 }
             }
         }
-        yz(runtime, seq3);
+        WriteStBaseMode(runtime, seq3);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
         output.WriteStartElementUnchecked("td");

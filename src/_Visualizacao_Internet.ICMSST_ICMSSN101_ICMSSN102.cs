@@ -70,7 +70,7 @@ public static partial class _Visualizacao_Internet {
         // Here the local is always default, so this takes the new-sequence path.
         sequencea = XmlQueryNodeSequence.CreateOrReuse(sequencea);
         XmlQueryNodeSequence sequenceb = sequencea;
-        // This collects every matching node from every level before yx runs. yx therefore sees all
+        // This collects every matching node from every level before WriteOrigin runs. WriteOrigin therefore sees all
         // matches as one sequence, not one call per match.
         iteratorw.Create(navigatorz, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (iteratorw.MoveNext()) {
@@ -88,8 +88,8 @@ public static partial class _Visualizacao_Internet {
                 }
             }
         }
-        // yx is called even when the sequence is empty, so it must accept zero nodes.
-        yx(runtime1, sequencea);
+        // WriteOrigin is called even when the sequence is empty, so it must accept zero nodes.
+        WriteOrigin(runtime1, sequencea);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
         output.WriteStartElementUnchecked("td");
@@ -103,8 +103,8 @@ public static partial class _Visualizacao_Internet {
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
         XmlQueryRuntime runtime2 = runtime;
-        // This is a separate sequence from the origin cell's, so the nodes passed to za never
-        // include the nodes gathered for yx.
+        // This is a separate sequence from the origin cell's, so the nodes passed to WriteTaxSituation never
+        // include the nodes gathered for WriteOrigin.
         sequencec = XmlQueryNodeSequence.CreateOrReuse(sequencec);
         XmlQueryNodeSequence sequenced = sequencec;
         iteratorb.Create(navigatorz, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
@@ -123,7 +123,7 @@ public static partial class _Visualizacao_Internet {
                 }
             }
         }
-        za(runtime2, sequencec);
+        WriteTaxSituation(runtime2, sequencec);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
         output.WriteStartElementUnchecked("td");
@@ -292,7 +292,7 @@ public static partial class _Visualizacao_Internet {
         XmlQueryRuntime runtime1 = runtime;
         sequencea = XmlQueryNodeSequence.CreateOrReuse(sequencea);
         XmlQueryNodeSequence sequenceb = sequencea;
-        // The origin cell reuses the origin rendering from ICMSST through yx. Only the middle step of
+        // The origin cell reuses the origin rendering from ICMSST through WriteOrigin. Only the middle step of
         // the path changes.
         iteratorw.Create(navigatorz, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (iteratorw.MoveNext()) {
@@ -308,7 +308,7 @@ public static partial class _Visualizacao_Internet {
                 }
             }
         }
-        yx(runtime1, sequencea);
+        WriteOrigin(runtime1, sequencea);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
         output.WriteStartElementUnchecked("td");
@@ -470,7 +470,7 @@ public static partial class _Visualizacao_Internet {
                 }
             }
         }
-        yx(runtime1, sequencea);
+        WriteOrigin(runtime1, sequencea);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
         output.WriteStartElementUnchecked("td");

@@ -180,8 +180,8 @@ public static partial class _Visualizacao_Internet
             output.WriteStartAttributeUnchecked("class");
             output.WriteStringUnchecked("linha");
             output.WriteEndAttributeUnchecked();
-            // The value column hands the whole sequence to st instead of formatting it inline, so
-            // any formatting for this column is done by st.
+            // The value column hands the whole sequence to WriteAmount instead of formatting it inline, so
+            // any formatting for this column is done by WriteAmount.
             valueSequence = XmlQueryNodeSequence.CreateOrReuse(valueSequence);
             XmlQueryNodeSequence valueTarget = valueSequence;
             valueIterator.Create(
@@ -213,8 +213,8 @@ public static partial class _Visualizacao_Internet
             if (valueFound != null)
             {
                 // Every collected item is passed on, empty ones included; the non-empty search
-                // above only decides whether st is called.
-                st(
+                // above only decides whether WriteAmount is called.
+                WriteAmount(
                     rt,
                     XmlILStorageConverter.NavigatorsToItems(valueSequence)
                 );

@@ -118,36 +118,36 @@ public static partial class _Visualizacao_Internet {
             StartCell(output, "Data de Emissão");
             string issued = Field(runtime, infNFe, 228, 229);
             if (issued.Length != 0) {
-                aac(runtime, issued);
+                WriteDate(runtime, issued);
             } else {
                 issued = Field(runtime, infNFe, 228, 230);
-                aad(runtime, issued, "s");
+                WriteDateTimeToSeconds(runtime, issued, "s");
             }
             EndCell(output);
             StartCell(output, "Mês/Ano de Emissão");
             if (issued.Length != 0) {
-                aal(runtime, XsltFunctions.Substring(issued, 6.0, 2.0));
+                WriteMonth(runtime, XsltFunctions.Substring(issued, 6.0, 2.0));
                 output.WriteString("/" + XsltFunctions.Substring(issued, 1.0, 4.0));
             }
             EndCell(output);
             StartCell(output, "Data/Hora de Recebimento");
-            aae(runtime, Field(runtime, nfeProc, 231, 232, 233), "s");
+            WriteDateTime(runtime, Field(runtime, nfeProc, 231, 232, 233), "s");
             EndCell(output);
             output.WriteEndElementUnchecked("tr");
             StartRow(output);
             StartCell(output, "CNPJ/CPF do Emitente");
             string cpf = Field(runtime, infNFe, 234, 236);
             if (cpf.Length != 0) {
-                aaj(runtime, cpf);
+                WriteCpf(runtime, cpf);
             } else {
-                aai(runtime, Field(runtime, infNFe, 234, 235));
+                WriteCnpj(runtime, Field(runtime, infNFe, 234, 235));
             }
             EndCell(output);
             StartCell(output, "CEP do Emitente");
-            aak(runtime, Field(runtime, infNFe, 234, 237, 238));
+            WriteCep(runtime, Field(runtime, infNFe, 234, 237, 238));
             EndCell(output);
             StartCell(output, "Valor Total da Nota");
-            aaf(runtime, Field(runtime, infNFe, 239, 240, 241));
+            WriteTwoDecimals(runtime, Field(runtime, infNFe, 239, 240, 241));
             EndCell(output);
             output.WriteEndElementUnchecked("tr");
             output.WriteEndElementUnchecked("table");
@@ -162,13 +162,13 @@ public static partial class _Visualizacao_Internet {
                 output.StartElementContentUnchecked();
                 StartRow(output);
                 StartCell(output, "Quantidade");
-                aah(runtime, Field(runtime, det, 223, 242));
+                WriteFourDecimals(runtime, Field(runtime, det, 223, 242));
                 EndCell(output);
                 StartCell(output, "Valor Unitário");
-                aag(runtime, Field(runtime, det, 223, 243));
+                WriteThreeDecimals(runtime, Field(runtime, det, 223, 243));
                 EndCell(output);
                 StartCell(output, "Valor do Produto");
-                aaf(runtime, Field(runtime, det, 223, 244));
+                WriteTwoDecimals(runtime, Field(runtime, det, 223, 244));
                 EndCell(output);
                 output.WriteEndElementUnchecked("tr");
                 output.WriteEndElementUnchecked("table");

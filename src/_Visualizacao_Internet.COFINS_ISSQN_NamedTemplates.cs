@@ -5,16 +5,16 @@ using System.Xml.Xsl.Runtime;
 static public partial class _Visualizacao_Internet {
     /// <summary>
     /// Renders up to two optional tax tables. Each table is written only when at least one matching
-    /// child of V has a non-empty string value. Missing or blank elements suppress the whole table
+    /// child of the context has a non-empty string value. Missing or blank elements suppress the whole table
     /// instead of leaving empty cells.
     /// </summary>
-    private static void COFINS(XmlQueryRuntime runtime, XPathNavigator V) {
+    private static void COFINS(XmlQueryRuntime runtime, XPathNavigator context) {
         XmlQueryOutput output = runtime.Output;
         ElementContentIterator ei50 = new ElementContentIterator();
         bool found50 = false;
         // Scanning stops at the first non-empty match. The gate only decides whether the table
         // appears; the cells below iterate all matches again.
-        for (ei50.Create(V, runtime.GetAtomizedName(138), runtime.GetAtomizedName(1)); ei50.MoveNext();) {
+        for (ei50.Create(context, runtime.GetAtomizedName(138), runtime.GetAtomizedName(1)); ei50.MoveNext();) {
             if (!string.Equals(ei50.Current.Value, "")) {
                 found50 = true;
                 break;
@@ -44,7 +44,7 @@ static public partial class _Visualizacao_Internet {
             ElementContentIterator ei52 = new ElementContentIterator();
             // Every matching element writes its own formatted number into the same span, one after
             // another with no separator. Two matches therefore show two numbers run together.
-            for (ei52.Create(V, runtime.GetAtomizedName(138), runtime.GetAtomizedName(1)); ei52.MoveNext();) {
+            for (ei52.Create(context, runtime.GetAtomizedName(138), runtime.GetAtomizedName(1)); ei52.MoveNext();) {
                 NodeKindContentIterator ei53 = new NodeKindContentIterator();
                 ei53.Create(ei52.Current, XPathNodeType.Text);
                 output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble((ei53.MoveNext() ? ei53.Current.Value : "")), DecimalFormat156(runtime)));
@@ -62,7 +62,7 @@ static public partial class _Visualizacao_Internet {
             output.WriteStringUnchecked("linha");
             output.WriteEndAttributeUnchecked();
             ElementContentIterator ei55 = new ElementContentIterator();
-            for (ei55.Create(V, runtime.GetAtomizedName(214), runtime.GetAtomizedName(1)); ei55.MoveNext();) {
+            for (ei55.Create(context, runtime.GetAtomizedName(214), runtime.GetAtomizedName(1)); ei55.MoveNext();) {
                 NodeKindContentIterator ei56 = new NodeKindContentIterator();
                 ei56.Create(ei55.Current, XPathNodeType.Text);
                 output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble((ei56.MoveNext() ? ei56.Current.Value : "")), DecimalFormat157(runtime)));
@@ -84,7 +84,7 @@ static public partial class _Visualizacao_Internet {
             XmlQueryNodeSequence stack57 = XmlQueryNodeSequence.CreateOrReuse(null);
             XmlQueryNodeSequence seq58 = stack57;
             ElementContentIterator ei60 = new ElementContentIterator();
-            for (ei60.Create(V, runtime.GetAtomizedName(152), runtime.GetAtomizedName(1)); ei60.MoveNext();) {
+            for (ei60.Create(context, runtime.GetAtomizedName(152), runtime.GetAtomizedName(1)); ei60.MoveNext();) {
                 seq58.AddClone(ei60.Current);
                 seq58 = stack57;
             }
@@ -98,7 +98,7 @@ static public partial class _Visualizacao_Internet {
         bool found62 = false;
         // The second table is gated on one element only. The other element shown in it (atomized
         // name 208) can be absent while the table still renders, and its cell is then empty.
-        for (ei62.Create(V, runtime.GetAtomizedName(207), runtime.GetAtomizedName(1)); ei62.MoveNext();) {
+        for (ei62.Create(context, runtime.GetAtomizedName(207), runtime.GetAtomizedName(1)); ei62.MoveNext();) {
             if (!string.Equals(ei62.Current.Value, "")) {
                 found62 = true;
                 break;
@@ -123,7 +123,7 @@ static public partial class _Visualizacao_Internet {
             output.WriteStringUnchecked("linha");
             output.WriteEndAttributeUnchecked();
             ElementContentIterator ei64 = new ElementContentIterator();
-            for (ei64.Create(V, runtime.GetAtomizedName(207), runtime.GetAtomizedName(1)); ei64.MoveNext();) {
+            for (ei64.Create(context, runtime.GetAtomizedName(207), runtime.GetAtomizedName(1)); ei64.MoveNext();) {
                 NodeKindContentIterator ei65 = new NodeKindContentIterator();
                 ei65.Create(ei64.Current, XPathNodeType.Text);
                 output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble((ei65.MoveNext() ? ei65.Current.Value : "")), DecimalFormat158(runtime)));
@@ -141,7 +141,7 @@ static public partial class _Visualizacao_Internet {
             output.WriteStringUnchecked("linha");
             output.WriteEndAttributeUnchecked();
             ElementContentIterator ei67 = new ElementContentIterator();
-            for (ei67.Create(V, runtime.GetAtomizedName(208), runtime.GetAtomizedName(1)); ei67.MoveNext();) {
+            for (ei67.Create(context, runtime.GetAtomizedName(208), runtime.GetAtomizedName(1)); ei67.MoveNext();) {
                 NodeKindContentIterator ei68 = new NodeKindContentIterator();
                 ei68.Create(ei67.Current, XPathNodeType.Text);
                 output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble((ei68.MoveNext() ? ei68.Current.Value : "")), DecimalFormat159(runtime)));
@@ -161,7 +161,7 @@ static public partial class _Visualizacao_Internet {
     /// Always renders the ISS table, whether or not the source elements exist. Missing values give
     /// empty cells, not a missing table.
     /// </summary>
-    private static void ISSQN(XmlQueryRuntime runtime, XPathNavigator V) {
+    private static void ISSQN(XmlQueryRuntime runtime, XPathNavigator context) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("table");
         output.StartElementContentUnchecked();
@@ -183,7 +183,7 @@ static public partial class _Visualizacao_Internet {
         ElementContentIterator ei70 = new ElementContentIterator();
         // For each code element, its text children are collected so each known code can be checked
         // against them.
-        for (ei70.Create(V, runtime.GetAtomizedName(215), runtime.GetAtomizedName(1)); ei70.MoveNext();) {
+        for (ei70.Create(context, runtime.GetAtomizedName(215), runtime.GetAtomizedName(1)); ei70.MoveNext();) {
             XmlQueryNodeSequence stack71 = XmlQueryNodeSequence.CreateOrReuse(null);
             XmlQueryNodeSequence seq72 = stack71;
             NodeKindContentIterator ei73 = new NodeKindContentIterator();
@@ -251,7 +251,7 @@ static public partial class _Visualizacao_Internet {
         ElementContentIterator ei83 = new ElementContentIterator();
         // As in the other number cells, a missing text child formats as NaN, and repeated elements
         // print one number each with no separator.
-        for (ei83.Create(V, runtime.GetAtomizedName(138), runtime.GetAtomizedName(1)); ei83.MoveNext();) {
+        for (ei83.Create(context, runtime.GetAtomizedName(138), runtime.GetAtomizedName(1)); ei83.MoveNext();) {
             NodeKindContentIterator ei84 = new NodeKindContentIterator();
             ei84.Create(ei83.Current, XPathNodeType.Text);
             output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble((ei84.MoveNext() ? ei84.Current.Value : "")), DecimalFormat160(runtime)));
@@ -269,7 +269,7 @@ static public partial class _Visualizacao_Internet {
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
         ElementContentIterator ei86 = new ElementContentIterator();
-        for (ei86.Create(V, runtime.GetAtomizedName(216), runtime.GetAtomizedName(1)); ei86.MoveNext();) {
+        for (ei86.Create(context, runtime.GetAtomizedName(216), runtime.GetAtomizedName(1)); ei86.MoveNext();) {
             NodeKindContentIterator ei87 = new NodeKindContentIterator();
             ei87.Create(ei86.Current, XPathNodeType.Text);
             output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble((ei87.MoveNext() ? ei87.Current.Value : "")), DecimalFormat161(runtime)));
@@ -295,7 +295,7 @@ static public partial class _Visualizacao_Internet {
         XmlQueryNodeSequence stack88 = XmlQueryNodeSequence.CreateOrReuse(null);
         XmlQueryNodeSequence seq89 = stack88;
         ElementContentIterator ei91 = new ElementContentIterator();
-        for (ei91.Create(V, runtime.GetAtomizedName(217), runtime.GetAtomizedName(1)); ei91.MoveNext();) {
+        for (ei91.Create(context, runtime.GetAtomizedName(217), runtime.GetAtomizedName(1)); ei91.MoveNext();) {
             seq89.AddClone(ei91.Current);
             seq89 = stack88;
         }
@@ -316,7 +316,7 @@ static public partial class _Visualizacao_Internet {
         // Only the first matching element is used, and its full string value is written raw.
         // Without a match the span is left empty.
         ElementContentIterator ei93 = new ElementContentIterator();
-        ei93.Create(V, runtime.GetAtomizedName(123), runtime.GetAtomizedName(1));
+        ei93.Create(context, runtime.GetAtomizedName(123), runtime.GetAtomizedName(1));
         output.WriteStringUnchecked(ei93.MoveNext() ? ei93.Current.Value : "");
         output.WriteEndElementUnchecked("span");
         output.WriteEndElementUnchecked("td");
@@ -332,7 +332,7 @@ static public partial class _Visualizacao_Internet {
         output.WriteEndAttributeUnchecked();
         output.StartElementContentUnchecked();
         ElementContentIterator ei95 = new ElementContentIterator();
-        ei95.Create(V, runtime.GetAtomizedName(218), runtime.GetAtomizedName(1));
+        ei95.Create(context, runtime.GetAtomizedName(218), runtime.GetAtomizedName(1));
         output.WriteStringUnchecked(ei95.MoveNext() ? ei95.Current.Value : "");
         output.WriteEndElementUnchecked("span");
         output.WriteEndElementUnchecked("td");
@@ -363,8 +363,8 @@ static public partial class _Visualizacao_Internet {
         if (dateTime.Length != 0) {
             // Everything before "T" is the date. Without a "T" this is empty, so only "// " and an
             // empty time are written.
-            string Q2 = XsltFunctions.SubstringBefore(dateTime, "T");
-            output.WriteString(string.Concat(new String[] {"", XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(Q2, "-"), "-"), "/", XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(Q2, "-"), "-"), "/", XsltFunctions.SubstringBefore(Q2, "-"), "", " "}));
+            string date = XsltFunctions.SubstringBefore(dateTime, "T");
+            output.WriteString(string.Concat(new String[] {"", XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(date, "-"), "-"), "/", XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(date, "-"), "-"), "/", XsltFunctions.SubstringBefore(date, "-"), "", " "}));
             // Any non-empty include_as adds the word. Its value is never inspected.
             if (!string.Equals(include_as, "")) {
                 // The newlines and indentation are written literally as part of the text.
@@ -383,8 +383,8 @@ static public partial class _Visualizacao_Internet {
     private static void WriteDateTime(XmlQueryRuntime runtime, String dateTime, String include_as) {
         XmlQueryOutput output = runtime.Output;
         if (dateTime.Length != 0) {
-            string Q3 = XsltFunctions.SubstringBefore(dateTime, "T");
-            output.WriteString(string.Concat(new String[] {"", XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(Q3, "-"), "-"), "/", XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(Q3, "-"), "-"), "/", XsltFunctions.SubstringBefore(Q3, "-"), "", " "}));
+            string date = XsltFunctions.SubstringBefore(dateTime, "T");
+            output.WriteString(string.Concat(new String[] {"", XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(date, "-"), "-"), "/", XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(date, "-"), "-"), "/", XsltFunctions.SubstringBefore(date, "-"), "", " "}));
             if (!string.Equals(include_as, "")) {
                 output.WriteString("\n        às\n      ");
             }

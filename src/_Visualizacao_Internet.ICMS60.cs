@@ -7,7 +7,7 @@ using System.Xml.Xsl.Runtime;
 [GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
 public static partial class _Visualizacao_Internet {
     
-    private static void ICMS60(XmlQueryRuntime runtime, XPathNavigator i_0DataSet) {
+    private static void ICMS60(XmlQueryRuntime runtime, XPathNavigator context) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("table");
         output.StartElementContentUnchecked();
@@ -25,7 +25,7 @@ public static partial class _Visualizacao_Internet {
         XmlQueryNodeSequence originNodes = XmlQueryNodeSequence.CreateOrReuse(null);
         XmlQueryNodeSequence originTarget = originNodes;
         ElementContentIterator originLevel1 = new ElementContentIterator();
-        originLevel1.Create(i_0DataSet, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        originLevel1.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         ElementContentIterator originLevel2 = new ElementContentIterator();
         ElementContentIterator originLevel3 = new ElementContentIterator();
         ElementContentIterator originLevel4 = new ElementContentIterator();
@@ -57,7 +57,7 @@ public static partial class _Visualizacao_Internet {
         XmlQueryNodeSequence taxNodes = XmlQueryNodeSequence.CreateOrReuse(null);
         XmlQueryNodeSequence taxTarget = taxNodes;
         ElementContentIterator taxLevel1 = new ElementContentIterator();
-        taxLevel1.Create(i_0DataSet, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        taxLevel1.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         ElementContentIterator taxLevel2 = new ElementContentIterator();
         ElementContentIterator taxLevel3 = new ElementContentIterator();
         ElementContentIterator taxLevel4 = new ElementContentIterator();
@@ -90,7 +90,7 @@ public static partial class _Visualizacao_Internet {
         XmlQueryNodeSequence baseNodes = XmlQueryNodeSequence.CreateOrReuse(null);
         XmlQueryNodeSequence baseTarget = baseNodes;
         ElementContentIterator baseLevel1 = new ElementContentIterator();
-        baseLevel1.Create(i_0DataSet, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        baseLevel1.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         ElementContentIterator baseLevel2 = new ElementContentIterator();
         ElementContentIterator baseLevel3 = new ElementContentIterator();
         ElementContentIterator baseLevel4 = new ElementContentIterator();
@@ -130,7 +130,7 @@ public static partial class _Visualizacao_Internet {
         XmlQueryNodeSequence amountNodes = XmlQueryNodeSequence.CreateOrReuse(null);
         XmlQueryNodeSequence amountTarget = amountNodes;
         ElementContentIterator amountLevel1 = new ElementContentIterator();
-        amountLevel1.Create(i_0DataSet, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        amountLevel1.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         ElementContentIterator amountLevel2 = new ElementContentIterator();
         ElementContentIterator amountLevel3 = new ElementContentIterator();
         ElementContentIterator amountLevel4 = new ElementContentIterator();

@@ -4,12 +4,12 @@ using System.Xml.Xsl.Runtime;
 public static partial class _Visualizacao_Internet {
             /// <summary>
             /// Writes the ICMS table for one invoice item as five rows of three cells each. Every
-            /// value is read relative to navigator0 through four levels of child elements. Those
+            /// value is read relative to the context through four levels of child elements. Those
             /// names are held as atomized-name indices 163, 164 and 185, then one index per field,
             /// all in the namespace at index 1. If any level is missing, that cell keeps its label
             /// and gets no value; nothing throws.
             /// </summary>
-            private static void ICMS70(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigator0) {
+            private static void ICMS70(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context) {
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence seq = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
                 System.Xml.Xsl.Runtime.ElementContentIterator content_it = default(System.Xml.Xsl.Runtime.ElementContentIterator);
                 System.Xml.Xsl.Runtime.ElementContentIterator content_it_0 = default(System.Xml.Xsl.Runtime.ElementContentIterator);
@@ -102,7 +102,7 @@ public static partial class _Visualizacao_Internet {
                 // sequences between calls.
                 seq = XmlQueryNodeSequence.CreateOrReuse(seq);
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence regVar10 = seq;
-                content_it.Create(navigator0, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+                content_it.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
                 while (content_it.MoveNext()) {
                     content_it_0.Create(content_it.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
                     while (content_it_0.MoveNext()) {
@@ -138,7 +138,7 @@ public static partial class _Visualizacao_Internet {
                 System.Xml.Xsl.Runtime.XmlQueryRuntime regVar11 = runtime;
                 seq_0 = XmlQueryNodeSequence.CreateOrReuse(seq_0);
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence regVar12 = seq_0;
-                content_it_3.Create(navigator0, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+                content_it_3.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
                 while (content_it_3.MoveNext()) {
                     content_it_4.Create(content_it_3.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
                     while (content_it_4.MoveNext()) {
@@ -165,7 +165,7 @@ public static partial class _Visualizacao_Internet {
                 System.Xml.Xsl.Runtime.XmlQueryRuntime regVar13 = runtime;
                 seq_1 = XmlQueryNodeSequence.CreateOrReuse(seq_1);
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence regVar14 = seq_1;
-                content_it_7.Create(navigator0, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+                content_it_7.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
                 while (content_it_7.MoveNext()) {
                     content_it_8.Create(content_it_7.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
                     while (content_it_8.MoveNext()) {
@@ -205,7 +205,7 @@ public static partial class _Visualizacao_Internet {
                 output0.WriteStartAttributeUnchecked("class");
                 output0.WriteStringUnchecked("linha");
                 output0.WriteEndAttributeUnchecked();
-                content_it_11.Create(navigator0, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+                content_it_11.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
                 // The loops write one formatted number for each element that matches the full
                 // path. Two matches would print two numbers in the same span with no separator.
                 // This also applies to the other direct-format cells.
@@ -238,7 +238,7 @@ public static partial class _Visualizacao_Internet {
                 output0.WriteStartAttributeUnchecked("class");
                 output0.WriteStringUnchecked("linha");
                 output0.WriteEndAttributeUnchecked();
-                content_it_16.Create(navigator0, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+                content_it_16.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
                 while (content_it_16.MoveNext()) {
                     content_it_17.Create(content_it_16.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
                     while (content_it_17.MoveNext()) {
@@ -266,7 +266,7 @@ public static partial class _Visualizacao_Internet {
                 output0.WriteStartAttributeUnchecked("class");
                 output0.WriteStringUnchecked("linha");
                 output0.WriteEndAttributeUnchecked();
-                content_it_21.Create(navigator0, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+                content_it_21.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
                 while (content_it_21.MoveNext()) {
                     content_it_22.Create(content_it_21.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
                     while (content_it_22.MoveNext()) {
@@ -303,7 +303,7 @@ public static partial class _Visualizacao_Internet {
                 System.Xml.Xsl.Runtime.XmlQueryRuntime regVar15 = runtime;
                 seq_2 = XmlQueryNodeSequence.CreateOrReuse(seq_2);
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence regVar16 = seq_2;
-                content_it_26.Create(navigator0, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+                content_it_26.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
                 while (content_it_26.MoveNext()) {
                     content_it_27.Create(content_it_26.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
                     while (content_it_27.MoveNext()) {
@@ -333,7 +333,7 @@ public static partial class _Visualizacao_Internet {
                 System.Xml.Xsl.Runtime.XmlQueryRuntime regVar17 = runtime;
                 seq_3 = XmlQueryNodeSequence.CreateOrReuse(seq_3);
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence regVar18 = seq_3;
-                content_it_30.Create(navigator0, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+                content_it_30.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
                 while (content_it_30.MoveNext()) {
                     content_it_31.Create(content_it_30.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
                     while (content_it_31.MoveNext()) {
@@ -361,7 +361,7 @@ public static partial class _Visualizacao_Internet {
                 output0.WriteStartAttributeUnchecked("class");
                 output0.WriteStringUnchecked("linha");
                 output0.WriteEndAttributeUnchecked();
-                content_it_34.Create(navigator0, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+                content_it_34.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
                 while (content_it_34.MoveNext()) {
                     content_it_35.Create(content_it_34.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
                     while (content_it_35.MoveNext()) {
@@ -395,7 +395,7 @@ public static partial class _Visualizacao_Internet {
                 output0.WriteStartAttributeUnchecked("class");
                 output0.WriteStringUnchecked("linha");
                 output0.WriteEndAttributeUnchecked();
-                content_it_39.Create(navigator0, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+                content_it_39.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
                 while (content_it_39.MoveNext()) {
                     content_it_40.Create(content_it_39.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
                     while (content_it_40.MoveNext()) {
@@ -425,7 +425,7 @@ public static partial class _Visualizacao_Internet {
                 System.Xml.Xsl.Runtime.XmlQueryRuntime regVar19 = runtime;
                 seq_4 = XmlQueryNodeSequence.CreateOrReuse(seq_4);
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence regVar20 = seq_4;
-                content_it_44.Create(navigator0, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+                content_it_44.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
                 while (content_it_44.MoveNext()) {
                     content_it_45.Create(content_it_44.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
                     while (content_it_45.MoveNext()) {
@@ -454,7 +454,7 @@ public static partial class _Visualizacao_Internet {
                 output0.WriteStartAttributeUnchecked("class");
                 output0.WriteStringUnchecked("linha");
                 output0.WriteEndAttributeUnchecked();
-                content_it_48.Create(navigator0, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+                content_it_48.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
                 while (content_it_48.MoveNext()) {
                     content_it_49.Create(content_it_48.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
                     while (content_it_49.MoveNext()) {
@@ -491,7 +491,7 @@ public static partial class _Visualizacao_Internet {
                 System.Xml.Xsl.Runtime.XmlQueryRuntime regVar21 = runtime;
                 seq_5 = XmlQueryNodeSequence.CreateOrReuse(seq_5);
                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence regVar22 = seq_5;
-                content_it_53.Create(navigator0, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+                content_it_53.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
                 while (content_it_53.MoveNext()) {
                     content_it_54.Create(content_it_53.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
                     while (content_it_54.MoveNext()) {

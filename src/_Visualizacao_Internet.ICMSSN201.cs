@@ -8,10 +8,10 @@ public static partial class _Visualizacao_Internet {
     /// <summary>
     /// Writes one HTML table of four rows for the item's code 201 state tax data. Each row has
     /// class col-3, and each cell holds a label and a span of class linha. Every value is looked up
-    /// again from input along the same four-step child path. Only the last element name changes, so
+    /// again from the context along the same four-step child path. Only the last element name changes, so
     /// moving a field means changing its final GetAtomizedName index, not its path.
     /// </summary>
-    static void ICMSSN201(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator input) {
+    static void ICMSSN201(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context) {
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence v1_0_V=null;
         // One iterator per step of each lookup. They are created once here and re-created with
         // Create at every loop level, so the nested loops allocate no new iterators while walking.
@@ -94,7 +94,7 @@ public static partial class _Visualizacao_Internet {
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence originCursor = originNodes = v1_0_V;
         // Every matching node at every level is visited. If several items or groups match, all
         // their origin nodes are gathered into one sequence in document order.
-        v2_0_ic.Create(input, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        v2_0_ic.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (v2_0_ic.MoveNext()) {
             v3_0_ic.Create(v2_0_ic.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
             while (v3_0_ic.MoveNext()) {
@@ -128,7 +128,7 @@ public static partial class _Visualizacao_Internet {
         // The code cell prints fixed text instead of the element's value. It shows text only when
         // some matching element equals "201" exactly.
         bool codeFound = false;
-        v6_0_ic.Create(input, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        v6_0_ic.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         // Every loop level checks codeFound, so the search stops at the first match instead of
         // walking the remaining nodes.
         while (!codeFound && v6_0_ic.MoveNext()) {
@@ -174,7 +174,7 @@ public static partial class _Visualizacao_Internet {
         v2_0_V = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(v2_0_V);
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence modalityNodes;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence modalityCursor = modalityNodes = v2_0_V;
-        va_0_ic.Create(input, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        va_0_ic.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (va_0_ic.MoveNext()) {
             vb_0_ic.Create(va_0_ic.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
             while (vb_0_ic.MoveNext()) {
@@ -212,7 +212,7 @@ public static partial class _Visualizacao_Internet {
         // Every numeric cell from here on follows one pattern. Each matching element writes its
         // own formatted number straight into the span with no separator, so two matches give two
         // numbers run together, and none leaves the span empty.
-        ve_0_ic.Create(input, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        ve_0_ic.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (ve_0_ic.MoveNext()) {
             vf_0_ic.Create(ve_0_ic.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
             while (vf_0_ic.MoveNext()) {
@@ -244,7 +244,7 @@ public static partial class _Visualizacao_Internet {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
-        v13_0_ic.Create(input, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        v13_0_ic.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (v13_0_ic.MoveNext()) {
             v14_0_ic.Create(v13_0_ic.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
             while (v14_0_ic.MoveNext()) {
@@ -272,7 +272,7 @@ public static partial class _Visualizacao_Internet {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
-        v18_0_ic.Create(input, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        v18_0_ic.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (v18_0_ic.MoveNext()) {
             v19_0_ic.Create(v18_0_ic.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
             while (v19_0_ic.MoveNext()) {
@@ -306,7 +306,7 @@ public static partial class _Visualizacao_Internet {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
-        v1d_0_ic.Create(input, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        v1d_0_ic.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (v1d_0_ic.MoveNext()) {
             v1e_0_ic.Create(v1d_0_ic.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
             while (v1e_0_ic.MoveNext()) {
@@ -336,7 +336,7 @@ public static partial class _Visualizacao_Internet {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
-        v22_0_ic.Create(input, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        v22_0_ic.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (v22_0_ic.MoveNext()) {
             v23_0_ic.Create(v22_0_ic.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
             while (v23_0_ic.MoveNext()) {
@@ -364,7 +364,7 @@ public static partial class _Visualizacao_Internet {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
-        v27_0_ic.Create(input, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        v27_0_ic.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (v27_0_ic.MoveNext()) {
             v28_0_ic.Create(v27_0_ic.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
             while (v28_0_ic.MoveNext()) {
@@ -400,7 +400,7 @@ public static partial class _Visualizacao_Internet {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
-        v2c_0_ic.Create(input, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        v2c_0_ic.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (v2c_0_ic.MoveNext()) {
             v2d_0_ic.Create(v2c_0_ic.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
             while (v2d_0_ic.MoveNext()) {

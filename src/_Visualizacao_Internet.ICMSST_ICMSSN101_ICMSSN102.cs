@@ -9,11 +9,11 @@ public static partial class _Visualizacao_Internet {
     
     /// <summary>
     /// Writes one HTML table of two rows with three cells each. Every value is read along the same
-    /// child-element path from navigatorz, by atomized names 163, 164 and 190, and only the last
+    /// child-element path from the context, by atomized names 163, 164 and 190, and only the last
     /// step differs per cell. If nothing matches, the cell's span is left empty rather than
     /// omitted, so the column layout stays fixed.
     /// </summary>
-    private static void ICMSST(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigatorz) {
+    private static void ICMSST(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context) {
         ElementContentIterator iteratorw = default(ElementContentIterator);
         ElementContentIterator iteratorx = default(ElementContentIterator);
         ElementContentIterator iteratory = default(ElementContentIterator);
@@ -72,7 +72,7 @@ public static partial class _Visualizacao_Internet {
         XmlQueryNodeSequence sequenceb = sequencea;
         // This collects every matching node from every level before WriteOrigin runs. WriteOrigin therefore sees all
         // matches as one sequence, not one call per match.
-        iteratorw.Create(navigatorz, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        iteratorw.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (iteratorw.MoveNext()) {
             iteratorx.Create(iteratorw.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
             while (iteratorx.MoveNext()) {
@@ -107,7 +107,7 @@ public static partial class _Visualizacao_Internet {
         // include the nodes gathered for WriteOrigin.
         sequencec = XmlQueryNodeSequence.CreateOrReuse(sequencec);
         XmlQueryNodeSequence sequenced = sequencec;
-        iteratorb.Create(navigatorz, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        iteratorb.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (iteratorb.MoveNext()) {
             iteratorc.Create(iteratorb.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
             while (iteratorc.MoveNext()) {
@@ -139,7 +139,7 @@ public static partial class _Visualizacao_Internet {
         // There is no collected sequence here. Each match writes its own formatted number straight
         // into the span, so two matches give two numbers side by side with no separator between
         // them.
-        iteratorf.Create(navigatorz, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        iteratorf.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (iteratorf.MoveNext()) {
             iteratorg.Create(iteratorf.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
             while (iteratorg.MoveNext()) {
@@ -174,7 +174,7 @@ public static partial class _Visualizacao_Internet {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
-        iteratorj.Create(navigatorz, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        iteratorj.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (iteratorj.MoveNext()) {
             iteratork.Create(iteratorj.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
             while (iteratork.MoveNext()) {
@@ -204,9 +204,9 @@ public static partial class _Visualizacao_Internet {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
-        // Each of these numeric cells walks the full path again from navigatorz. The values are
+        // Each of these numeric cells walks the full path again from the context. The values are
         // not shared between cells, so one cell can have a match while another has none.
-        iterator0.Create(navigatorz, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        iterator0.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (iterator0.MoveNext()) {
             iterator1.Create(iterator0.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
             while (iterator1.MoveNext()) {
@@ -232,7 +232,7 @@ public static partial class _Visualizacao_Internet {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
-        iterator5.Create(navigatorz, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        iterator5.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (iterator5.MoveNext()) {
             iterator6.Create(iterator5.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
             while (iterator6.MoveNext()) {
@@ -257,7 +257,7 @@ public static partial class _Visualizacao_Internet {
     /// second cell shows the situation code only when it equals 101, and the second row shows two
     /// numeric values.
     /// </summary>
-    private static void ICMSSN101(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigatorz) {
+    private static void ICMSSN101(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context) {
         ElementContentIterator iteratorw = default(ElementContentIterator);
         ElementContentIterator iteratorx = default(ElementContentIterator);
         ElementContentIterator iteratory = default(ElementContentIterator);
@@ -294,7 +294,7 @@ public static partial class _Visualizacao_Internet {
         XmlQueryNodeSequence sequenceb = sequencea;
         // The origin cell reuses the origin rendering from ICMSST through WriteOrigin. Only the middle step of
         // the path changes.
-        iteratorw.Create(navigatorz, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        iteratorw.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (iteratorw.MoveNext()) {
             iteratorx.Create(iteratorw.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
             while (iteratorx.MoveNext()) {
@@ -324,7 +324,7 @@ public static partial class _Visualizacao_Internet {
         // found101 lets all three outer loops stop at the first match. The innermost loop leaves
         // through break instead, which is why its condition does not test the flag.
         bool found101 = false;
-        iteratora.Create(navigatorz, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        iteratora.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (!found101 && iteratora.MoveNext()) {
             iteratorb.Create(iteratora.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
             while (!found101 && iteratorb.MoveNext()) {
@@ -370,7 +370,7 @@ public static partial class _Visualizacao_Internet {
         output.WriteEndAttributeUnchecked();
         // iteratorw and iteratorx are reused after their first walk has finished. Create restarts
         // them from this new context.
-        iteratorf.Create(navigatorz, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        iteratorf.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (iteratorf.MoveNext()) {
             iteratorg.Create(iteratorf.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
             while (iteratorg.MoveNext()) {
@@ -400,7 +400,7 @@ public static partial class _Visualizacao_Internet {
         output.WriteEndAttributeUnchecked();
         // iteratory, iteratorz, iteratora and iteratorb are reused for a fresh walk. The earlier
         // loops that used them have all ended before this point.
-        iteratory.Create(navigatorz, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        iteratory.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (iteratory.MoveNext()) {
             iteratorz.Create(iteratory.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
             while (iteratorz.MoveNext()) {
@@ -424,7 +424,7 @@ public static partial class _Visualizacao_Internet {
     /// This is the same layout again, read under atomized name 197. The situation-code cell maps a
     /// fixed set of codes to descriptions, and it has only one row.
     /// </summary>
-    private static void ICMSSN102(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigatorz) {
+    private static void ICMSSN102(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context) {
         ElementContentIterator iteratorw = default(ElementContentIterator);
         ElementContentIterator iteratorx = default(ElementContentIterator);
         ElementContentIterator iteratory = default(ElementContentIterator);
@@ -456,7 +456,7 @@ public static partial class _Visualizacao_Internet {
         XmlQueryRuntime runtime1 = runtime;
         sequencea = XmlQueryNodeSequence.CreateOrReuse(sequencea);
         XmlQueryNodeSequence sequenceb = sequencea;
-        iteratorw.Create(navigatorz, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        iteratorw.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (iteratorw.MoveNext()) {
             iteratorx.Create(iteratorw.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
             while (iteratorx.MoveNext()) {
@@ -489,7 +489,7 @@ public static partial class _Visualizacao_Internet {
         XmlQueryNodeSequence sequenceb1 = sequencec;
         // The path matches the origin cell's except for the last step, 194, which is also the code
         // element that ICMSSN101 tests for 101.
-        iteratora.Create(navigatorz, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
+        iteratora.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (iteratora.MoveNext()) {
             iteratorb.Create(iteratora.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
             while (iteratorb.MoveNext()) {

@@ -9,7 +9,7 @@ public static partial class _Visualizacao_Internet
     /// Writes the tax-base table, then the fuel table, each only when its test child holds a
     /// non-empty string value; either, both or neither may appear.
     /// </summary>
-    private static void PIS(XmlQueryRuntime rt, XPathNavigator p)
+    private static void PIS(XmlQueryRuntime runtime, XPathNavigator context)
     {
         var baseTestIterator = new ElementContentIterator();
         var baseSequence = new XmlQueryNodeSequence();
@@ -23,11 +23,11 @@ public static partial class _Visualizacao_Internet
         var quantityIterator = new ElementContentIterator();
         var fuelRateSequence = new XmlQueryNodeSequence();
         var fuelRateIterator = new ElementContentIterator();
-        XmlQueryOutput output = rt.Output;
+        XmlQueryOutput output = runtime.Output;
         baseTestIterator.Create(
-            p,
-            rt.GetAtomizedName(138),
-            rt.GetAtomizedName(1)
+            context,
+            runtime.GetAtomizedName(138),
+            runtime.GetAtomizedName(1)
         );
         // This loop emits the table at most once: it skips empty matches and ends with a break
         // after the first non-empty one, so repeated child elements never duplicate the table.
@@ -63,9 +63,9 @@ public static partial class _Visualizacao_Internet
             // The same child name as the outer test is collected again here, so the first
             // non-empty match found above is also present in this sequence.
             baseIterator.Create(
-                p,
-                rt.GetAtomizedName(138),
-                rt.GetAtomizedName(1)
+                context,
+                runtime.GetAtomizedName(138),
+                runtime.GetAtomizedName(1)
             );
             while (baseIterator.MoveNext())
             {
@@ -100,13 +100,13 @@ public static partial class _Visualizacao_Internet
                 // above. If the first item is empty while a later one is not, the empty string is
                 // converted to a double and that result is what gets formatted.
                 output.WriteStringUnchecked(
-                    rt.XsltFunctions.FormatNumberStatic(
+                    runtime.XsltFunctions.FormatNumberStatic(
                         XsltConvert.ToDouble((
                             baseSequence.Count > 0 ?
                                 baseSequence[0].Value :
                                 ""
                         )),
-                        DecimalFormat152(rt)
+                        DecimalFormat152(runtime)
                     )
                 );
             }
@@ -129,9 +129,9 @@ public static partial class _Visualizacao_Internet
             rateSequence = XmlQueryNodeSequence.CreateOrReuse(rateSequence);
             XmlQueryNodeSequence rateTarget = rateSequence;
             rateIterator.Create(
-                p,
-                rt.GetAtomizedName(206),
-                rt.GetAtomizedName(1)
+                context,
+                runtime.GetAtomizedName(206),
+                runtime.GetAtomizedName(1)
             );
             while (rateIterator.MoveNext())
             {
@@ -158,13 +158,13 @@ public static partial class _Visualizacao_Internet
             {
                 output.StartElementContentUnchecked();
                 output.WriteStringUnchecked(
-                    rt.XsltFunctions.FormatNumberStatic(
+                    runtime.XsltFunctions.FormatNumberStatic(
                         XsltConvert.ToDouble((
                             rateSequence.Count > 0 ?
                                 rateSequence[0].Value :
                                 ""
                         )),
-                        DecimalFormat153(rt)
+                        DecimalFormat153(runtime)
                     )
                 );
             }
@@ -185,9 +185,9 @@ public static partial class _Visualizacao_Internet
             valueSequence = XmlQueryNodeSequence.CreateOrReuse(valueSequence);
             XmlQueryNodeSequence valueTarget = valueSequence;
             valueIterator.Create(
-                p,
-                rt.GetAtomizedName(151),
-                rt.GetAtomizedName(1)
+                context,
+                runtime.GetAtomizedName(151),
+                runtime.GetAtomizedName(1)
             );
             while (valueIterator.MoveNext())
             {
@@ -215,7 +215,7 @@ public static partial class _Visualizacao_Internet
                 // Every collected item is passed on, empty ones included; the non-empty search
                 // above only decides whether WriteAmount is called.
                 WriteAmount(
-                    rt,
+                    runtime,
                     XmlILStorageConverter.NavigatorsToItems(valueSequence)
                 );
             }
@@ -230,9 +230,9 @@ public static partial class _Visualizacao_Internet
         // The fuel test uses the same child name as the quantity column, so a non-empty quantity
         // is what opens the fuel table.
         fuelTestIterator.Create(
-            p,
-            rt.GetAtomizedName(207),
-            rt.GetAtomizedName(1)
+            context,
+            runtime.GetAtomizedName(207),
+            runtime.GetAtomizedName(1)
         );
         while (fuelTestIterator.MoveNext())
         {
@@ -264,9 +264,9 @@ public static partial class _Visualizacao_Internet
             quantitySequence = XmlQueryNodeSequence.CreateOrReuse(quantitySequence);
             XmlQueryNodeSequence quantityTarget = quantitySequence;
             quantityIterator.Create(
-                p,
-                rt.GetAtomizedName(207),
-                rt.GetAtomizedName(1)
+                context,
+                runtime.GetAtomizedName(207),
+                runtime.GetAtomizedName(1)
             );
             while (quantityIterator.MoveNext())
             {
@@ -293,13 +293,13 @@ public static partial class _Visualizacao_Internet
             {
                 output.StartElementContentUnchecked();
                 output.WriteStringUnchecked(
-                    rt.XsltFunctions.FormatNumberStatic(
+                    runtime.XsltFunctions.FormatNumberStatic(
                         XsltConvert.ToDouble((
                             quantitySequence.Count > 0 ?
                                 quantitySequence[0].Value :
                                 ""
                         )),
-                        DecimalFormat154(rt)
+                        DecimalFormat154(runtime)
                     )
                 );
             }
@@ -320,9 +320,9 @@ public static partial class _Visualizacao_Internet
             fuelRateSequence = XmlQueryNodeSequence.CreateOrReuse(fuelRateSequence);
             XmlQueryNodeSequence fuelRateTarget = fuelRateSequence;
             fuelRateIterator.Create(
-                p,
-                rt.GetAtomizedName(208),
-                rt.GetAtomizedName(1)
+                context,
+                runtime.GetAtomizedName(208),
+                runtime.GetAtomizedName(1)
             );
             while (fuelRateIterator.MoveNext())
             {
@@ -352,13 +352,13 @@ public static partial class _Visualizacao_Internet
                 // is used when the sequence is empty, but this branch runs only when at least one
                 // item exists.
                 output.WriteStringUnchecked(
-                    rt.XsltFunctions.FormatNumberStatic(
+                    runtime.XsltFunctions.FormatNumberStatic(
                         XsltConvert.ToDouble((
                             fuelRateSequence.Count > 0 ?
                                 fuelRateSequence[0].Value :
                                 ""
                         )),
-                        DecimalFormat155(rt)
+                        DecimalFormat155(runtime)
                     )
                 );
             }

@@ -80,13 +80,11 @@ static public partial class _Visualizacao_Internet {
             output.WriteStringUnchecked("linha");
             output.WriteEndAttributeUnchecked();
             // The matching elements are collected as clones into one sequence so that WriteAmount formats
-            // them together. Reassigning seq58 inside the loop leaves the target unchanged.
+            // them together.
             XmlQueryNodeSequence stack57 = XmlQueryNodeSequence.CreateOrReuse(null);
-            XmlQueryNodeSequence seq58 = stack57;
             ElementContentIterator ei60 = new ElementContentIterator();
             for (ei60.Create(context, runtime.GetAtomizedName(152), runtime.GetAtomizedName(1)); ei60.MoveNext();) {
-                seq58.AddClone(ei60.Current);
-                seq58 = stack57;
+                stack57.AddClone(ei60.Current);
             }
             WriteAmount(runtime, stack57);
             output.WriteEndElement();
@@ -185,11 +183,9 @@ static public partial class _Visualizacao_Internet {
         // against them.
         for (ei70.Create(context, runtime.GetAtomizedName(215), runtime.GetAtomizedName(1)); ei70.MoveNext();) {
             XmlQueryNodeSequence stack71 = XmlQueryNodeSequence.CreateOrReuse(null);
-            XmlQueryNodeSequence seq72 = stack71;
             NodeKindContentIterator ei73 = new NodeKindContentIterator();
             for (ei73.Create(ei70.Current, XPathNodeType.Text); ei73.MoveNext();) {
-                seq72.AddClone(ei73.Current);
-                seq72 = stack71;
+                stack71.AddClone(ei73.Current);
             }
             int i74 = -1;
             bool found74 = false;
@@ -293,11 +289,9 @@ static public partial class _Visualizacao_Internet {
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
         XmlQueryNodeSequence stack88 = XmlQueryNodeSequence.CreateOrReuse(null);
-        XmlQueryNodeSequence seq89 = stack88;
         ElementContentIterator ei91 = new ElementContentIterator();
         for (ei91.Create(context, runtime.GetAtomizedName(217), runtime.GetAtomizedName(1)); ei91.MoveNext();) {
-            seq89.AddClone(ei91.Current);
-            seq89 = stack88;
+            stack88.AddClone(ei91.Current);
         }
         WriteAmount(runtime, stack88);
         output.WriteEndElement();

@@ -34,13 +34,11 @@
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("Origem da Mercadoria");
             output.WriteEndElementUnchecked("label");
-            XmlQueryRuntime originRuntime = runtime;
             // The sequence starts as null, so CreateOrReuse makes a fresh one here. Every
             // delegated cell (origin, tax situation, base mode, the two amounts) follows this
             // pattern: gather all matches first, then make one call to the helper.
             XmlQueryNodeSequence originNodes = default(XmlQueryNodeSequence);
             originNodes = XmlQueryNodeSequence.CreateOrReuse(originNodes);
-            XmlQueryNodeSequence originTarget = originNodes;
             ElementContentIterator iterator_0 = default(ElementContentIterator);
             ElementContentIterator iterator_1 = default(ElementContentIterator);
             ElementContentIterator iterator_2 = default(ElementContentIterator);
@@ -57,14 +55,14 @@
                             // at the element and its attributes. After the loops, WriteOrigin runs exactly
                             // once, and it also runs when nothing matched, receiving an empty
                             // sequence.
-                            originTarget.AddClone(iterator_3.Current);            originTarget = originNodes;
+                            originNodes.AddClone(iterator_3.Current);
                         }
                     }
                 }
             }
             // Origin is shown by WriteOrigin and tax situation by WriteTaxSituation, not by number formatting, because
             // these fields are codes rather than amounts.
-            WriteOrigin(originRuntime, originNodes);
+            WriteOrigin(runtime, originNodes);
             // The untyped WriteEndElement closes the td that was opened by
             // WriteStartElementLocalName. The named Unchecked end calls are used only for elements
             // opened with WriteStartElementUnchecked.
@@ -75,10 +73,8 @@
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("Tributação do ICMS");
             output.WriteEndElementUnchecked("label");
-            XmlQueryRuntime taxRuntime = runtime;
             XmlQueryNodeSequence taxNodes = default(XmlQueryNodeSequence);
             taxNodes = XmlQueryNodeSequence.CreateOrReuse(taxNodes);
-            XmlQueryNodeSequence taxTarget = taxNodes;
             ElementContentIterator iterator_5 = default(ElementContentIterator);
             ElementContentIterator iterator_6 = default(ElementContentIterator);
             ElementContentIterator iterator_7 = default(ElementContentIterator);
@@ -91,13 +87,13 @@
                     while (iterator_7.MoveNext()) {
                         iterator_8.Create(iterator_7.Current, runtime.GetAtomizedName(167), runtime.GetAtomizedName(1));
                         while (iterator_8.MoveNext()) {
-                            taxTarget.AddClone(iterator_8.Current);            taxTarget = taxNodes;
+                            taxNodes.AddClone(iterator_8.Current);
                         }
                     }
                 }
             }
             // WriteTaxSituation receives every tax-situation element that the path found, in document order.
-            WriteTaxSituation(taxRuntime, taxNodes);
+            WriteTaxSituation(runtime, taxNodes);
             output.WriteEndElement();
             output.WriteStartElementLocalName("td");
             output.StartElementContentUnchecked();
@@ -105,10 +101,8 @@
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("Modalidade Definição da BC ICMS NORMAL");
             output.WriteEndElementUnchecked("label");
-            XmlQueryRuntime modeRuntime = runtime;
             XmlQueryNodeSequence modeNodes = default(XmlQueryNodeSequence);
             modeNodes = XmlQueryNodeSequence.CreateOrReuse(modeNodes);
-            XmlQueryNodeSequence modeTarget = modeNodes;
             ElementContentIterator iterator_10 = default(ElementContentIterator);
             ElementContentIterator iterator_11 = default(ElementContentIterator);
             ElementContentIterator iterator_12 = default(ElementContentIterator);
@@ -121,14 +115,14 @@
                     while (iterator_12.MoveNext()) {
                         iterator_13.Create(iterator_12.Current, runtime.GetAtomizedName(168), runtime.GetAtomizedName(1));
                         while (iterator_13.MoveNext()) {
-                            modeTarget.AddClone(iterator_13.Current);            modeTarget = modeNodes;
+                            modeNodes.AddClone(iterator_13.Current);
                         }
                     }
                 }
             }
             // WriteBaseMode handles the normal base mode. The substitution base mode is not handled the same
             // way: it goes through WriteStBaseMode per element, further down.
-            WriteBaseMode(modeRuntime, modeNodes);
+            WriteBaseMode(runtime, modeNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("tr");
             output.WriteStartElementUnchecked("tr");
@@ -215,10 +209,8 @@
             output.WriteStartAttributeUnchecked("class");
             output.WriteStringUnchecked("linha");
             output.WriteEndAttributeUnchecked();
-            XmlQueryRuntime normalValueRuntime = runtime;
             XmlQueryNodeSequence normalValueNodes = default(XmlQueryNodeSequence);
             normalValueNodes = XmlQueryNodeSequence.CreateOrReuse(normalValueNodes);
-            XmlQueryNodeSequence normalValueTarget = normalValueNodes;
             ElementContentIterator iterator_27 = default(ElementContentIterator);
             ElementContentIterator iterator_28 = default(ElementContentIterator);
             ElementContentIterator iterator_29 = default(ElementContentIterator);
@@ -234,14 +226,14 @@
                         // same way.
                         iterator_30.Create(iterator_29.Current, runtime.GetAtomizedName(141), runtime.GetAtomizedName(1));
                         while (iterator_30.MoveNext()) {
-                            normalValueTarget.AddClone(iterator_30.Current);                    normalValueTarget = normalValueNodes;
+                            normalValueNodes.AddClone(iterator_30.Current);
                         }
                     }
                 }
             }
             // WriteAmount gets the whole collected sequence in one call. If several elements matched, how
             // they are combined is up to WriteAmount.
-            WriteAmount(normalValueRuntime, normalValueNodes);
+            WriteAmount(runtime, normalValueNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("td");
             output.WriteEndElementUnchecked("tr");
@@ -326,10 +318,8 @@
             output.WriteStartAttributeUnchecked("class");
             output.WriteStringUnchecked("linha");
             output.WriteEndAttributeUnchecked();
-            XmlQueryRuntime stValueRuntime = runtime;
             XmlQueryNodeSequence stValueNodes = default(XmlQueryNodeSequence);
             stValueNodes = XmlQueryNodeSequence.CreateOrReuse(stValueNodes);
-            XmlQueryNodeSequence stValueTarget = stValueNodes;
             ElementContentIterator iterator_45 = default(ElementContentIterator);
             ElementContentIterator iterator_46 = default(ElementContentIterator);
             ElementContentIterator iterator_47 = default(ElementContentIterator);
@@ -342,14 +332,14 @@
                     while (iterator_47.MoveNext()) {
                         iterator_48.Create(iterator_47.Current, runtime.GetAtomizedName(172), runtime.GetAtomizedName(1));
                         while (iterator_48.MoveNext()) {
-                            stValueTarget.AddClone(iterator_48.Current);                    stValueTarget = stValueNodes;
+                            stValueNodes.AddClone(iterator_48.Current);
                         }
                     }
                 }
             }
             // This is the same helper as the normal amount above, called on name 172 instead of
             // 141.
-            WriteAmount(stValueRuntime, stValueNodes);
+            WriteAmount(runtime, stValueNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("td");
             output.WriteEndElementUnchecked("tr");
@@ -447,19 +437,17 @@
                         // so WriteStBaseMode must finish with the nodes before the next match overwrites them.
                         iterator_66.Create(iterator_65.Current, runtime.GetAtomizedName(175), runtime.GetAtomizedName(1));
                         while (iterator_66.MoveNext()) {
-                            XmlQueryRuntime stModeRuntime = runtime;
                             // The sequence is reset here, inside the innermost loop, so each WriteStBaseMode
                             // call sees only the current element's text. Moving this reset outside
                             // the loops would pass WriteStBaseMode the text gathered from every earlier match
                             // as well.
                             stModeNodes = XmlQueryNodeSequence.CreateOrReuse(stModeNodes);
-                            XmlQueryNodeSequence stModeTarget = stModeNodes;
                             NodeKindContentIterator iterator_69 = default(NodeKindContentIterator);
                             iterator_69.Create(iterator_66.Current, XPathNodeType.Text);
                             while (iterator_69.MoveNext()) {
-                                stModeTarget.AddClone(iterator_69.Current);                    stModeTarget = stModeNodes;
+                                stModeNodes.AddClone(iterator_69.Current);
                             }
-                            WriteStBaseMode(stModeRuntime, stModeNodes);
+                            WriteStBaseMode(runtime, stModeNodes);
                         }
                     }
                 }

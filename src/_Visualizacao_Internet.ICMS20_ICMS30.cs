@@ -70,11 +70,9 @@
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("Origem da Mercadoria");
             output.WriteEndElementUnchecked("label");
-            System.Xml.Xsl.Runtime.XmlQueryRuntime originRuntime = runtime;
             // CreateOrReuse hands back a cleared sequence when one already exists. The collected
             // nodes therefore belong only to this cell.
             originNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(originNodes);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence originTarget = originNodes;
             // This walks every matching element at each of the four levels, so repeated elements
             // multiply the matches. If any step finds nothing, the sequence stays empty and is
             // still passed on.
@@ -88,15 +86,14 @@
                         while (originIterator4.MoveNext()) {
                             // AddClone stores a copy of the navigator position, because the
                             // iterator's Current moves on with the next MoveNext.
-                            originTarget.AddClone(originIterator4.Current);
-                            originTarget = originNodes;
+                            originNodes.AddClone(originIterator4.Current);
                         }
                     }
                 }
             }
             // The label is already written. Whatever WriteOrigin writes for these nodes lands inside the
             // same td, before it is closed on the next line.
-            WriteOrigin(originRuntime, originNodes);
+            WriteOrigin(runtime, originNodes);
             output.WriteEndElement();
             output.WriteStartElementLocalName("td");
             output.StartElementContentUnchecked();
@@ -104,9 +101,7 @@
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("Tributação do ICMS");
             output.WriteEndElementUnchecked("label");
-            System.Xml.Xsl.Runtime.XmlQueryRuntime taxationRuntime = runtime;
             taxationNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(taxationNodes);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence taxationTarget = taxationNodes;
             taxationIterator1.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
             while (taxationIterator1.MoveNext()) {
                 taxationIterator2.Create(taxationIterator1.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
@@ -115,14 +110,13 @@
                     while (taxationIterator3.MoveNext()) {
                         taxationIterator4.Create(taxationIterator3.Current, runtime.GetAtomizedName(167), runtime.GetAtomizedName(1));
                         while (taxationIterator4.MoveNext()) {
-                            taxationTarget.AddClone(taxationIterator4.Current);
-                            taxationTarget = taxationNodes;
+                            taxationNodes.AddClone(taxationIterator4.Current);
                         }
                     }
                 }
             }
             // Same path as the origin cell, but with leaf name 167. The collected nodes go to WriteTaxSituation.
-            WriteTaxSituation(taxationRuntime, taxationNodes);
+            WriteTaxSituation(runtime, taxationNodes);
             output.WriteEndElement();
             output.WriteStartElementLocalName("td");
             output.StartElementContentUnchecked();
@@ -130,9 +124,7 @@
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("Modalidade Definição da BC do ICMS");
             output.WriteEndElementUnchecked("label");
-            System.Xml.Xsl.Runtime.XmlQueryRuntime baseModeRuntime = runtime;
             baseModeNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(baseModeNodes);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence baseModeTarget = baseModeNodes;
             baseModeIterator1.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
             while (baseModeIterator1.MoveNext()) {
                 baseModeIterator2.Create(baseModeIterator1.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
@@ -141,15 +133,14 @@
                     while (baseModeIterator3.MoveNext()) {
                         baseModeIterator4.Create(baseModeIterator3.Current, runtime.GetAtomizedName(168), runtime.GetAtomizedName(1));
                         while (baseModeIterator4.MoveNext()) {
-                            baseModeTarget.AddClone(baseModeIterator4.Current);
-                            baseModeTarget = baseModeNodes;
+                            baseModeNodes.AddClone(baseModeIterator4.Current);
                         }
                     }
                 }
             }
             // Leaf name 168 under the same path. In this table the nodes go to WriteBaseMode; the
             // substitution table uses WriteStBaseMode for its mode cell.
-            WriteBaseMode(baseModeRuntime, baseModeNodes);
+            WriteBaseMode(runtime, baseModeNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("tr");
             // From this row on, cells open with the unchecked call. StartElementContentUnchecked
@@ -183,8 +174,6 @@
                         // matching elements show as two numbers run together.
                         baseValueIterator4.Create(baseValueIterator3.Current, runtime.GetAtomizedName(138), runtime.GetAtomizedName(1));
                         while (baseValueIterator4.MoveNext()) {
-                            System.Xml.Xsl.Runtime.XmlQueryOutput baseValueOutput = output;
-                            System.Xml.Xsl.Runtime.XsltLibrary baseValueFunctions = runtime.XsltFunctions;
                             // Only the element's first text child is read. Text after a nested
                             // child is ignored, and an element with no text child yields the empty
                             // string.
@@ -193,7 +182,7 @@
                             // an error. The NaN is then formatted by the format from DecimalFormat89 and shown
                             // as that format's NaN text. For example, "12.5" becomes 12.5 before
                             // formatting, while "" becomes NaN.
-                            baseValueOutput.WriteString(baseValueFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(baseValueText.MoveNext() ? baseValueText.Current.Value : ""), DecimalFormat89(runtime)));
+                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(baseValueText.MoveNext() ? baseValueText.Current.Value : ""), DecimalFormat89(runtime)));
                         }
                     }
                 }
@@ -221,10 +210,8 @@
                         // value even for equal numbers.
                         rateIterator4.Create(rateIterator3.Current, runtime.GetAtomizedName(169), runtime.GetAtomizedName(1));
                         while (rateIterator4.MoveNext()) {
-                            System.Xml.Xsl.Runtime.XmlQueryOutput rateOutput = output;
-                            System.Xml.Xsl.Runtime.XsltLibrary rateFunctions = runtime.XsltFunctions;
                             rateText.Create(rateIterator4.Current, System.Xml.XPath.XPathNodeType.Text);
-                            rateOutput.WriteString(rateFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(rateText.MoveNext() ? rateText.Current.Value : ""), DecimalFormat90(runtime)));
+                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(rateText.MoveNext() ? rateText.Current.Value : ""), DecimalFormat90(runtime)));
                         }
                     }
                 }
@@ -243,9 +230,7 @@
             output.WriteStartAttributeUnchecked("class");
             output.WriteStringUnchecked("linha");
             output.WriteEndAttributeUnchecked();
-            System.Xml.Xsl.Runtime.XmlQueryRuntime valueRuntime = runtime;
             valueNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(valueNodes);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence valueTarget = valueNodes;
             valueIterator1.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
             while (valueIterator1.MoveNext()) {
                 valueIterator2.Create(valueIterator1.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
@@ -255,13 +240,12 @@
                         // Leaf name 141 under the same path.
                         valueIterator4.Create(valueIterator3.Current, runtime.GetAtomizedName(141), runtime.GetAtomizedName(1));
                         while (valueIterator4.MoveNext()) {
-                            valueTarget.AddClone(valueIterator4.Current);
-                            valueTarget = valueNodes;
+                            valueNodes.AddClone(valueIterator4.Current);
                         }
                     }
                 }
             }
-            WriteAmount(valueRuntime, valueNodes);
+            WriteAmount(runtime, valueNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("td");
             output.WriteEndElementUnchecked("tr");
@@ -290,10 +274,8 @@
                         // described for the base value.
                         reductionIterator4.Create(reductionIterator3.Current, runtime.GetAtomizedName(177), runtime.GetAtomizedName(1));
                         while (reductionIterator4.MoveNext()) {
-                            System.Xml.Xsl.Runtime.XmlQueryOutput reductionOutput = output;
-                            System.Xml.Xsl.Runtime.XsltLibrary reductionFunctions = runtime.XsltFunctions;
                             reductionText.Create(reductionIterator4.Current, System.Xml.XPath.XPathNodeType.Text);
-                            reductionOutput.WriteString(reductionFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(reductionText.MoveNext() ? reductionText.Current.Value : ""), DecimalFormat91(runtime)));
+                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(reductionText.MoveNext() ? reductionText.Current.Value : ""), DecimalFormat91(runtime)));
                         }
                     }
                 }
@@ -372,11 +354,9 @@
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("Origem da Mercadoria");
             output.WriteEndElementUnchecked("label");
-            System.Xml.Xsl.Runtime.XmlQueryRuntime originRuntime = runtime;
             // A fresh or cleared sequence per cell. It is not shared with the regular table even
             // though the origin and taxation leaves (166, 167) are the same names.
             originNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(originNodes);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence originTarget = originNodes;
             originIterator1.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
             while (originIterator1.MoveNext()) {
                 originIterator2.Create(originIterator1.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
@@ -388,15 +368,14 @@
                     while (originIterator3.MoveNext()) {
                         originIterator4.Create(originIterator3.Current, runtime.GetAtomizedName(166), runtime.GetAtomizedName(1));
                         while (originIterator4.MoveNext()) {
-                            originTarget.AddClone(originIterator4.Current);
-                            originTarget = originNodes;
+                            originNodes.AddClone(originIterator4.Current);
                         }
                     }
                 }
             }
             // Origin and taxation go to the same helpers, WriteOrigin and WriteTaxSituation, as in the regular table. Only
             // the mode cell switches helper, from WriteBaseMode to WriteStBaseMode.
-            WriteOrigin(originRuntime, originNodes);
+            WriteOrigin(runtime, originNodes);
             output.WriteEndElement();
             output.WriteStartElementLocalName("td");
             output.StartElementContentUnchecked();
@@ -404,9 +383,7 @@
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("Tributação do ICMS");
             output.WriteEndElementUnchecked("label");
-            System.Xml.Xsl.Runtime.XmlQueryRuntime taxationRuntime = runtime;
             taxationNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(taxationNodes);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence taxationTarget = taxationNodes;
             taxationIterator1.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
             while (taxationIterator1.MoveNext()) {
                 taxationIterator2.Create(taxationIterator1.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
@@ -415,13 +392,12 @@
                     while (taxationIterator3.MoveNext()) {
                         taxationIterator4.Create(taxationIterator3.Current, runtime.GetAtomizedName(167), runtime.GetAtomizedName(1));
                         while (taxationIterator4.MoveNext()) {
-                            taxationTarget.AddClone(taxationIterator4.Current);
-                            taxationTarget = taxationNodes;
+                            taxationNodes.AddClone(taxationIterator4.Current);
                         }
                     }
                 }
             }
-            WriteTaxSituation(taxationRuntime, taxationNodes);
+            WriteTaxSituation(runtime, taxationNodes);
             output.WriteEndElement();
             output.WriteStartElementLocalName("td");
             output.StartElementContentUnchecked();
@@ -429,9 +405,7 @@
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("Modalidade Definição da BC do ICMS ST");
             output.WriteEndElementUnchecked("label");
-            System.Xml.Xsl.Runtime.XmlQueryRuntime baseModeRuntime = runtime;
             baseModeNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(baseModeNodes);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence baseModeTarget = baseModeNodes;
             baseModeIterator1.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
             while (baseModeIterator1.MoveNext()) {
                 baseModeIterator2.Create(baseModeIterator1.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
@@ -441,13 +415,12 @@
                         // Leaf name 175 holds the substitution base mode and is rendered by WriteStBaseMode.
                         baseModeIterator4.Create(baseModeIterator3.Current, runtime.GetAtomizedName(175), runtime.GetAtomizedName(1));
                         while (baseModeIterator4.MoveNext()) {
-                            baseModeTarget.AddClone(baseModeIterator4.Current);
-                            baseModeTarget = baseModeNodes;
+                            baseModeNodes.AddClone(baseModeIterator4.Current);
                         }
                     }
                 }
             }
-            WriteStBaseMode(baseModeRuntime, baseModeNodes);
+            WriteStBaseMode(runtime, baseModeNodes);
             output.WriteEndElement();
             // Closes the first row after three cells, matching "col-3".
             output.WriteEndElementUnchecked("tr");
@@ -476,10 +449,8 @@
                         // missing text becomes NaN before formatting.
                         reductionIterator4.Create(reductionIterator3.Current, runtime.GetAtomizedName(173), runtime.GetAtomizedName(1));
                         while (reductionIterator4.MoveNext()) {
-                            System.Xml.Xsl.Runtime.XmlQueryOutput reductionOutput = output;
-                            System.Xml.Xsl.Runtime.XsltLibrary reductionFunctions = runtime.XsltFunctions;
                             reductionText.Create(reductionIterator4.Current, System.Xml.XPath.XPathNodeType.Text);
-                            reductionOutput.WriteString(reductionFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(reductionText.MoveNext() ? reductionText.Current.Value : ""), DecimalFormat92(runtime)));
+                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(reductionText.MoveNext() ? reductionText.Current.Value : ""), DecimalFormat92(runtime)));
                         }
                     }
                 }
@@ -506,10 +477,8 @@
                         // apply.
                         marginIterator4.Create(marginIterator3.Current, runtime.GetAtomizedName(174), runtime.GetAtomizedName(1));
                         while (marginIterator4.MoveNext()) {
-                            System.Xml.Xsl.Runtime.XmlQueryOutput marginOutput = output;
-                            System.Xml.Xsl.Runtime.XsltLibrary marginFunctions = runtime.XsltFunctions;
                             marginText.Create(marginIterator4.Current, System.Xml.XPath.XPathNodeType.Text);
-                            marginOutput.WriteString(marginFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(marginText.MoveNext() ? marginText.Current.Value : ""), DecimalFormat93(runtime)));
+                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(marginText.MoveNext() ? marginText.Current.Value : ""), DecimalFormat93(runtime)));
                         }
                     }
                 }
@@ -526,9 +495,7 @@
             output.WriteStartAttributeUnchecked("class");
             output.WriteStringUnchecked("linha");
             output.WriteEndAttributeUnchecked();
-            System.Xml.Xsl.Runtime.XmlQueryRuntime baseValueRuntime = runtime;
             baseValueNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(baseValueNodes);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence baseValueTarget = baseValueNodes;
             baseValueIterator1.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
             while (baseValueIterator1.MoveNext()) {
                 baseValueIterator2.Create(baseValueIterator1.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
@@ -539,13 +506,12 @@
                         // instead of being formatted inline.
                         baseValueIterator4.Create(baseValueIterator3.Current, runtime.GetAtomizedName(142), runtime.GetAtomizedName(1));
                         while (baseValueIterator4.MoveNext()) {
-                            baseValueTarget.AddClone(baseValueIterator4.Current);
-                            baseValueTarget = baseValueNodes;
+                            baseValueNodes.AddClone(baseValueIterator4.Current);
                         }
                     }
                 }
             }
-            WriteAmount(baseValueRuntime, baseValueNodes);
+            WriteAmount(runtime, baseValueNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("td");
             output.WriteEndElementUnchecked("tr");
@@ -573,10 +539,8 @@
                         // Leaf name 171, formatted with DecimalFormat94.
                         rateIterator4.Create(rateIterator3.Current, runtime.GetAtomizedName(171), runtime.GetAtomizedName(1));
                         while (rateIterator4.MoveNext()) {
-                            System.Xml.Xsl.Runtime.XmlQueryOutput rateOutput = output;
-                            System.Xml.Xsl.Runtime.XsltLibrary rateFunctions = runtime.XsltFunctions;
                             rateText.Create(rateIterator4.Current, System.Xml.XPath.XPathNodeType.Text);
-                            rateOutput.WriteString(rateFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(rateText.MoveNext() ? rateText.Current.Value : ""), DecimalFormat94(runtime)));
+                            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(rateText.MoveNext() ? rateText.Current.Value : ""), DecimalFormat94(runtime)));
                         }
                     }
                 }
@@ -593,9 +557,7 @@
             output.WriteStartAttributeUnchecked("class");
             output.WriteStringUnchecked("linha");
             output.WriteEndAttributeUnchecked();
-            System.Xml.Xsl.Runtime.XmlQueryRuntime valueRuntime = runtime;
             valueNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(valueNodes);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence valueTarget = valueNodes;
             valueIterator1.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
             while (valueIterator1.MoveNext()) {
                 valueIterator2.Create(valueIterator1.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
@@ -605,13 +567,12 @@
                         // Leaf name 172, collected for WriteAmount.
                         valueIterator4.Create(valueIterator3.Current, runtime.GetAtomizedName(172), runtime.GetAtomizedName(1));
                         while (valueIterator4.MoveNext()) {
-                            valueTarget.AddClone(valueIterator4.Current);
-                            valueTarget = valueNodes;
+                            valueNodes.AddClone(valueIterator4.Current);
                         }
                     }
                 }
             }
-            WriteAmount(valueRuntime, valueNodes);
+            WriteAmount(runtime, valueNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("td");
             // One empty cell pads this two-value row to three cells.

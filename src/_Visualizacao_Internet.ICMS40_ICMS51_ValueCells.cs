@@ -46,9 +46,7 @@ public static partial class _Visualizacao_Internet {
       output.StartElementContentUnchecked();
       output.WriteStringUnchecked("Origem da Mercadoria");
       output.WriteEndElementUnchecked("label");
-      XmlQueryRuntime originRuntime = runtime;
       originSequence = XmlQueryNodeSequence.CreateOrReuse(originSequence);
-      XmlQueryNodeSequence originTarget = originSequence;
       // Every element matching the path is gathered, not just the first, so the formatting helper
       // receives all origin values in document order; an empty sequence is passed through when the
       // path is absent.
@@ -59,13 +57,12 @@ public static partial class _Visualizacao_Internet {
               // AddClone stores a copy of the navigator, since the iterator moves its own
               // navigator on the next MoveNext and a stored reference would then point at a later
               // node.
-              originTarget.AddClone(originIter4.Current);
-              originTarget = originSequence;
+              originSequence.AddClone(originIter4.Current);
             }
           }
         }
       }
-      WriteOrigin(originRuntime, originSequence);
+      WriteOrigin(runtime, originSequence);
       // Closes the td opened with WriteStartElementLocalName; the generic WriteEndElement is used
       // because that start call did not go through the unchecked path.
       output.WriteEndElement();
@@ -80,20 +77,17 @@ public static partial class _Visualizacao_Internet {
       output.StartElementContentUnchecked();
       output.WriteStringUnchecked("Tributação do ICMS");
       output.WriteEndElementUnchecked("label");
-      XmlQueryRuntime taxationRuntime = runtime;
       taxationSequence = XmlQueryNodeSequence.CreateOrReuse(taxationSequence);
-      XmlQueryNodeSequence taxationTarget = taxationSequence;
       for (taxationIter1.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1)); taxationIter1.MoveNext();) {
         for (taxationIter2.Create(taxationIter1.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1)); taxationIter2.MoveNext();) {
           for (taxationIter3.Create(taxationIter2.Current, runtime.GetAtomizedName(179), runtime.GetAtomizedName(1)); taxationIter3.MoveNext();) {
             for (taxationIter4.Create(taxationIter3.Current, runtime.GetAtomizedName(167), runtime.GetAtomizedName(1)); taxationIter4.MoveNext();) {
-              taxationTarget.AddClone(taxationIter4.Current);
-              taxationTarget = taxationSequence;
+              taxationSequence.AddClone(taxationIter4.Current);
             }
           }
         }
       }
-      WriteTaxSituation(taxationRuntime, taxationSequence);
+      WriteTaxSituation(runtime, taxationSequence);
       output.WriteEndElement();
       output.WriteEndElementUnchecked("tr");
       output.WriteStartElementUnchecked("tr");
@@ -113,20 +107,17 @@ public static partial class _Visualizacao_Internet {
       output.WriteEndAttributeUnchecked();
       // The relief value is handed to the same helper used for the base and tax amounts, so all
       // three monetary values share one formatting.
-      XmlQueryRuntime reliefValueRuntime = runtime;
       reliefValueSequence = XmlQueryNodeSequence.CreateOrReuse(reliefValueSequence);
-      XmlQueryNodeSequence reliefValueTarget = reliefValueSequence;
       for (reliefValueIter1.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1)); reliefValueIter1.MoveNext();) {
         for (reliefValueIter2.Create(reliefValueIter1.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1)); reliefValueIter2.MoveNext();) {
           for (reliefValueIter3.Create(reliefValueIter2.Current, runtime.GetAtomizedName(179), runtime.GetAtomizedName(1)); reliefValueIter3.MoveNext();) {
             for (reliefValueIter4.Create(reliefValueIter3.Current, runtime.GetAtomizedName(141), runtime.GetAtomizedName(1)); reliefValueIter4.MoveNext();) {
-              reliefValueTarget.AddClone(reliefValueIter4.Current);
-              reliefValueTarget = reliefValueSequence;
+              reliefValueSequence.AddClone(reliefValueIter4.Current);
             }
           }
         }
       }
-      WriteAmount(reliefValueRuntime, reliefValueSequence);
+      WriteAmount(runtime, reliefValueSequence);
       // Closes the span with class linha; the enclosing td is then closed by name.
       output.WriteEndElement();
       output.WriteEndElementUnchecked("td");
@@ -150,10 +141,8 @@ public static partial class _Visualizacao_Internet {
               // CreateOrReuse clears and reuses the same sequence on each pass, so each reason
               // cell sees only the text nodes of its own element and not those of earlier matches.
               reasonSequence = XmlQueryNodeSequence.CreateOrReuse(reasonSequence);
-              XmlQueryNodeSequence reasonTarget = reasonSequence;
               for (reasonTextIter.Create(reasonIter4.Current, XPathNodeType.Text); reasonTextIter.MoveNext();) {
-                reasonTarget.AddClone(reasonTextIter.Current);
-                reasonTarget = reasonSequence;
+                reasonSequence.AddClone(reasonTextIter.Current);
               }
               // The reason codes are tested one by one rather than with else-if, so if the reason
               // element held several text nodes matching different codes, every matching label
@@ -262,22 +251,19 @@ public static partial class _Visualizacao_Internet {
       output.StartElementContentUnchecked();
       output.WriteStringUnchecked("Origem da Mercadoria");
       output.WriteEndElementUnchecked("label");
-      XmlQueryRuntime originRuntime = runtime;
       originSequence = XmlQueryNodeSequence.CreateOrReuse(originSequence);
-      XmlQueryNodeSequence originTarget = originSequence;
       for (originIter1.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1)); originIter1.MoveNext();) {
         for (originIter2.Create(originIter1.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1)); originIter2.MoveNext();) {
           // The third step here differs from the full table, so this method reads a different
           // group of tax elements under the same two parent steps.
           for (originIter3.Create(originIter2.Current, runtime.GetAtomizedName(181), runtime.GetAtomizedName(1)); originIter3.MoveNext();) {
             for (originIter4.Create(originIter3.Current, runtime.GetAtomizedName(166), runtime.GetAtomizedName(1)); originIter4.MoveNext();) {
-              originTarget.AddClone(originIter4.Current);
-              originTarget = originSequence;
+              originSequence.AddClone(originIter4.Current);
             }
           }
         }
       }
-      WriteOrigin(originRuntime, originSequence);
+      WriteOrigin(runtime, originSequence);
       output.WriteEndElement();
       // Unlike the full table, this taxation cell has no colspan, since this first table contains
       // only these two cells.
@@ -287,20 +273,17 @@ public static partial class _Visualizacao_Internet {
       output.StartElementContentUnchecked();
       output.WriteStringUnchecked("Tributação do ICMS");
       output.WriteEndElementUnchecked("label");
-      XmlQueryRuntime taxationRuntime = runtime;
       taxationSequence = XmlQueryNodeSequence.CreateOrReuse(taxationSequence);
-      XmlQueryNodeSequence taxationTarget = taxationSequence;
       for (taxationIter1.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1)); taxationIter1.MoveNext();) {
         for (taxationIter2.Create(taxationIter1.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1)); taxationIter2.MoveNext();) {
           for (taxationIter3.Create(taxationIter2.Current, runtime.GetAtomizedName(181), runtime.GetAtomizedName(1)); taxationIter3.MoveNext();) {
             for (taxationIter4.Create(taxationIter3.Current, runtime.GetAtomizedName(167), runtime.GetAtomizedName(1)); taxationIter4.MoveNext();) {
-              taxationTarget.AddClone(taxationIter4.Current);
-              taxationTarget = taxationSequence;
+              taxationSequence.AddClone(taxationIter4.Current);
             }
           }
         }
       }
-      WriteTaxSituation(taxationRuntime, taxationSequence);
+      WriteTaxSituation(runtime, taxationSequence);
       output.WriteEndElement();
       output.WriteEndElementUnchecked("tr");
       // The first table is closed here and a second one started, so the origin row and the value
@@ -318,22 +301,19 @@ public static partial class _Visualizacao_Internet {
       output.StartElementContentUnchecked();
       output.WriteStringUnchecked("Modalidade de determinação da BC do ICMS");
       output.WriteEndElementUnchecked("label");
-      XmlQueryRuntime baseModeRuntime = runtime;
       baseModeSequence = XmlQueryNodeSequence.CreateOrReuse(baseModeSequence);
-      XmlQueryNodeSequence baseModeTarget = baseModeSequence;
       for (baseModeIter1.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1)); baseModeIter1.MoveNext();) {
         for (baseModeIter2.Create(baseModeIter1.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1)); baseModeIter2.MoveNext();) {
           for (baseModeIter3.Create(baseModeIter2.Current, runtime.GetAtomizedName(181), runtime.GetAtomizedName(1)); baseModeIter3.MoveNext();) {
             for (baseModeIter4.Create(baseModeIter3.Current, runtime.GetAtomizedName(168), runtime.GetAtomizedName(1)); baseModeIter4.MoveNext();) {
-              baseModeTarget.AddClone(baseModeIter4.Current);
-              baseModeTarget = baseModeSequence;
+              baseModeSequence.AddClone(baseModeIter4.Current);
             }
           }
         }
       }
       // The base mode values go to a different helper than origin or taxation code, which decides
       // how the collected codes are shown.
-      WriteBaseMode(baseModeRuntime, baseModeSequence);
+      WriteBaseMode(runtime, baseModeSequence);
       output.WriteEndElement();
       output.WriteStartElementUnchecked("td");
       output.StartElementContentUnchecked();
@@ -351,12 +331,8 @@ public static partial class _Visualizacao_Internet {
         for (reductionIter2.Create(reductionIter1.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1)); reductionIter2.MoveNext();) {
           for (reductionIter3.Create(reductionIter2.Current, runtime.GetAtomizedName(181), runtime.GetAtomizedName(1)); reductionIter3.MoveNext();) {
             for (reductionIter4.Create(reductionIter3.Current, runtime.GetAtomizedName(177), runtime.GetAtomizedName(1)); reductionIter4.MoveNext();) {
-              // The local copies of output and the XSLT function library only alias the values
-              // already held and do not change the output target.
-              XmlQueryOutput reductionOutput = output;
-              XsltLibrary reductionFunctions = runtime.XsltFunctions;
               reductionTextIter.Create(reductionIter4.Current, XPathNodeType.Text);
-              reductionOutput.WriteString(reductionFunctions.FormatNumberStatic(XsltConvert.ToDouble(!reductionTextIter.MoveNext() ? "" : reductionTextIter.Current.Value), DecimalFormat95(runtime)));
+              output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!reductionTextIter.MoveNext() ? "" : reductionTextIter.Current.Value), DecimalFormat95(runtime)));
             }
           }
         }
@@ -373,22 +349,19 @@ public static partial class _Visualizacao_Internet {
       output.WriteStartAttributeUnchecked("class");
       output.WriteStringUnchecked("linha");
       output.WriteEndAttributeUnchecked();
-      XmlQueryRuntime baseValueRuntime = runtime;
       baseValueSequence = XmlQueryNodeSequence.CreateOrReuse(baseValueSequence);
-      XmlQueryNodeSequence baseValueTarget = baseValueSequence;
       for (baseValueIter1.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1)); baseValueIter1.MoveNext();) {
         for (baseValueIter2.Create(baseValueIter1.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1)); baseValueIter2.MoveNext();) {
           for (baseValueIter3.Create(baseValueIter2.Current, runtime.GetAtomizedName(181), runtime.GetAtomizedName(1)); baseValueIter3.MoveNext();) {
             for (baseValueIter4.Create(baseValueIter3.Current, runtime.GetAtomizedName(138), runtime.GetAtomizedName(1)); baseValueIter4.MoveNext();) {
-              baseValueTarget.AddClone(baseValueIter4.Current);
-              baseValueTarget = baseValueSequence;
+              baseValueSequence.AddClone(baseValueIter4.Current);
             }
           }
         }
       }
       // Base value and tax amount use the same helper as the waived value in the full table,
       // keeping monetary fields in one format.
-      WriteAmount(baseValueRuntime, baseValueSequence);
+      WriteAmount(runtime, baseValueSequence);
       output.WriteEndElement();
       output.WriteEndElementUnchecked("td");
       output.WriteEndElementUnchecked("tr");
@@ -413,13 +386,11 @@ public static partial class _Visualizacao_Internet {
         for (rateIter2.Create(rateIter1.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1)); rateIter2.MoveNext();) {
           for (rateIter3.Create(rateIter2.Current, runtime.GetAtomizedName(181), runtime.GetAtomizedName(1)); rateIter3.MoveNext();) {
             for (rateIter4.Create(rateIter3.Current, runtime.GetAtomizedName(169), runtime.GetAtomizedName(1)); rateIter4.MoveNext();) {
-              XmlQueryOutput rateOutput = output;
-              XsltLibrary rateFunctions = runtime.XsltFunctions;
               rateTextIter.Create(rateIter4.Current, XPathNodeType.Text);
               // Same rule as the reduction percentage: no text child yields NaN formatted by the
               // second decimal format, and repeated matches are written one after another in the
               // same span.
-              rateOutput.WriteString(rateFunctions.FormatNumberStatic(XsltConvert.ToDouble(!rateTextIter.MoveNext() ? "" : rateTextIter.Current.Value), DecimalFormat96(runtime)));
+              output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(!rateTextIter.MoveNext() ? "" : rateTextIter.Current.Value), DecimalFormat96(runtime)));
             }
           }
         }
@@ -436,20 +407,17 @@ public static partial class _Visualizacao_Internet {
       output.WriteStartAttributeUnchecked("class");
       output.WriteStringUnchecked("linha");
       output.WriteEndAttributeUnchecked();
-      XmlQueryRuntime taxValueRuntime = runtime;
       taxValueSequence = XmlQueryNodeSequence.CreateOrReuse(taxValueSequence);
-      XmlQueryNodeSequence taxValueTarget = taxValueSequence;
       for (taxValueIter1.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1)); taxValueIter1.MoveNext();) {
         for (taxValueIter2.Create(taxValueIter1.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1)); taxValueIter2.MoveNext();) {
           for (taxValueIter3.Create(taxValueIter2.Current, runtime.GetAtomizedName(181), runtime.GetAtomizedName(1)); taxValueIter3.MoveNext();) {
             for (taxValueIter4.Create(taxValueIter3.Current, runtime.GetAtomizedName(141), runtime.GetAtomizedName(1)); taxValueIter4.MoveNext();) {
-              taxValueTarget.AddClone(taxValueIter4.Current);
-              taxValueTarget = taxValueSequence;
+              taxValueSequence.AddClone(taxValueIter4.Current);
             }
           }
         }
       }
-      WriteAmount(taxValueRuntime, taxValueSequence);
+      WriteAmount(runtime, taxValueSequence);
       output.WriteEndElement();
       output.WriteEndElementUnchecked("td");
       output.WriteEndElementUnchecked("tr");

@@ -21,9 +21,7 @@ public static partial class _Visualizacao_Internet {
         output.StartElementContentUnchecked();
         output.WriteStringUnchecked("Origem da Mercadoria");
         output.WriteEndElementUnchecked("label");
-        XmlQueryRuntime originRuntime = runtime;
         XmlQueryNodeSequence originNodes = XmlQueryNodeSequence.CreateOrReuse(null);
-        XmlQueryNodeSequence originTarget = originNodes;
         ElementContentIterator originLevel1 = new ElementContentIterator();
         originLevel1.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         ElementContentIterator originLevel2 = new ElementContentIterator();
@@ -36,13 +34,12 @@ public static partial class _Visualizacao_Internet {
                 while (originLevel3.MoveNext()) {
                     originLevel4.Create(originLevel3.Current, runtime.GetAtomizedName(166), runtime.GetAtomizedName(1));
                     while (originLevel4.MoveNext()) {
-                        originTarget.AddClone(originLevel4.Current);
-                        originTarget = originNodes;
+                        originNodes.AddClone(originLevel4.Current);
                     }
                 }
             }
         }
-        WriteOrigin(originRuntime, originNodes);
+        WriteOrigin(runtime, originNodes);
         output.WriteEndElement();
         output.WriteStartElementLocalName("td");
         output.WriteStartAttributeUnchecked("colspan");
@@ -53,9 +50,7 @@ public static partial class _Visualizacao_Internet {
         output.StartElementContentUnchecked();
         output.WriteStringUnchecked("Tributação do ICMS");
         output.WriteEndElementUnchecked("label");
-        XmlQueryRuntime taxRuntime = runtime;
         XmlQueryNodeSequence taxNodes = XmlQueryNodeSequence.CreateOrReuse(null);
-        XmlQueryNodeSequence taxTarget = taxNodes;
         ElementContentIterator taxLevel1 = new ElementContentIterator();
         taxLevel1.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         ElementContentIterator taxLevel2 = new ElementContentIterator();
@@ -68,13 +63,12 @@ public static partial class _Visualizacao_Internet {
                 while (taxLevel3.MoveNext()) {
                     taxLevel4.Create(taxLevel3.Current, runtime.GetAtomizedName(167), runtime.GetAtomizedName(1));
                     while (taxLevel4.MoveNext()) {
-                        taxTarget.AddClone(taxLevel4.Current);
-                        taxTarget = taxNodes;
+                        taxNodes.AddClone(taxLevel4.Current);
                     }
                 }
             }
         }
-        WriteTaxSituation(taxRuntime, taxNodes);
+        WriteTaxSituation(runtime, taxNodes);
         output.WriteEndElement();
         output.WriteStartElementUnchecked("td");
         output.StartElementContentUnchecked();
@@ -86,9 +80,7 @@ public static partial class _Visualizacao_Internet {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
-        XmlQueryRuntime baseRuntime = runtime;
         XmlQueryNodeSequence baseNodes = XmlQueryNodeSequence.CreateOrReuse(null);
-        XmlQueryNodeSequence baseTarget = baseNodes;
         ElementContentIterator baseLevel1 = new ElementContentIterator();
         baseLevel1.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         ElementContentIterator baseLevel2 = new ElementContentIterator();
@@ -101,13 +93,12 @@ public static partial class _Visualizacao_Internet {
                 while (baseLevel3.MoveNext()) {
                     baseLevel4.Create(baseLevel3.Current, runtime.GetAtomizedName(183), runtime.GetAtomizedName(1));
                     while (baseLevel4.MoveNext()) {
-                        baseTarget.AddClone(baseLevel4.Current);
-                        baseTarget = baseNodes;
+                        baseNodes.AddClone(baseLevel4.Current);
                     }
                 }
             }
         }
-        WriteAmount(baseRuntime, baseNodes);
+        WriteAmount(runtime, baseNodes);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
         output.WriteEndElementUnchecked("tr");
@@ -126,9 +117,7 @@ public static partial class _Visualizacao_Internet {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
-        XmlQueryRuntime amountRuntime = runtime;
         XmlQueryNodeSequence amountNodes = XmlQueryNodeSequence.CreateOrReuse(null);
-        XmlQueryNodeSequence amountTarget = amountNodes;
         ElementContentIterator amountLevel1 = new ElementContentIterator();
         amountLevel1.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         ElementContentIterator amountLevel2 = new ElementContentIterator();
@@ -141,13 +130,12 @@ public static partial class _Visualizacao_Internet {
                 while (amountLevel3.MoveNext()) {
                     amountLevel4.Create(amountLevel3.Current, runtime.GetAtomizedName(184), runtime.GetAtomizedName(1));
                     while (amountLevel4.MoveNext()) {
-                        amountTarget.AddClone(amountLevel4.Current);
-                        amountTarget = amountNodes;
+                        amountNodes.AddClone(amountLevel4.Current);
                     }
                 }
             }
         }
-        WriteAmount(amountRuntime, amountNodes);
+        WriteAmount(runtime, amountNodes);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
         output.WriteEndElementUnchecked("tr");

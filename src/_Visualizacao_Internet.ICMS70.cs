@@ -96,12 +96,10 @@ public static partial class _Visualizacao_Internet {
                 output0.StartElementContentUnchecked();
                 output0.WriteStringUnchecked("Origem da Mercadoria");
                 output0.WriteEndElementUnchecked("label");
-                System.Xml.Xsl.Runtime.XmlQueryRuntime regVar9 = runtime;
                 // seq still holds its default null here, so CreateOrReuse always builds a new
                 // sequence. The reuse path only matters if this method is changed to keep
                 // sequences between calls.
                 seq = XmlQueryNodeSequence.CreateOrReuse(seq);
-                System.Xml.Xsl.Runtime.XmlQueryNodeSequence regVar10 = seq;
                 content_it.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
                 while (content_it.MoveNext()) {
                     content_it_0.Create(content_it.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
@@ -113,8 +111,7 @@ public static partial class _Visualizacao_Internet {
                                 // AddClone is used because the iterator moves its Current
                                 // navigator in place. Adding that navigator without cloning would
                                 // leave every entry pointing at the last position reached.
-                                regVar10.AddClone(content_it_2.Current);
-                                regVar10 = seq;
+                                seq.AddClone(content_it_2.Current);
                             }
                         }
                     }
@@ -122,7 +119,7 @@ public static partial class _Visualizacao_Internet {
                 // WriteOrigin receives the whole collected sequence, including when it is empty. It then
                 // writes the value inside the td opened above, so it must run before the matching
                 // WriteEndElement.
-                WriteOrigin(regVar9, seq);
+                WriteOrigin(runtime, seq);
                 // This closes the td opened with WriteStartElementLocalName. The checked end is
                 // needed because the element was started through the checked path.
                 output0.WriteEndElement();
@@ -132,12 +129,10 @@ public static partial class _Visualizacao_Internet {
                 output0.StartElementContentUnchecked();
                 output0.WriteStringUnchecked("Tributação do ICMS");
                 output0.WriteEndElementUnchecked("label");
-                // Every code-style cell follows the same pattern: capture runtime, collect the
-                // matching nodes, then hand them to a formatter method. Only the field index at
+                // Every code-style cell follows the same pattern: collect the matching nodes,
+                // then hand them to a formatter method. Only the field index at
                 // the last level changes.
-                System.Xml.Xsl.Runtime.XmlQueryRuntime regVar11 = runtime;
                 seq_0 = XmlQueryNodeSequence.CreateOrReuse(seq_0);
-                System.Xml.Xsl.Runtime.XmlQueryNodeSequence regVar12 = seq_0;
                 content_it_3.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
                 while (content_it_3.MoveNext()) {
                     content_it_4.Create(content_it_3.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
@@ -146,15 +141,14 @@ public static partial class _Visualizacao_Internet {
                         while (content_it_5.MoveNext()) {
                             content_it_6.Create(content_it_5.Current, runtime.GetAtomizedName(167), runtime.GetAtomizedName(1));
                             while (content_it_6.MoveNext()) {
-                                regVar12.AddClone(content_it_6.Current);
-                                regVar12 = seq_0;
+                                seq_0.AddClone(content_it_6.Current);
                             }
                         }
                     }
                 }
                 // WriteTaxSituation gets the nodes from the field at index 167 and writes the tax-code cell. It
                 // is called even when no node matched.
-                WriteTaxSituation(regVar11, seq_0);
+                WriteTaxSituation(runtime, seq_0);
                 output0.WriteEndElement();
                 output0.WriteStartElementLocalName("td");
                 output0.StartElementContentUnchecked();
@@ -162,9 +156,7 @@ public static partial class _Visualizacao_Internet {
                 output0.StartElementContentUnchecked();
                 output0.WriteStringUnchecked("Modalidade");
                 output0.WriteEndElementUnchecked("label");
-                System.Xml.Xsl.Runtime.XmlQueryRuntime regVar13 = runtime;
                 seq_1 = XmlQueryNodeSequence.CreateOrReuse(seq_1);
-                System.Xml.Xsl.Runtime.XmlQueryNodeSequence regVar14 = seq_1;
                 content_it_7.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
                 while (content_it_7.MoveNext()) {
                     content_it_8.Create(content_it_7.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
@@ -173,15 +165,14 @@ public static partial class _Visualizacao_Internet {
                         while (content_it_9.MoveNext()) {
                             content_it_10.Create(content_it_9.Current, runtime.GetAtomizedName(168), runtime.GetAtomizedName(1));
                             while (content_it_10.MoveNext()) {
-                                regVar14.AddClone(content_it_10.Current);
-                                regVar14 = seq_1;
+                                seq_1.AddClone(content_it_10.Current);
                             }
                         }
                     }
                 }
                 // WriteBaseMode formats the modality field at index 168. Its output goes into this td, with
                 // no span.linha wrapper, unlike the numeric cells.
-                WriteBaseMode(regVar13, seq_1);
+                WriteBaseMode(runtime, seq_1);
                 output0.WriteEndElement();
                 output0.WriteEndElementUnchecked("tr");
                 output0.WriteStartElementUnchecked("tr");
@@ -300,9 +291,7 @@ public static partial class _Visualizacao_Internet {
                 output0.WriteStartAttributeUnchecked("class");
                 output0.WriteStringUnchecked("linha");
                 output0.WriteEndAttributeUnchecked();
-                System.Xml.Xsl.Runtime.XmlQueryRuntime regVar15 = runtime;
                 seq_2 = XmlQueryNodeSequence.CreateOrReuse(seq_2);
-                System.Xml.Xsl.Runtime.XmlQueryNodeSequence regVar16 = seq_2;
                 content_it_26.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
                 while (content_it_26.MoveNext()) {
                     content_it_27.Create(content_it_26.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
@@ -311,15 +300,14 @@ public static partial class _Visualizacao_Internet {
                         while (content_it_28.MoveNext()) {
                             content_it_29.Create(content_it_28.Current, runtime.GetAtomizedName(141), runtime.GetAtomizedName(1));
                             while (content_it_29.MoveNext()) {
-                                regVar16.AddClone(content_it_29.Current);
-                                regVar16 = seq_2;
+                                seq_2.AddClone(content_it_29.Current);
                             }
                         }
                     }
                 }
                 // WriteAmount formats the amount at index 141. The same WriteAmount is used for the ST base (142)
                 // and the ST amount (172). A change to WriteAmount changes all three cells together.
-                WriteAmount(regVar15, seq_2);
+                WriteAmount(runtime, seq_2);
                 output0.WriteEndElement();
                 output0.WriteEndElementUnchecked("td");
                 output0.WriteStartElementLocalName("td");
@@ -330,9 +318,7 @@ public static partial class _Visualizacao_Internet {
                 // in the narrow column.
                 output0.WriteStringUnchecked("Modalidade\u00A0de\u00A0Determinação\u00A0da\u00A0BC\u00A0do\u00A0ICMS\u00A0ST");
                 output0.WriteEndElementUnchecked("label");
-                System.Xml.Xsl.Runtime.XmlQueryRuntime regVar17 = runtime;
                 seq_3 = XmlQueryNodeSequence.CreateOrReuse(seq_3);
-                System.Xml.Xsl.Runtime.XmlQueryNodeSequence regVar18 = seq_3;
                 content_it_30.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
                 while (content_it_30.MoveNext()) {
                     content_it_31.Create(content_it_30.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
@@ -341,15 +327,14 @@ public static partial class _Visualizacao_Internet {
                         while (content_it_32.MoveNext()) {
                             content_it_33.Create(content_it_32.Current, runtime.GetAtomizedName(175), runtime.GetAtomizedName(1));
                             while (content_it_33.MoveNext()) {
-                                regVar18.AddClone(content_it_33.Current);
-                                regVar18 = seq_3;
+                                seq_3.AddClone(content_it_33.Current);
                             }
                         }
                     }
                 }
                 // WriteStBaseMode renders the ST base-determination modality. The node collection works the
                 // same way as the other code-style cells.
-                WriteStBaseMode(regVar17, seq_3);
+                WriteStBaseMode(runtime, seq_3);
                 output0.WriteEndElement();
                 output0.WriteStartElementUnchecked("td");
                 output0.StartElementContentUnchecked();
@@ -422,9 +407,7 @@ public static partial class _Visualizacao_Internet {
                 output0.WriteStartAttributeUnchecked("class");
                 output0.WriteStringUnchecked("linha");
                 output0.WriteEndAttributeUnchecked();
-                System.Xml.Xsl.Runtime.XmlQueryRuntime regVar19 = runtime;
                 seq_4 = XmlQueryNodeSequence.CreateOrReuse(seq_4);
-                System.Xml.Xsl.Runtime.XmlQueryNodeSequence regVar20 = seq_4;
                 content_it_44.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
                 while (content_it_44.MoveNext()) {
                     content_it_45.Create(content_it_44.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
@@ -433,15 +416,14 @@ public static partial class _Visualizacao_Internet {
                         while (content_it_46.MoveNext()) {
                             content_it_47.Create(content_it_46.Current, runtime.GetAtomizedName(142), runtime.GetAtomizedName(1));
                             while (content_it_47.MoveNext()) {
-                                regVar20.AddClone(content_it_47.Current);
-                                regVar20 = seq_4;
+                                seq_4.AddClone(content_it_47.Current);
                             }
                         }
                     }
                 }
                 // The ST base goes through WriteAmount, like the other amounts. Only percentages and rates
                 // use the picture-based direct formatting.
-                WriteAmount(regVar19, seq_4);
+                WriteAmount(runtime, seq_4);
                 output0.WriteEndElement();
                 output0.WriteEndElementUnchecked("td");
                 output0.WriteStartElementUnchecked("td");
@@ -488,9 +470,7 @@ public static partial class _Visualizacao_Internet {
                 output0.WriteStartAttributeUnchecked("class");
                 output0.WriteStringUnchecked("linha");
                 output0.WriteEndAttributeUnchecked();
-                System.Xml.Xsl.Runtime.XmlQueryRuntime regVar21 = runtime;
                 seq_5 = XmlQueryNodeSequence.CreateOrReuse(seq_5);
-                System.Xml.Xsl.Runtime.XmlQueryNodeSequence regVar22 = seq_5;
                 content_it_53.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
                 while (content_it_53.MoveNext()) {
                     content_it_54.Create(content_it_53.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
@@ -499,15 +479,14 @@ public static partial class _Visualizacao_Internet {
                         while (content_it_55.MoveNext()) {
                             content_it_56.Create(content_it_55.Current, runtime.GetAtomizedName(172), runtime.GetAtomizedName(1));
                             while (content_it_56.MoveNext()) {
-                                regVar22.AddClone(content_it_56.Current);
-                                regVar22 = seq_5;
+                                seq_5.AddClone(content_it_56.Current);
                             }
                         }
                     }
                 }
                 // The ST amount is formatted by WriteAmount too, so its output stays consistent with the
                 // Valor and ST base cells.
-                WriteAmount(regVar21, seq_5);
+                WriteAmount(runtime, seq_5);
                 output0.WriteEndElement();
                 output0.WriteEndElementUnchecked("td");
                 // Two empty cells pad the last row to three columns, matching the col-3 class used

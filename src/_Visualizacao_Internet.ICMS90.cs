@@ -108,14 +108,10 @@
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("Origem da Mercadoria");
             output.WriteEndElementUnchecked("label");
-            // The runtime is captured before the sequence is filled so the template call below
-            // receives the same runtime the fields were read with.
-            XmlQueryRuntime originRuntime = runtime;
             // CreateOrReuse returns an empty sequence, reusing the given one when possible; the
             // local is default (null) on entry, so this always starts from an empty list and no
             // nodes leak in from an earlier cell.
             originNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(originNodes);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence originTarget = originNodes;
             // Every field uses the same first three name steps (163, 164, 186) under the current
             // node; only the last step's name differs per field. Each step iterates all matching
             // children, so repeated elements at any level add every match, in document order.
@@ -141,10 +137,7 @@
                                 }
                                 // Nodes are cloned into the sequence so the iterator can keep
                                 // moving without changing what was already collected.
-                                originTarget.AddClone(originField.Current);
-                                // Resetting the target to the sequence each time keeps later
-                                // clones appending to the same list.
-                                originTarget = originNodes;
+                                originNodes.AddClone(originField.Current);
                             }
                         }
                     }
@@ -154,7 +147,7 @@
             }
             // WriteOrigin renders the collected origin nodes; if none were found it receives an empty
             // sequence and decides itself what to write.
-            WriteOrigin(originRuntime, originNodes);
+            WriteOrigin(runtime, originNodes);
             // Closes the "td" opened with WriteStartElementLocalName for the origin cell.
             output.WriteEndElement();
             output.WriteStartElementLocalName("td");
@@ -163,9 +156,7 @@
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("Tributação do ICMS");
             output.WriteEndElementUnchecked("label");
-            XmlQueryRuntime taxationRuntime = runtime;
             taxationNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(taxationNodes);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence taxationTarget = taxationNodes;
             taxationLevel1.Create(current, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
             for (;;) {
                 if (taxationLevel1.MoveNext()) {
@@ -184,8 +175,7 @@
                                 if (!taxationField.MoveNext()) {
                                     break;
                                 }
-                                taxationTarget.AddClone(taxationField.Current);
-                                taxationTarget = taxationNodes;
+                                taxationNodes.AddClone(taxationField.Current);
                             }
                         }
                     }
@@ -194,7 +184,7 @@
                 break;
             }
             // WriteTaxSituation receives the taxation-code nodes gathered with the same path, ending in name 167.
-            WriteTaxSituation(taxationRuntime, taxationNodes);
+            WriteTaxSituation(runtime, taxationNodes);
             output.WriteEndElement();
             output.WriteStartElementLocalName("td");
             output.StartElementContentUnchecked();
@@ -202,9 +192,7 @@
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("Modalidade");
             output.WriteEndElementUnchecked("label");
-            XmlQueryRuntime modalityRuntime = runtime;
             modalityNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(modalityNodes);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence modalityTarget = modalityNodes;
             modalityLevel1.Create(current, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
             for (;;) {
                 if (modalityLevel1.MoveNext()) {
@@ -223,8 +211,7 @@
                                 if (!modalityField.MoveNext()) {
                                     break;
                                 }
-                                modalityTarget.AddClone(modalityField.Current);
-                                modalityTarget = modalityNodes;
+                                modalityNodes.AddClone(modalityField.Current);
                             }
                         }
                     }
@@ -233,7 +220,7 @@
                 break;
             }
             // WriteBaseMode receives the base-modality nodes; the first row ends right after this cell.
-            WriteBaseMode(modalityRuntime, modalityNodes);
+            WriteBaseMode(runtime, modalityNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("tr");
             output.WriteStartElementUnchecked("tr");
@@ -385,9 +372,7 @@
             output.WriteEndAttributeUnchecked();
             // The value cell is not formatted inline; its nodes are handed to WriteAmount, which is also
             // used for the ST base and ST value, so all three monetary cells share one rendering.
-            XmlQueryRuntime valueRuntime = runtime;
             valueNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(valueNodes);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence valueTarget = valueNodes;
             valueLevel1.Create(current, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
             for (;;) {
                 if (valueLevel1.MoveNext()) {
@@ -407,8 +392,7 @@
                                 if (!valueField.MoveNext()) {
                                     break;
                                 }
-                                valueTarget.AddClone(valueField.Current);
-                                valueTarget = valueNodes;
+                                valueNodes.AddClone(valueField.Current);
                             }
                         }
                     }
@@ -418,7 +402,7 @@
             }
             // WriteAmount writes inside the open "span"; WriteEndElement below then closes that span, not
             // the cell.
-            WriteAmount(valueRuntime, valueNodes);
+            WriteAmount(runtime, valueNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("td");
             // This cell opens with the checked writer and is closed by a single WriteEndElement
@@ -430,9 +414,7 @@
             // Non-breaking spaces keep this long label on one line in the HTML.
             output.WriteStringUnchecked("Modalidade\u00A0de\u00A0Determinação\u00A0da\u00A0BC\u00A0do\u00A0ICMS\u00A0ST");
             output.WriteEndElementUnchecked("label");
-            XmlQueryRuntime stModalityRuntime = runtime;
             stModalityNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(stModalityNodes);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence stModalityTarget = stModalityNodes;
             stModalityLevel1.Create(current, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
             for (;;) {
                 if (stModalityLevel1.MoveNext()) {
@@ -452,8 +434,7 @@
                                 if (!stModalityField.MoveNext()) {
                                     break;
                                 }
-                                stModalityTarget.AddClone(stModalityField.Current);
-                                stModalityTarget = stModalityNodes;
+                                stModalityNodes.AddClone(stModalityField.Current);
                             }
                         }
                     }
@@ -461,7 +442,7 @@
                 }
                 break;
             }
-            WriteStBaseMode(stModalityRuntime, stModalityNodes);
+            WriteStBaseMode(runtime, stModalityNodes);
             // Closes only the ST modality cell; the ST reduction cell follows in the same row.
             output.WriteEndElement();
             output.WriteStartElementUnchecked("td");
@@ -565,9 +546,7 @@
             output.WriteStartAttributeUnchecked("class");
             output.WriteStringUnchecked("linha");
             output.WriteEndAttributeUnchecked();
-            XmlQueryRuntime stBaseRuntime = runtime;
             stBaseNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(stBaseNodes);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence stBaseTarget = stBaseNodes;
             stBaseLevel1.Create(current, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
             for (;;) {
                 if (stBaseLevel1.MoveNext()) {
@@ -588,8 +567,7 @@
                                 if (!stBaseField.MoveNext()) {
                                     break;
                                 }
-                                stBaseTarget.AddClone(stBaseField.Current);
-                                stBaseTarget = stBaseNodes;
+                                stBaseNodes.AddClone(stBaseField.Current);
                             }
                         }
                     }
@@ -597,7 +575,7 @@
                 }
                 break;
             }
-            WriteAmount(stBaseRuntime, stBaseNodes);
+            WriteAmount(runtime, stBaseNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("td");
             output.WriteStartElementUnchecked("td");
@@ -656,9 +634,7 @@
             output.WriteStartAttributeUnchecked("class");
             output.WriteStringUnchecked("linha");
             output.WriteEndAttributeUnchecked();
-            XmlQueryRuntime stValueRuntime = runtime;
             stValueNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(stValueNodes);
-            System.Xml.Xsl.Runtime.XmlQueryNodeSequence stValueTarget = stValueNodes;
             stValueLevel1.Create(current, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
             for (;;) {
                 if (stValueLevel1.MoveNext()) {
@@ -678,8 +654,7 @@
                                 if (!stValueField.MoveNext()) {
                                     break;
                                 }
-                                stValueTarget.AddClone(stValueField.Current);
-                                stValueTarget = stValueNodes;
+                                stValueNodes.AddClone(stValueField.Current);
                             }
                         }
                     }
@@ -687,7 +662,7 @@
                 }
                 break;
             }
-            WriteAmount(stValueRuntime, stValueNodes);
+            WriteAmount(runtime, stValueNodes);
             output.WriteEndElement();
             output.WriteEndElementUnchecked("td");
             output.WriteEndElementUnchecked("tr");

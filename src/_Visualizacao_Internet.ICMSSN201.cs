@@ -86,7 +86,6 @@ public static partial class _Visualizacao_Internet {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
-        System.Xml.Xsl.Runtime.XmlQueryRuntime originRuntime = runtime;
         // CreateOrReuse lets the sequence object kept in v1_0_V be reused, so its buffer is not
         // rebuilt each time.
         v1_0_V = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(v1_0_V);
@@ -112,7 +111,7 @@ public static partial class _Visualizacao_Internet {
         }
         // The whole gathered sequence is handed over at once, even when it is empty. The span is
         // still opened and closed either way.
-        WriteOrigin(originRuntime, originNodes);
+        WriteOrigin(runtime, originNodes);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
         output.WriteStartElementUnchecked("td");
@@ -168,7 +167,6 @@ public static partial class _Visualizacao_Internet {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
-        System.Xml.Xsl.Runtime.XmlQueryRuntime modalityRuntime = runtime;
         // This uses its own sequence, v2_0_V, so the origin nodes gathered earlier are not mixed
         // in with these.
         v2_0_V = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(v2_0_V);
@@ -190,7 +188,7 @@ public static partial class _Visualizacao_Internet {
         }
         // As with origin, the collected nodes are passed as one sequence and the span is written
         // even when nothing matched.
-        WriteStBaseMode(modalityRuntime, modalityNodes);
+        WriteStBaseMode(runtime, modalityNodes);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
         output.WriteEndElementUnchecked("tr");

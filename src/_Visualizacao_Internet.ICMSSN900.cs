@@ -111,7 +111,6 @@ public static partial class _Visualizacao_Internet {
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
         seq1 = XmlQueryNodeSequence.CreateOrReuse(seq1);
-        XmlQueryNodeSequence nodeSequence1 = seq1;
         enum1.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (true) {
             if ((enum1.MoveNext() == false)) {
@@ -132,8 +131,7 @@ public static partial class _Visualizacao_Internet {
                         if ((enum4.MoveNext() == false)) {
                             break;
                         }
-                        nodeSequence1.AddClone(enum4.Current);
-                        nodeSequence1 = seq1;
+                        seq1.AddClone(enum4.Current);
                     }
                 }
             }
@@ -198,7 +196,6 @@ public static partial class _Visualizacao_Internet {
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
         seq2 = XmlQueryNodeSequence.CreateOrReuse(seq2);
-        XmlQueryNodeSequence nodeSequence3 = seq2;
         enum10.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (true) {
             if ((enum10.MoveNext() == false)) {
@@ -219,8 +216,7 @@ public static partial class _Visualizacao_Internet {
                         if ((enum13.MoveNext() == false)) {
                             break;
                         }
-                        nodeSequence3.AddClone(enum13.Current);
-                        nodeSequence3 = seq2;
+                        seq2.AddClone(enum13.Current);
                     }
                 }
             }
@@ -403,7 +399,6 @@ public static partial class _Visualizacao_Internet {
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
         seq3 = XmlQueryNodeSequence.CreateOrReuse(seq3);
-        XmlQueryNodeSequence nodeSequence5 = seq3;
         enum34.Create(navigator, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (true) {
             if ((enum34.MoveNext() == false)) {
@@ -424,8 +419,7 @@ public static partial class _Visualizacao_Internet {
                         if ((enum37.MoveNext() == false)) {
                             break;
                         }
-                        nodeSequence5.AddClone(enum37.Current);
-                        nodeSequence5 = seq3;
+                        seq3.AddClone(enum37.Current);
                     }
                 }
             }

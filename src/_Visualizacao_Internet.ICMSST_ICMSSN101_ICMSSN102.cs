@@ -65,11 +65,9 @@ public static partial class _Visualizacao_Internet {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
-        XmlQueryRuntime runtime1 = runtime;
         // CreateOrReuse either starts a new node sequence or clears and reuses the one passed in.
         // Here the local is always default, so this takes the new-sequence path.
         sequencea = XmlQueryNodeSequence.CreateOrReuse(sequencea);
-        XmlQueryNodeSequence sequenceb = sequencea;
         // This collects every matching node from every level before WriteOrigin runs. WriteOrigin therefore sees all
         // matches as one sequence, not one call per match.
         iteratorw.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
@@ -80,16 +78,13 @@ public static partial class _Visualizacao_Internet {
                 while (iteratory.MoveNext()) {
                     iteratorz.Create(iteratory.Current, runtime.GetAtomizedName(166), runtime.GetAtomizedName(1));
                     while (iteratorz.MoveNext()) {
-                        sequenceb.AddClone(iteratorz.Current);
-                        // Reassigning the same sequence here has no effect, because sequenceb
-                        // already refers to sequencea.
-                        sequenceb = sequencea;
+                        sequencea.AddClone(iteratorz.Current);
                     }
                 }
             }
         }
         // WriteOrigin is called even when the sequence is empty, so it must accept zero nodes.
-        WriteOrigin(runtime1, sequencea);
+        WriteOrigin(runtime, sequencea);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
         output.WriteStartElementUnchecked("td");
@@ -102,11 +97,9 @@ public static partial class _Visualizacao_Internet {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
-        XmlQueryRuntime runtime2 = runtime;
         // This is a separate sequence from the origin cell's, so the nodes passed to WriteTaxSituation never
         // include the nodes gathered for WriteOrigin.
         sequencec = XmlQueryNodeSequence.CreateOrReuse(sequencec);
-        XmlQueryNodeSequence sequenced = sequencec;
         iteratorb.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (iteratorb.MoveNext()) {
             iteratorc.Create(iteratorb.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
@@ -117,13 +110,12 @@ public static partial class _Visualizacao_Internet {
                     // used where that cell used 166.
                     iteratore.Create(iteratord.Current, runtime.GetAtomizedName(167), runtime.GetAtomizedName(1));
                     while (iteratore.MoveNext()) {
-                        sequenced.AddClone(iteratore.Current);
-                        sequenced = sequencec;
+                        sequencec.AddClone(iteratore.Current);
                     }
                 }
             }
         }
-        WriteTaxSituation(runtime2, sequencec);
+        WriteTaxSituation(runtime, sequencec);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
         output.WriteStartElementUnchecked("td");
@@ -289,9 +281,7 @@ public static partial class _Visualizacao_Internet {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
-        XmlQueryRuntime runtime1 = runtime;
         sequencea = XmlQueryNodeSequence.CreateOrReuse(sequencea);
-        XmlQueryNodeSequence sequenceb = sequencea;
         // The origin cell reuses the origin rendering from ICMSST through WriteOrigin. Only the middle step of
         // the path changes.
         iteratorw.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
@@ -302,13 +292,12 @@ public static partial class _Visualizacao_Internet {
                 while (iteratory.MoveNext()) {
                     iteratorz.Create(iteratory.Current, runtime.GetAtomizedName(166), runtime.GetAtomizedName(1));
                     while (iteratorz.MoveNext()) {
-                        sequenceb.AddClone(iteratorz.Current);
-                        sequenceb = sequencea;
+                        sequencea.AddClone(iteratorz.Current);
                     }
                 }
             }
         }
-        WriteOrigin(runtime1, sequencea);
+        WriteOrigin(runtime, sequencea);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
         output.WriteStartElementUnchecked("td");
@@ -453,9 +442,7 @@ public static partial class _Visualizacao_Internet {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
-        XmlQueryRuntime runtime1 = runtime;
         sequencea = XmlQueryNodeSequence.CreateOrReuse(sequencea);
-        XmlQueryNodeSequence sequenceb = sequencea;
         iteratorw.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (iteratorw.MoveNext()) {
             iteratorx.Create(iteratorw.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
@@ -464,13 +451,12 @@ public static partial class _Visualizacao_Internet {
                 while (iteratory.MoveNext()) {
                     iteratorz.Create(iteratory.Current, runtime.GetAtomizedName(166), runtime.GetAtomizedName(1));
                     while (iteratorz.MoveNext()) {
-                        sequenceb.AddClone(iteratorz.Current);
-                        sequenceb = sequencea;
+                        sequencea.AddClone(iteratorz.Current);
                     }
                 }
             }
         }
-        WriteOrigin(runtime1, sequencea);
+        WriteOrigin(runtime, sequencea);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("td");
         output.WriteStartElementUnchecked("td");
@@ -486,7 +472,6 @@ public static partial class _Visualizacao_Internet {
         // Every code value found at any depth is gathered first, so each code can then be tested
         // against the whole set.
         sequencec = XmlQueryNodeSequence.CreateOrReuse(sequencec);
-        XmlQueryNodeSequence sequenceb1 = sequencec;
         // The path matches the origin cell's except for the last step, 194, which is also the code
         // element that ICMSSN101 tests for 101.
         iteratora.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
@@ -497,8 +482,7 @@ public static partial class _Visualizacao_Internet {
                 while (iteratorc.MoveNext()) {
                     iteratord.Create(iteratorc.Current, runtime.GetAtomizedName(194), runtime.GetAtomizedName(1));
                     while (iteratord.MoveNext()) {
-                        sequenceb1.AddClone(iteratord.Current);
-                        sequenceb1 = sequencec;
+                        sequencec.AddClone(iteratord.Current);
                     }
                 }
             }

@@ -59,7 +59,6 @@ public static partial class _Visualizacao_Internet
             // The sequence is reused across calls to avoid reallocating; CreateOrReuse hands back
             // an empty sequence before the clones are added.
             baseSequence = XmlQueryNodeSequence.CreateOrReuse(baseSequence);
-            XmlQueryNodeSequence baseTarget = baseSequence;
             // The same child name as the outer test is collected again here, so the first
             // non-empty match found above is also present in this sequence.
             baseIterator.Create(
@@ -69,8 +68,7 @@ public static partial class _Visualizacao_Internet
             );
             while (baseIterator.MoveNext())
             {
-                baseTarget.AddClone(baseIterator.Current);
-                baseTarget = baseSequence;
+                baseSequence.AddClone(baseIterator.Current);
             }
             // Searches for the first item with a non-empty value; the index starts at -1 because
             // it is incremented before each check. If every item is empty, or there are none,
@@ -127,7 +125,6 @@ public static partial class _Visualizacao_Internet
             // The rate column follows the same pattern as the base column, with a different child
             // name and the format supplied by DecimalFormat153.
             rateSequence = XmlQueryNodeSequence.CreateOrReuse(rateSequence);
-            XmlQueryNodeSequence rateTarget = rateSequence;
             rateIterator.Create(
                 context,
                 runtime.GetAtomizedName(206),
@@ -135,8 +132,7 @@ public static partial class _Visualizacao_Internet
             );
             while (rateIterator.MoveNext())
             {
-                rateTarget.AddClone(rateIterator.Current);
-                rateTarget = rateSequence;
+                rateSequence.AddClone(rateIterator.Current);
             }
             int rateIndex = -1;
             XPathNavigator rateFound;
@@ -183,7 +179,6 @@ public static partial class _Visualizacao_Internet
             // The value column hands the whole sequence to WriteAmount instead of formatting it inline, so
             // any formatting for this column is done by WriteAmount.
             valueSequence = XmlQueryNodeSequence.CreateOrReuse(valueSequence);
-            XmlQueryNodeSequence valueTarget = valueSequence;
             valueIterator.Create(
                 context,
                 runtime.GetAtomizedName(151),
@@ -191,8 +186,7 @@ public static partial class _Visualizacao_Internet
             );
             while (valueIterator.MoveNext())
             {
-                valueTarget.AddClone(valueIterator.Current);
-                valueTarget = valueSequence;
+                valueSequence.AddClone(valueIterator.Current);
             }
             int valueIndex = -1;
             XPathNavigator valueFound;
@@ -262,7 +256,6 @@ public static partial class _Visualizacao_Internet
             // Quantity is formatted with DecimalFormat154, and the value comes from the first item even when
             // the non-empty match is a later one.
             quantitySequence = XmlQueryNodeSequence.CreateOrReuse(quantitySequence);
-            XmlQueryNodeSequence quantityTarget = quantitySequence;
             quantityIterator.Create(
                 context,
                 runtime.GetAtomizedName(207),
@@ -270,8 +263,7 @@ public static partial class _Visualizacao_Internet
             );
             while (quantityIterator.MoveNext())
             {
-                quantityTarget.AddClone(quantityIterator.Current);
-                quantityTarget = quantitySequence;
+                quantitySequence.AddClone(quantityIterator.Current);
             }
             int quantityIndex = -1;
             XPathNavigator quantityFound;
@@ -318,7 +310,6 @@ public static partial class _Visualizacao_Internet
             // The per-unit rate reads a different child from the test, so this table can appear
             // with an empty rate span when only the quantity is filled.
             fuelRateSequence = XmlQueryNodeSequence.CreateOrReuse(fuelRateSequence);
-            XmlQueryNodeSequence fuelRateTarget = fuelRateSequence;
             fuelRateIterator.Create(
                 context,
                 runtime.GetAtomizedName(208),
@@ -326,8 +317,7 @@ public static partial class _Visualizacao_Internet
             );
             while (fuelRateIterator.MoveNext())
             {
-                fuelRateTarget.AddClone(fuelRateIterator.Current);
-                fuelRateTarget = fuelRateSequence;
+                fuelRateSequence.AddClone(fuelRateIterator.Current);
             }
             int fuelRateIndex = -1;
             XPathNavigator fuelRateFound;

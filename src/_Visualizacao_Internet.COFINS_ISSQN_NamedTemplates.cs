@@ -345,7 +345,7 @@ static public partial class _Visualizacao_Internet {
     private static void WriteDate(XmlQueryRuntime runtime, String date) {
         XmlQueryOutput output = runtime.Output;
         if (date.Length != 0) {
-            output.WriteString(string.Concat(new String[] {"", XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(date, "-"), "-"), "/", XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(date, "-"), "-"), "/", XsltFunctions.SubstringBefore(date, "-"), ""}));
+            output.WriteString(string.Concat(new String[] {XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(date, "-"), "-"), "/", XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(date, "-"), "-"), "/", XsltFunctions.SubstringBefore(date, "-")}));
         }
     }
     /// <summary>
@@ -358,7 +358,7 @@ static public partial class _Visualizacao_Internet {
             // Everything before "T" is the date. Without a "T" this is empty, so only "// " and an
             // empty time are written.
             string date = XsltFunctions.SubstringBefore(dateTime, "T");
-            output.WriteString(string.Concat(new String[] {"", XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(date, "-"), "-"), "/", XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(date, "-"), "-"), "/", XsltFunctions.SubstringBefore(date, "-"), "", " "}));
+            output.WriteString(string.Concat(new String[] {XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(date, "-"), "-"), "/", XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(date, "-"), "-"), "/", XsltFunctions.SubstringBefore(date, "-"), " "}));
             // Any non-empty include_as adds the word. Its value is never inspected.
             if (!string.Equals(include_as, "")) {
                 // The newlines and indentation are written literally as part of the text.
@@ -367,7 +367,7 @@ static public partial class _Visualizacao_Internet {
             // Appending ".000" guarantees a dot, so SubstringBefore always finds one. "10:20:30"
             // stays "10:20:30", and "10:20:30.5" becomes "10:20:30". Anything after the dot,
             // including a time-zone offset, is cut off.
-            output.WriteString(string.Concat(new String[] {"", XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(dateTime, "T") + ".000", "."), ""}));
+            output.WriteString(XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(dateTime, "T") + ".000", "."));
         }
     }
     /// <summary>
@@ -378,11 +378,11 @@ static public partial class _Visualizacao_Internet {
         XmlQueryOutput output = runtime.Output;
         if (dateTime.Length != 0) {
             string date = XsltFunctions.SubstringBefore(dateTime, "T");
-            output.WriteString(string.Concat(new String[] {"", XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(date, "-"), "-"), "/", XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(date, "-"), "-"), "/", XsltFunctions.SubstringBefore(date, "-"), "", " "}));
+            output.WriteString(string.Concat(new String[] {XsltFunctions.SubstringAfter(XsltFunctions.SubstringAfter(date, "-"), "-"), "/", XsltFunctions.SubstringBefore(XsltFunctions.SubstringAfter(date, "-"), "-"), "/", XsltFunctions.SubstringBefore(date, "-"), " "}));
             if (!string.Equals(include_as, "")) {
                 output.WriteString("\n        às\n      ");
             }
-            output.WriteString(string.Concat(new String[] {"", XsltFunctions.SubstringAfter(dateTime, "T"), ""}));
+            output.WriteString(XsltFunctions.SubstringAfter(dateTime, "T"));
         }
     }
     /// <summary>
@@ -392,7 +392,7 @@ static public partial class _Visualizacao_Internet {
     private static void WriteTwoDecimals(XmlQueryRuntime runtime, String num) {
         XmlQueryOutput output = runtime.Output;
         if (num.Length != 0) {
-            output.WriteString(string.Concat(new String[] {"", runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(num), DecimalFormat162(runtime)), ""}));
+            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(num), DecimalFormat162(runtime)));
         }
     }
     /// <summary>
@@ -401,7 +401,7 @@ static public partial class _Visualizacao_Internet {
     private static void WriteThreeDecimals(XmlQueryRuntime runtime, String num) {
         XmlQueryOutput output = runtime.Output;
         if (num.Length != 0) {
-            output.WriteString(string.Concat(new String[] {"", runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(num), DecimalFormat163(runtime)), ""}));
+            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(num), DecimalFormat163(runtime)));
         }
     }
     /// <summary>
@@ -410,7 +410,7 @@ static public partial class _Visualizacao_Internet {
     private static void WriteFourDecimals(XmlQueryRuntime runtime, String num) {
         XmlQueryOutput output = runtime.Output;
         if (num.Length != 0) {
-            output.WriteString(string.Concat(new String[] {"", runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(num), DecimalFormat164(runtime)), ""}));
+            output.WriteString(runtime.XsltFunctions.FormatNumberStatic(XsltConvert.ToDouble(num), DecimalFormat164(runtime)));
         }
     }
     /// <summary>

@@ -12,7 +12,7 @@ public static partial class _Visualizacao_Internet {
     /// moving a field means changing its final GetAtomizedName index, not its path.
     /// </summary>
     static void ICMSSN201(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context) {
-        System.Xml.Xsl.Runtime.XmlQueryNodeSequence v1_0_V=null;
+        System.Xml.Xsl.Runtime.XmlQueryNodeSequence originNodes=null;
         // One iterator per step of each lookup. They are created once here and re-created with
         // Create at every loop level, so the nested loops allocate no new iterators while walking.
         System.Xml.Xsl.Runtime.ElementContentIterator v2_0_ic = new System.Xml.Xsl.Runtime.ElementContentIterator();
@@ -22,7 +22,7 @@ public static partial class _Visualizacao_Internet {
         System.Xml.Xsl.Runtime.ElementContentIterator v6_0_ic = new System.Xml.Xsl.Runtime.ElementContentIterator();
         System.Xml.Xsl.Runtime.ElementContentIterator v7_0_ic = new System.Xml.Xsl.Runtime.ElementContentIterator();
         System.Xml.Xsl.Runtime.ElementContentIterator v8_0_ic = new System.Xml.Xsl.Runtime.ElementContentIterator();
-        System.Xml.Xsl.Runtime.XmlQueryNodeSequence v2_0_V=null;
+        System.Xml.Xsl.Runtime.XmlQueryNodeSequence modalityNodes=null;
         System.Xml.Xsl.Runtime.ElementContentIterator v9_0_ic = new System.Xml.Xsl.Runtime.ElementContentIterator();
         System.Xml.Xsl.Runtime.ElementContentIterator va_0_ic = new System.Xml.Xsl.Runtime.ElementContentIterator();
         System.Xml.Xsl.Runtime.ElementContentIterator vb_0_ic = new System.Xml.Xsl.Runtime.ElementContentIterator();
@@ -86,11 +86,9 @@ public static partial class _Visualizacao_Internet {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
-        // CreateOrReuse lets the sequence object kept in v1_0_V be reused, so its buffer is not
+        // CreateOrReuse lets the sequence object kept in originNodes be reused, so its buffer is not
         // rebuilt each time.
-        v1_0_V = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(v1_0_V);
-        System.Xml.Xsl.Runtime.XmlQueryNodeSequence originNodes;
-        System.Xml.Xsl.Runtime.XmlQueryNodeSequence originCursor = originNodes = v1_0_V;
+        originNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(originNodes);
         // Every matching node at every level is visited. If several items or groups match, all
         // their origin nodes are gathered into one sequence in document order.
         v2_0_ic.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
@@ -103,8 +101,7 @@ public static partial class _Visualizacao_Internet {
                     while (v5_0_ic.MoveNext()) {
                         // Each matching node is cloned into the sequence, so the iterator can move
                         // on without changing what was stored.
-                        originCursor.AddClone(v5_0_ic.Current);
-                        originCursor = originNodes;
+                        originNodes.AddClone(v5_0_ic.Current);
                     }
                 }
             }
@@ -167,11 +164,9 @@ public static partial class _Visualizacao_Internet {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("linha");
         output.WriteEndAttributeUnchecked();
-        // This uses its own sequence, v2_0_V, so the origin nodes gathered earlier are not mixed
+        // This uses its own sequence, modalityNodes, so the origin nodes gathered earlier are not mixed
         // in with these.
-        v2_0_V = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(v2_0_V);
-        System.Xml.Xsl.Runtime.XmlQueryNodeSequence modalityNodes;
-        System.Xml.Xsl.Runtime.XmlQueryNodeSequence modalityCursor = modalityNodes = v2_0_V;
+        modalityNodes = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(modalityNodes);
         va_0_ic.Create(context, runtime.GetAtomizedName(163), runtime.GetAtomizedName(1));
         while (va_0_ic.MoveNext()) {
             vb_0_ic.Create(va_0_ic.Current, runtime.GetAtomizedName(164), runtime.GetAtomizedName(1));
@@ -180,8 +175,7 @@ public static partial class _Visualizacao_Internet {
                 while (vc_0_ic.MoveNext()) {
                     vd_0_ic.Create(vc_0_ic.Current, runtime.GetAtomizedName(175), runtime.GetAtomizedName(1));
                     while (vd_0_ic.MoveNext()) {
-                        modalityCursor.AddClone(vd_0_ic.Current);
-                        modalityCursor = modalityNodes;
+                        modalityNodes.AddClone(vd_0_ic.Current);
                     }
                 }
             }

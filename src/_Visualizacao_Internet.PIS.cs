@@ -6,7 +6,7 @@ using System.Xml.Xsl.Runtime;
 public static partial class _Visualizacao_Internet
 {
     /// <summary>
-    /// Writes the tax-base table, then the fuel table, each only when its test child holds a
+    /// Writes the tax-base table, then the quantity table, each only when its test child holds a
     /// non-empty string value; either, both or neither may appear.
     /// </summary>
     private static void PIS(XmlQueryRuntime runtime, XPathNavigator context)
@@ -18,11 +18,11 @@ public static partial class _Visualizacao_Internet
         var rateIterator = new ElementContentIterator();
         var valueSequence = new XmlQueryNodeSequence();
         var valueIterator = new ElementContentIterator();
-        var fuelTestIterator = new ElementContentIterator();
+        var quantityTestIterator = new ElementContentIterator();
         var quantitySequence = new XmlQueryNodeSequence();
         var quantityIterator = new ElementContentIterator();
-        var fuelRateSequence = new XmlQueryNodeSequence();
-        var fuelRateIterator = new ElementContentIterator();
+        var unitRateSequence = new XmlQueryNodeSequence();
+        var unitRateIterator = new ElementContentIterator();
         XmlQueryOutput output = runtime.Output;
         baseTestIterator.Create(
             context,
@@ -221,20 +221,20 @@ public static partial class _Visualizacao_Internet
             output.WriteEndElement();
             break;
         }
-        // The fuel test uses the same child name as the quantity column, so a non-empty quantity
-        // is what opens the fuel table.
-        fuelTestIterator.Create(
+        // The quantity test uses the same child name as the quantity column, so a non-empty quantity
+        // is what opens the quantity table.
+        quantityTestIterator.Create(
             context,
             runtime.GetAtomizedName(207),
             runtime.GetAtomizedName(1)
         );
-        while (fuelTestIterator.MoveNext())
+        while (quantityTestIterator.MoveNext())
         {
-            if (string.Equals(fuelTestIterator.Current.Value, ""))
+            if (string.Equals(quantityTestIterator.Current.Value, ""))
             {
                 continue;
             }
-            // The fuel table is also tagged col-3 but fills only two cells; a third, empty cell is
+            // The quantity table is also tagged col-3 but fills only two cells; a third, empty cell is
             // written at the end so the row still has three columns.
             output.WriteStartElementLocalName("table");
             output.StartElementContentUnchecked();
@@ -309,33 +309,33 @@ public static partial class _Visualizacao_Internet
             output.WriteEndAttributeUnchecked();
             // The per-unit rate reads a different child from the test, so this table can appear
             // with an empty rate span when only the quantity is filled.
-            fuelRateSequence = XmlQueryNodeSequence.CreateOrReuse(fuelRateSequence);
-            fuelRateIterator.Create(
+            unitRateSequence = XmlQueryNodeSequence.CreateOrReuse(unitRateSequence);
+            unitRateIterator.Create(
                 context,
                 runtime.GetAtomizedName(208),
                 runtime.GetAtomizedName(1)
             );
-            while (fuelRateIterator.MoveNext())
+            while (unitRateIterator.MoveNext())
             {
-                fuelRateSequence.AddClone(fuelRateIterator.Current);
+                unitRateSequence.AddClone(unitRateIterator.Current);
             }
-            int fuelRateIndex = -1;
-            XPathNavigator fuelRateFound;
+            int unitRateIndex = -1;
+            XPathNavigator unitRateFound;
             while (true)
             {
-                fuelRateIndex = fuelRateIndex + 1;
-                if (fuelRateIndex >= fuelRateSequence.Count)
+                unitRateIndex = unitRateIndex + 1;
+                if (unitRateIndex >= unitRateSequence.Count)
                 {
-                    fuelRateFound = null;
+                    unitRateFound = null;
                     break;
                 }
-                fuelRateFound = fuelRateSequence[fuelRateIndex];
-                if (!string.Equals(fuelRateFound.Value, ""))
+                unitRateFound = unitRateSequence[unitRateIndex];
+                if (!string.Equals(unitRateFound.Value, ""))
                 {
                     break;
                 }
             }
-            if (fuelRateFound != null)
+            if (unitRateFound != null)
             {
                 output.StartElementContentUnchecked();
                 // As in the other columns, the first item's value is converted; the empty string
@@ -344,8 +344,8 @@ public static partial class _Visualizacao_Internet
                 output.WriteStringUnchecked(
                     runtime.XsltFunctions.FormatNumberStatic(
                         XsltConvert.ToDouble((
-                            fuelRateSequence.Count > 0 ?
-                                fuelRateSequence[0].Value :
+                            unitRateSequence.Count > 0 ?
+                                unitRateSequence[0].Value :
                                 ""
                         )),
                         DecimalFormat155(runtime)
@@ -361,7 +361,7 @@ public static partial class _Visualizacao_Internet
             output.WriteEndElementUnchecked("td");
             output.WriteEndElementUnchecked("tr");
             output.WriteEndElement();
-            // Ends after the first non-empty fuel test match so the fuel table is written at most
+            // Ends after the first non-empty quantity test match so the quantity table is written at most
             // once.
             break;
         }

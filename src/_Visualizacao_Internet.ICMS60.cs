@@ -1,10 +1,8 @@
-using System.CodeDom.Compiler;
 using System.Xml;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Xml.Xsl.Runtime;
 
-[GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
 public static partial class _Visualizacao_Internet {
     
     private static void ICMS60(XmlQueryRuntime runtime, XPathNavigator context) {

@@ -1,9 +1,11 @@
 using System;
+using System.CodeDom.Compiler;
 using System.IO;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using System.Xml.Xsl.Runtime;
 
+[GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "2.0.0.0")]
 public static partial class _Visualizacao_Internet {
     // The query's static data, read by XslCompiledTransform.Load(Type) in the layout of
     // XmlQueryStaticData: HTML output, the names table, and one global slot per number format.
